@@ -13,17 +13,14 @@ internal partial class Module1
 {
 	[DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="memmove", SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
 
 	[DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="CallNextHookEx", SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int CallNextHookEx(HHOOK__* p0, int p1, uint p2, int p3);
 
 	[DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="UnhookWindowsHookEx", SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int UnhookWindowsHookEx(HHOOK__* p0);
 
 	/// <summary>

@@ -11,18 +11,11 @@ using boost.xpressive.detail;
 using boost.io.detail;
 using std;
 
-namespace GalroTra.LocoTools.Client
-{
     partial class Module1
     {
-        [DllImport("msvcrt.dll", EntryPoint = "memmove", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
-        internal extern static unsafe void* memmove(void* p0, void* p1, uint p2);
-        [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity()]
-        internal extern static unsafe void delete(void* p0);
-        [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity()]
-        internal extern static unsafe void delete(void* p0, uint p1);
-        [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity()]
-        internal extern static unsafe void delete(void* p0, nothrow_t* p1);
+        internal static unsafe void delete(void* p0) => free(p0);
+        internal static unsafe void delete(void* p0, uint p1) => free(p0);
+        internal static unsafe void delete(void* p0, nothrow_t* p1) => free(p0);
         /// <summary>
         /// Advances the iterator at a while its position word (offset 8) differs from the end word
         /// (offset 28). The loop stops early as soon as the words at offsets 16 and 0 differ. Each
@@ -1165,4 +1158,3 @@ namespace GalroTra.LocoTools.Client
             return a;
         }
     }
-}

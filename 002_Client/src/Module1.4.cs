@@ -1,0 +1,584 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+using boost.iterators;
+using boost.iterators.detail;
+using boost.optional_detail;
+using boost.xpressive.detail;
+using boost.xpressive;
+using std;
+
+internal partial class Module1
+{
+	[DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="malloc", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* malloc(uint p0);
+
+	[DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="free", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void free(void* p0);
+
+	[DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_invalid_parameter_noinfo_noreturn", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void _invalid_parameter_noinfo_noreturn();
+
+	/// <summary>
+	/// Operator new: a block from the C runtime, which keeps it below 2 GB.
+	/// </summary>
+	internal unsafe static void* @new(uint _Size)
+	{
+		return malloc(_Size);
+	}
+
+	/// <summary>
+	/// The "bad array new length" error: the requested byte count does not fit in 32 bits.
+	/// </summary>
+	internal static void lme()
+	{
+		throw new OutOfMemoryException();
+	}
+
+	internal unsafe static void goc(std.pd* a, bool _Built, uint _Newsize)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static std.pd* gju(std.pd* a, char* _Ptr, uint _Count)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static std.pd* gju(std.pd* a, std.pd* _Right, uint _Roff, uint _Count)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static std.nc* fok(std.nc* a, std.nc* _Right, uint _Roff, uint _Count)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static void gis(std.pd* _Left, std.pd* _Right)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static altatro.KString* foc(altatro.KString* a)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static altatro.KString* foc(altatro.KString* a, char* src)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static altatro.KString* foc(altatro.KString* a, altatro.KString* value)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static void gmu(altatro.KString* a)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static char* gjl(altatro.KString* a, uint nChars)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static void llp(uint _Block)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static char* lqq(char* _String, char* _SubStr)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static int wcscpy_s(char* _Dst, uint _SizeInWords, char* _Src)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static int wcsncpy_s(char* _Dst, uint _SizeInWords, char* _Src, uint _MaxCount)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static int PathRenameExtensionW(char* pszPath, char* pszExt)
+	{
+		throw new NotImplementedException("issue 3");
+	}
+
+	internal unsafe static uint GetPrivateProfileIntW(char* lpAppName, char* lpKeyName, int nDefault, char* lpFileName)
+	{
+		throw new NotImplementedException("issue 4");
+	}
+
+	internal unsafe static uint GetPrivateProfileStringW(char* lpAppName, char* lpKeyName, char* lpDefault, char* lpReturnedString, uint nSize, char* lpFileName)
+	{
+		throw new NotImplementedException("issue 4");
+	}
+
+	internal unsafe static bool gie(altatro.KSocketClient* a, char* szHost, uint uPort)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static bool ghw(altatro.ml* a)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static void fpw(altatro.ml* a)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static void fzm(altatro.mx* a, uint nSize)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static void fpe(altatro.KSocketClient* a, ushort wEvent)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static int fqb(altatro.KMessageHook* a, uint uMsg, uint wParam, int lParam)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static int CallWindowProcW(int p0, int p1, uint p2, uint p3, int p4)
+	{
+		throw new NotImplementedException("issue 5");
+	}
+
+	internal unsafe static void kif(uint nParam, uint wParam, uint lParam, int nExtra)
+	{
+		throw new NotImplementedException("issue 6");
+	}
+
+	internal unsafe static bool fwi(altatro.nu* a)
+	{
+		throw new NotImplementedException("issue 6");
+	}
+
+	internal unsafe static int CloseHandle(uint p0)
+	{
+		throw new NotImplementedException("issue 6");
+	}
+
+	internal static void khfcAtlInit()
+	{
+		throw new NotImplementedException("issue 6");
+	}
+
+	internal static int AtlAxWinInit()
+	{
+		throw new NotImplementedException("issue 6");
+	}
+
+	internal unsafe static std.mv* fqm(std.mw* a, HWND__** _Keyval)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static std.mv* frk(std.mu* a, std.piecewise_construct_t* pieceTag, std.nw* keyArgs, std.ny* valueArgs)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static std.bs* fsm(std.mw* a, std.bs* result, std.bt _Where, std.nx* _Keyval, std.mv* _Newnode)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static std.og* ftc(std.mw* a, std.og* result, HWND__** _Keyval)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static std.oa* frs(std.oa* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static std.oa* fuy(std.oa* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static int fxa(std.ln* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static std.lk* fyu(std.lk* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bbm* izm(bbe* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bcs* jek(bci* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bbd* jep(bbc* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bcq* jad(bcq* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bcd* jag(bcd* a)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bcs* jsn(bci* a, boost.age* _Keyval)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bbd* jsp(bbc* a, boost.age* _Keyval)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bcy* jso(bbv* a, bcy* result, bool _Leftish, boost.bcn* _Val, bcs* _Wherenode)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bcz* jsq(dz* a, bcz* result, bool _Leftish, boost.age* _Val, bbd* _Wherenode)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static bbm* kes(bbe* a, bcm* _Val)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static void jcq(dz* a, dz* _Right)
+	{
+		throw new NotImplementedException("issue 7");
+	}
+
+	internal unsafe static buk* kvf(btx* a, int _Next, int _Prev)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static bup* kvo(bub* a, int _Next, int _Prev)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void* kvx(buf* a, int _Next, int _Prev)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void knl(btb* a)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void kol(bth* a)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void kpl(btm* a)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void kks(bsw* a, uint _Buckets)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void klo(bsx* a, uint _Buckets)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void kmk(bsy* a, uint _Buckets)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static rh* knn(btb* a, rh* b, ri _Where)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static rl* kon(bth* a, rl* b, rm _Where)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static rn* kpn(btm* a, rn* b, ro _Where)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static rh* kno(btb* a, rh* b)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static rl* koo(bth* a, rl* b)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static rn* kpo(btm* a, rn* b)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void kil(bsw* a)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void kip(bsx* a)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static void kit(bsy* a)
+	{
+		throw new NotImplementedException("issue 8");
+	}
+
+	internal unsafe static baw* kek(baw* _First, baw* _Last, baw* _Dest)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static blr* keo(blr* _First, blr* _Last, blr* _Dest, blp* _Al, _Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jgl(baw* _First, uint _Count, baw* _Val)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static baw* iwh(bab* a, uint count, baw* t)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void iwg(bab* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static bao* iuh(bao* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jpb(bao* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void iup(boost.bad* a, bao* p)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void iuq(fj* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void irf(azx* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void ixf(azb* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void ixg(azb* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jed(bdb* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jaf(bcb* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void ixz(bcb* a, bcb* that)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void gyg(uint pi)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jjh(uint p)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jjj(uint p)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jjl(uint p)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void izx(boost.bcn* a)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jpt(bgy* a, bgy* _Right)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void jyu(fi* a, fi* _Right)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void kad(bks* a, bks* _Right)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void kbv(azx* a, azx* that)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void kbx(fj* a, fj* that)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void kcf(bax* a, bax* rhs)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static void kcg(bay* a, bay* rhs)
+	{
+		throw new NotImplementedException("issue 9");
+	}
+
+	internal unsafe static char* llz(qy* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static char* llt(qy* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static char* lly(qy* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static char* llw(qy* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static char* llx(qy* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static void lma(qy* a, char* _First, char* _Next, char* _Last)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static void lmb(qy* a, char* _First, char* _Last)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static void lls(qy* a, int _Off)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static void gmg(locale* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static void jrq(rb* a, locale* val)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static void gjz(boost.io.detail.qd* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal unsafe static void gms(boost.qa* a)
+	{
+		throw new NotImplementedException("issue 10");
+	}
+
+	internal static unsafe HHOOK__* ekc;
+
+	internal static bool ejw;
+}

@@ -1,0 +1,15 @@
+using System;
+
+// Builds a LocoNet switch request (opcode 0xB0) and prints its bytes, checksum last.
+unsafe
+{
+    kltp.KLoconetPacket* packet = (kltp.KLoconetPacket*)Module1.@new(204u);
+    Module1.fzy(packet, 0xB0u, 4u);
+    Module1.fzz(packet, 1u, 0x05);
+    Module1.fzz(packet, 2u, 0x30);
+    Module1.gaa(packet);
+    for (uint i = 0; i < 4u; i++)
+        Console.Write((i == 0 ? "" : " ") + Module1.gac(packet, i).ToString("X2"));
+    Console.WriteLine();
+    Module1.delete(packet);
+}
