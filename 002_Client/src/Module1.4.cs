@@ -88,9 +88,12 @@ internal partial class Module1
 		throw new NotImplementedException("issue 3");
 	}
 
+	/// <summary>
+	/// Operator delete for a block known by its 32-bit address.
+	/// </summary>
 	internal unsafe static void llp(uint _Block)
 	{
-		throw new NotImplementedException("issue 3");
+		delete((void*)_Block);
 	}
 
 	internal unsafe static char* lqq(char* _String, char* _SubStr)
