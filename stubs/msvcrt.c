@@ -1,11 +1,17 @@
 /* Stand-in for msvcrt.dll, the C runtime: malloc and free hand out blocks
  * from one region mapped below 2 GB, because the x86 code keeps addresses in
- * 32-bit ints; memmove comes from this machine's libc. */
+ * 32-bit ints; the wide-string functions work on UTF-16 text, as Windows'
+ * wchar_t is 16 bits; memmove comes from this machine's libc. */
 #include <pthread.h>
 #include <stddef.h>
 #include <stdint.h>
 #include <stdlib.h>
 #include <sys/mman.h>
+
+typedef uint16_t wchar;
+
+#define EINVAL 22
+#define ERANGE 34
 
 #define REGION_ADDRESS 0x10000000UL
 #define REGION_SIZE 0x40000000UL
@@ -72,4 +78,54 @@ void free(void *block)
 void _invalid_parameter_noinfo_noreturn(void)
 {
     abort();
+}
+
+static size_t wide_length(const wchar *s)
+{
+    size_t n = 0;
+    while (s[n])
+        n++;
+    return n;
+}
+
+wchar *wcsstr(const wchar *string, const wchar *sub)
+{
+    size_t n = wide_length(sub);
+    for (; ; string++) {
+        size_t i = 0;
+        while (i < n && string[i] == sub[i])
+            i++;
+        if (i == n)
+            return (wchar *)string;
+        if (!*string)
+            return NULL;
+    }
+}
+
+/* Copies at most count characters of src and a terminator; a copy that does
+ * not fit empties dst and reports ERANGE. */
+int wcsncpy_s(wchar *dst, uint32_t size, const wchar *src, uint32_t count)
+{
+    if (dst == NULL || size == 0)
+        return EINVAL;
+    if (src == NULL) {
+        dst[0] = 0;
+        return EINVAL;
+    }
+    size_t n = wide_length(src);
+    if (n > count)
+        n = count;
+    if (n >= size) {
+        dst[0] = 0;
+        return ERANGE;
+    }
+    for (size_t i = 0; i < n; i++)
+        dst[i] = src[i];
+    dst[n] = 0;
+    return 0;
+}
+
+int wcscpy_s(wchar *dst, uint32_t size, const wchar *src)
+{
+    return wcsncpy_s(dst, size, src, UINT32_MAX);
 }

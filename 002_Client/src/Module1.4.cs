@@ -38,54 +38,154 @@ internal partial class Module1
 		throw new OutOfMemoryException();
 	}
 
+	/// <summary>
+	/// The string's tidy step: when it was built and its text is on the heap, the first _Newsize
+	/// characters move back into the inline buffer and the heap block is freed; the string is then
+	/// inline (capacity 7) with _Newsize characters.
+	/// </summary>
 	internal unsafe static void goc(std.pd* a, bool _Built, uint _Newsize)
 	{
-		throw new NotImplementedException("issue 3");
+		uint capacity = (uint)(*(int*)(((int)a) + 20));
+		if (_Built && 8u <= capacity)
+		{
+			char* text = (char*)(*(int*)a);
+			gnf((char*)a, text, _Newsize);
+			gny(text, capacity + 1u, 2u);
+		}
+		*(int*)(((int)a) + 20) = 7;
+		gom(a, _Newsize);
 	}
 
+	/// <summary>
+	/// Assigns _Count characters. A source inside this string is assigned from the string itself;
+	/// otherwise the string grows to a heap block when they do not fit.
+	/// </summary>
 	internal unsafe static std.pd* gju(std.pd* a, char* _Ptr, uint _Count)
 	{
-		throw new NotImplementedException("issue 3");
+		if (gjt(a, _Ptr))
+		{
+			return gju(a, a, (uint)(_Ptr - StringText(a)), _Count);
+		}
+		StringReserve(a, _Count);
+		gnf(StringText(a), _Ptr, _Count);
+		gom(a, _Count);
+		return a;
 	}
 
+	/// <summary>
+	/// Assigns at most _Count characters of _Right from _Roff; uint.MaxValue means to its end.
+	/// </summary>
 	internal unsafe static std.pd* gju(std.pd* a, std.pd* _Right, uint _Roff, uint _Count)
 	{
-		throw new NotImplementedException("issue 3");
+		uint size = (uint)(*(int*)(((int)_Right) + 16));
+		if (size < _Roff)
+		{
+			throw new ArgumentOutOfRangeException(nameof(_Roff), "invalid string position");
+		}
+		if (size - _Roff < _Count)
+		{
+			_Count = size - _Roff;
+		}
+		if (a != _Right)
+		{
+			StringReserve(a, _Count);
+		}
+		gnf(StringText(a), StringText(_Right) + _Roff, _Count);
+		gom(a, _Count);
+		return a;
 	}
 
-	internal unsafe static std.nc* fok(std.nc* a, std.nc* _Right, uint _Roff, uint _Count)
-	{
-		throw new NotImplementedException("issue 3");
-	}
+	internal unsafe static std.nc* fok(std.nc* a, std.nc* _Right, uint _Roff, uint _Count) => (std.nc*)gju((std.pd*)a, (std.pd*)_Right, _Roff, _Count);
 
-	internal unsafe static void gis(std.pd* _Left, std.pd* _Right)
-	{
-		throw new NotImplementedException("issue 3");
-	}
+	internal unsafe static void gis(std.pd* _Left, std.pd* _Right) => gir((d.pr*)_Left, (d.pr*)_Right);
 
 	internal unsafe static altatro.KString* foc(altatro.KString* a)
 	{
-		throw new NotImplementedException("issue 3");
+		gjd((std.pd*)a);
+		*(int*)(((int)a) + 24) = 0;
+		return a;
 	}
 
 	internal unsafe static altatro.KString* foc(altatro.KString* a, char* src)
 	{
-		throw new NotImplementedException("issue 3");
+		gjd((std.pd*)a);
+		gju((std.pd*)a, src);
+		*(int*)(((int)a) + 24) = 0;
+		return a;
 	}
 
 	internal unsafe static altatro.KString* foc(altatro.KString* a, altatro.KString* value)
 	{
-		throw new NotImplementedException("issue 3");
+		gjd((std.pd*)a, (std.pd*)value);
+		*(int*)(((int)a) + 24) = 0;
+		return a;
 	}
 
 	internal unsafe static void gmu(altatro.KString* a)
 	{
-		throw new NotImplementedException("issue 3");
+		uint buffer = (uint)(*(int*)(((int)a) + 24));
+		if (0u != buffer)
+		{
+			llp(buffer);
+			*(int*)(((int)a) + 24) = 0;
+		}
+		goc((std.pd*)a, true, 0u);
 	}
 
+	/// <summary>
+	/// Hands out a scratch buffer of nChars characters holding the current text (cut to fit), kept
+	/// at offset 24 until gjm copies it back into the string.
+	/// </summary>
 	internal unsafe static char* gjl(altatro.KString* a, uint nChars)
 	{
-		throw new NotImplementedException("issue 3");
+		uint old = (uint)(*(int*)(((int)a) + 24));
+		if (0u != old)
+		{
+			llp(old);
+		}
+		char* buffer = (char*)@new(nChars * 2u);
+		uint length = (uint)(*(int*)(((int)a) + 16));
+		if (nChars <= length)
+		{
+			length = nChars - 1u;
+		}
+		gnf(buffer, StringText((std.pd*)a), length);
+		buffer[length] = '\0';
+		*(int*)(((int)a) + 24) = (int)buffer;
+		return buffer;
+	}
+
+	/// <summary>
+	/// The string's text: the inline buffer while the capacity is below 8, else the heap block.
+	/// </summary>
+	private unsafe static char* StringText(std.pd* a)
+	{
+		return (8u <= (uint)(*(int*)(((int)a) + 20))) ? (char*)(*(int*)a) : (char*)a;
+	}
+
+	/// <summary>
+	/// Makes room for _Newsize characters: a larger heap block (from gnn, capacity _Newsize | 7
+	/// where gnm allows) replaces the old one, whose text is not kept.
+	/// </summary>
+	private unsafe static void StringReserve(std.pd* a, uint _Newsize)
+	{
+		uint capacity = (uint)(*(int*)(((int)a) + 20));
+		if (_Newsize <= capacity)
+		{
+			return;
+		}
+		uint newCapacity = _Newsize | 7u;
+		if (gnm(a) < newCapacity)
+		{
+			newCapacity = _Newsize;
+		}
+		char* block = (char*)gnn(newCapacity + 1u, 2u, true);
+		if (8u <= capacity)
+		{
+			gny((void*)(*(int*)a), capacity + 1u, 2u);
+		}
+		*(int*)a = (int)block;
+		*(int*)(((int)a) + 20) = (int)newCapacity;
 	}
 
 	/// <summary>
@@ -96,25 +196,21 @@ internal partial class Module1
 		delete((void*)_Block);
 	}
 
-	internal unsafe static char* lqq(char* _String, char* _SubStr)
-	{
-		throw new NotImplementedException("issue 3");
-	}
+	[DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="wcsstr", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe char* lqq(char* _String, char* _SubStr);
 
-	internal unsafe static int wcscpy_s(char* _Dst, uint _SizeInWords, char* _Src)
-	{
-		throw new NotImplementedException("issue 3");
-	}
+	[DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="wcscpy_s", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int wcscpy_s(char* _Dst, uint _SizeInWords, char* _Src);
 
-	internal unsafe static int wcsncpy_s(char* _Dst, uint _SizeInWords, char* _Src, uint _MaxCount)
-	{
-		throw new NotImplementedException("issue 3");
-	}
+	[DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="wcsncpy_s", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int wcsncpy_s(char* _Dst, uint _SizeInWords, char* _Src, uint _MaxCount);
 
-	internal unsafe static int PathRenameExtensionW(char* pszPath, char* pszExt)
-	{
-		throw new NotImplementedException("issue 3");
-	}
+	[DllImport("shlwapi.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="PathRenameExtensionW", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int PathRenameExtensionW(char* pszPath, char* pszExt);
 
 	internal unsafe static uint GetPrivateProfileIntW(char* lpAppName, char* lpKeyName, int nDefault, char* lpFileName)
 	{
