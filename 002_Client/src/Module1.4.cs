@@ -212,15 +212,13 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int PathRenameExtensionW(char* pszPath, char* pszExt);
 
-	internal unsafe static uint GetPrivateProfileIntW(char* lpAppName, char* lpKeyName, int nDefault, char* lpFileName)
-	{
-		throw new NotImplementedException("issue 4");
-	}
+	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="GetPrivateProfileIntW", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe uint GetPrivateProfileIntW(char* lpAppName, char* lpKeyName, int nDefault, char* lpFileName);
 
-	internal unsafe static uint GetPrivateProfileStringW(char* lpAppName, char* lpKeyName, char* lpDefault, char* lpReturnedString, uint nSize, char* lpFileName)
-	{
-		throw new NotImplementedException("issue 4");
-	}
+	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="GetPrivateProfileStringW", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe uint GetPrivateProfileStringW(char* lpAppName, char* lpKeyName, char* lpDefault, char* lpReturnedString, uint nSize, char* lpFileName);
 
 	internal unsafe static bool gie(altatro.KSocketClient* a, char* szHost, uint uPort)
 	{
