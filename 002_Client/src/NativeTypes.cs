@@ -360,13 +360,14 @@ namespace std
     internal struct qu { }
     internal struct qy { }
     internal struct rh { }
-    internal struct ri { }
+    // ri, rm, ro: hash-map list iterators passed by value, one 4-byte node pointer each.
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)] internal struct ri { }
     internal struct rj { }
     internal struct rk { }
     internal struct rl { }
-    internal struct rm { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)] internal struct rm { }
     internal struct rn { }
-    internal struct ro { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)] internal struct ro { }
     internal struct rp { }
     internal struct rq { }
     internal struct rr { }
