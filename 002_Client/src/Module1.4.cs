@@ -296,94 +296,233 @@ internal partial class Module1
 		throw new NotImplementedException("issue 7");
 	}
 
+	/// <summary>
+	/// Allocates a 16-byte list node and sets its next and prev links. A next link of 0 makes the
+	/// node link to itself on both sides, as the head of an empty list does.
+	/// </summary>
 	internal unsafe static buk* kvf(btx* a, int _Next, int _Prev)
 	{
-		throw new NotImplementedException("issue 8");
+		int node = (int)gnn(1u, 16u, true);
+		if (0 == _Next)
+		{
+			_Next = node;
+			_Prev = node;
+		}
+		*(int*)node = _Next;
+		*(int*)(node + 4) = _Prev;
+		return (buk*)node;
 	}
 
 	internal unsafe static bup* kvo(bub* a, int _Next, int _Prev)
 	{
-		throw new NotImplementedException("issue 8");
+		int node = (int)gnn(1u, 16u, true);
+		if (0 == _Next)
+		{
+			_Next = node;
+			_Prev = node;
+		}
+		*(int*)node = _Next;
+		*(int*)(node + 4) = _Prev;
+		return (bup*)node;
 	}
 
 	internal unsafe static void* kvx(buf* a, int _Next, int _Prev)
 	{
-		throw new NotImplementedException("issue 8");
+		int node = (int)gnn(1u, 16u, true);
+		if (0 == _Next)
+		{
+			_Next = node;
+			_Prev = node;
+		}
+		*(int*)node = _Next;
+		*(int*)(node + 4) = _Prev;
+		return (void*)node;
 	}
 
+	/// <summary>
+	/// Relinks the head to itself and zeroes the size, then frees every other node.
+	/// </summary>
 	internal unsafe static void knl(btb* a)
 	{
-		throw new NotImplementedException("issue 8");
+		int head = *(int*)a;
+		int node = *(int*)head;
+		*(int*)head = head;
+		*(int*)(head + 4) = head;
+		*(int*)(((int)a) + 4) = 0;
+		while (node != head)
+		{
+			int next = *(int*)node;
+			knj((btx*)a, (buk*)node);
+			node = next;
+		}
 	}
 
 	internal unsafe static void kol(bth* a)
 	{
-		throw new NotImplementedException("issue 8");
+		int head = *(int*)a;
+		int node = *(int*)head;
+		*(int*)head = head;
+		*(int*)(head + 4) = head;
+		*(int*)(((int)a) + 4) = 0;
+		while (node != head)
+		{
+			int next = *(int*)node;
+			koj((bub*)a, (bup*)node);
+			node = next;
+		}
 	}
 
 	internal unsafe static void kpl(btm* a)
 	{
-		throw new NotImplementedException("issue 8");
+		int head = *(int*)a;
+		int node = *(int*)head;
+		*(int*)head = head;
+		*(int*)(head + 4) = head;
+		*(int*)(((int)a) + 4) = 0;
+		while (node != head)
+		{
+			int next = *(int*)node;
+			gny((void*)node, 1u, 16u);
+			node = next;
+		}
 	}
 
+	/// <summary>
+	/// Replaces the bucket vector at offset 12 with _Buckets * 2 words, each naming the list's end
+	/// (its head node), then sets the mask at 24 to _Buckets - 1 and the max index at 28 to
+	/// _Buckets.
+	/// </summary>
 	internal unsafe static void kks(bsw* a, uint _Buckets)
 	{
-		throw new NotImplementedException("issue 8");
+		kke((bsz*)(((int)a) + 12));
+		int first = (int)gnn(_Buckets * 2u, 4u, true);
+		int last = first + (int)(_Buckets * 8u);
+		for (int slot = first; slot != last; slot += 4)
+		{
+			*(int*)slot = *(int*)(((int)a) + 4);
+		}
+		*(int*)(((int)a) + 12) = first;
+		*(int*)(((int)a) + 16) = last;
+		*(int*)(((int)a) + 20) = last;
+		*(int*)(((int)a) + 24) = (int)(_Buckets - 1u);
+		*(int*)(((int)a) + 28) = (int)_Buckets;
 	}
 
 	internal unsafe static void klo(bsx* a, uint _Buckets)
 	{
-		throw new NotImplementedException("issue 8");
+		kla((btf*)(((int)a) + 12));
+		int first = (int)gnn(_Buckets * 2u, 4u, true);
+		int last = first + (int)(_Buckets * 8u);
+		for (int slot = first; slot != last; slot += 4)
+		{
+			*(int*)slot = *(int*)(((int)a) + 4);
+		}
+		*(int*)(((int)a) + 12) = first;
+		*(int*)(((int)a) + 16) = last;
+		*(int*)(((int)a) + 20) = last;
+		*(int*)(((int)a) + 24) = (int)(_Buckets - 1u);
+		*(int*)(((int)a) + 28) = (int)_Buckets;
 	}
 
 	internal unsafe static void kmk(bsy* a, uint _Buckets)
 	{
-		throw new NotImplementedException("issue 8");
+		klw((btk*)(((int)a) + 12));
+		int first = (int)gnn(_Buckets * 2u, 4u, true);
+		int last = first + (int)(_Buckets * 8u);
+		for (int slot = first; slot != last; slot += 4)
+		{
+			*(int*)slot = *(int*)(((int)a) + 4);
+		}
+		*(int*)(((int)a) + 12) = first;
+		*(int*)(((int)a) + 16) = last;
+		*(int*)(((int)a) + 20) = last;
+		*(int*)(((int)a) + 24) = (int)(_Buckets - 1u);
+		*(int*)(((int)a) + 28) = (int)_Buckets;
 	}
 
+	/// <summary>
+	/// Unlinks and frees the node _Where names, lowers the size, and stores the node after it in b.
+	/// </summary>
 	internal unsafe static rh* knn(btb* a, rh* b, ri _Where)
 	{
-		throw new NotImplementedException("issue 8");
+		int node = *(int*)&_Where;
+		int next = *(int*)node;
+		*(int*)(next + 4) = *(int*)(node + 4);
+		*(int*)(*(int*)(node + 4)) = next;
+		knj((btx*)a, (buk*)node);
+		*(int*)(((int)a) + 4) -= 1;
+		*(int*)b = next;
+		return b;
 	}
 
 	internal unsafe static rl* kon(bth* a, rl* b, rm _Where)
 	{
-		throw new NotImplementedException("issue 8");
+		int node = *(int*)&_Where;
+		int next = *(int*)node;
+		*(int*)(next + 4) = *(int*)(node + 4);
+		*(int*)(*(int*)(node + 4)) = next;
+		koj((bub*)a, (bup*)node);
+		*(int*)(((int)a) + 4) -= 1;
+		*(int*)b = next;
+		return b;
 	}
 
 	internal unsafe static rn* kpn(btm* a, rn* b, ro _Where)
 	{
-		throw new NotImplementedException("issue 8");
+		int node = *(int*)&_Where;
+		int next = *(int*)node;
+		*(int*)(next + 4) = *(int*)(node + 4);
+		*(int*)(*(int*)(node + 4)) = next;
+		gny((void*)node, 1u, 16u);
+		*(int*)(((int)a) + 4) -= 1;
+		*(int*)b = next;
+		return b;
 	}
 
+	/// <summary>
+	/// Stores the head's next node in b: the first node, or the head itself when the list is empty.
+	/// </summary>
 	internal unsafe static rh* kno(btb* a, rh* b)
 	{
-		throw new NotImplementedException("issue 8");
+		*(int*)b = *(int*)(*(int*)a);
+		return b;
 	}
 
 	internal unsafe static rl* koo(bth* a, rl* b)
 	{
-		throw new NotImplementedException("issue 8");
+		*(int*)b = *(int*)(*(int*)a);
+		return b;
 	}
 
 	internal unsafe static rn* kpo(btm* a, rn* b)
 	{
-		throw new NotImplementedException("issue 8");
+		*(int*)b = *(int*)(*(int*)a);
+		return b;
 	}
 
+	/// <summary>
+	/// Destructor: releases the bucket vector at offset 12, then clears the list at offset 4 and
+	/// frees its head node.
+	/// </summary>
 	internal unsafe static void kil(bsw* a)
 	{
-		throw new NotImplementedException("issue 8");
+		kiw((bsz*)(((int)a) + 12));
+		kko((btb*)(((int)a) + 4));
+		kkn((btx*)(((int)a) + 4));
 	}
 
 	internal unsafe static void kip(bsx* a)
 	{
-		throw new NotImplementedException("issue 8");
+		kjf((btf*)(((int)a) + 12));
+		klk((bth*)(((int)a) + 4));
+		klj((bub*)(((int)a) + 4));
 	}
 
 	internal unsafe static void kit(bsy* a)
 	{
-		throw new NotImplementedException("issue 8");
+		kjo((btk*)(((int)a) + 12));
+		kmg((btm*)(((int)a) + 4));
+		kmf((buf*)(((int)a) + 4));
 	}
 
 	internal unsafe static baw* kek(baw* _First, baw* _Last, baw* _Dest)
