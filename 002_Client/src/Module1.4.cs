@@ -754,64 +754,105 @@ internal partial class Module1
 		throw new NotImplementedException("issue 9");
 	}
 
+	/// <summary>
+	/// std::basic_streambuf's part of the buffer keeps its areas as 32-bit addresses: the get area's
+	/// first, next and end at 4, 8 and 12, the put area's first, next and end at 16, 20 and 24.
+	/// </summary>
 	internal unsafe static char* llz(qy* a)
 	{
-		throw new NotImplementedException("issue 10");
+		return (char*)(*(int*)(((int)a) + 4));
 	}
 
 	internal unsafe static char* llt(qy* a)
 	{
-		throw new NotImplementedException("issue 10");
+		return (char*)(*(int*)(((int)a) + 8));
 	}
 
 	internal unsafe static char* lly(qy* a)
 	{
-		throw new NotImplementedException("issue 10");
+		return (char*)(*(int*)(((int)a) + 12));
 	}
 
 	internal unsafe static char* llw(qy* a)
 	{
-		throw new NotImplementedException("issue 10");
+		return (char*)(*(int*)(((int)a) + 20));
 	}
 
 	internal unsafe static char* llx(qy* a)
 	{
-		throw new NotImplementedException("issue 10");
+		return (char*)(*(int*)(((int)a) + 24));
 	}
 
 	internal unsafe static void lma(qy* a, char* _First, char* _Next, char* _Last)
 	{
-		throw new NotImplementedException("issue 10");
+		*(int*)(((int)a) + 4) = (int)_First;
+		*(int*)(((int)a) + 8) = (int)_Next;
+		*(int*)(((int)a) + 12) = (int)_Last;
 	}
 
+	/// <summary>
+	/// Sets the put area; its next position starts at its first.
+	/// </summary>
 	internal unsafe static void lmb(qy* a, char* _First, char* _Last)
 	{
-		throw new NotImplementedException("issue 10");
+		*(int*)(((int)a) + 16) = (int)_First;
+		*(int*)(((int)a) + 20) = (int)_First;
+		*(int*)(((int)a) + 24) = (int)_Last;
 	}
 
 	internal unsafe static void lls(qy* a, int _Off)
 	{
-		throw new NotImplementedException("issue 10");
+		*(int*)(((int)a) + 8) += _Off * 2;
 	}
 
+	/// <summary>
+	/// A locale holds its shared implementation block's address at 0; the block holds the count of
+	/// locales sharing it at 0 and is freed when the last one goes.
+	/// </summary>
 	internal unsafe static void gmg(locale* a)
 	{
-		throw new NotImplementedException("issue 10");
+		uint impl = (uint)(*(int*)a);
+		int count = *(int*)impl - 1;
+		*(int*)impl = count;
+		if (count == 0)
+		{
+			llp(impl);
+		}
 	}
 
 	internal unsafe static void jrq(rb* a, locale* val)
 	{
-		throw new NotImplementedException("issue 10");
+		uint impl = (uint)(*(int*)val);
+		*(int*)impl += 1;
+		*(int*)(((int)a) + 4) = (int)impl;
+		*(sbyte*)a = 1;
 	}
 
+	/// <summary>
+	/// A format item (120 bytes): argument number at 0, result string at 4, appendix string at 28,
+	/// format state at 56 (48 bytes, 8-byte aligned for its 64-bit width; optional locale at 88),
+	/// truncation at 104, padding scheme at 112.
+	/// </summary>
 	internal unsafe static void gjz(boost.io.detail.qd* a)
 	{
-		throw new NotImplementedException("issue 10");
+		gjy((boost.io.detail.qc*)(((int)a) + 56));
+		goc((std.pd*)(((int)a) + 28), true, 0u);
+		goc((std.pd*)(((int)a) + 4), true, 0u);
 	}
 
+	/// <summary>
+	/// The format object (156 bytes): items at 0, bound flags at 12 (vector&lt;bool&gt;: word
+	/// vector and bit count), style, current and argument count at 28, 32, 36, dumped flag at 40,
+	/// prefix string at 44, exceptions byte at 68, stream buffer (72 bytes) at 72, optional locale at
+	/// 144.
+	/// </summary>
 	internal unsafe static void gms(boost.qa* a)
 	{
-		throw new NotImplementedException("issue 10");
+		gmp((rb*)(((int)a) + 144));
+		gme((boost.io.qx*)(((int)a) + 72));
+		goc((std.pd*)(((int)a) + 44), true, 0u);
+		gli((std.qp*)(((int)a) + 12));
+		gks((std.qj*)a);
 	}
 
 	internal static unsafe HHOOK__* ekc;
