@@ -295,99 +295,378 @@ internal partial class Module1
 		throw new NotImplementedException("issue 6");
 	}
 
+	/// <summary>
+	/// The map's lower bound: the first node whose window handle is not below the key (fql's
+	/// order), or the head when there is none.
+	/// </summary>
 	internal unsafe static std.mv* fqm(std.mw* a, HWND__** _Keyval)
 	{
-		throw new NotImplementedException("issue 7");
+		int where = *(int*)a;
+		for (int node = *(int*)(where + 4); *(sbyte*)(node + 13) == 0; )
+		{
+			if (fql(a, (HWND__**)(node + 16), _Keyval))
+			{
+				node = *(int*)(node + 8);
+			}
+			else
+			{
+				where = node;
+				node = *(int*)node;
+			}
+		}
+		return (std.mv*)where;
 	}
 
+	/// <summary>
+	/// A new red node holding the window handle the key tuple names and a zero value.
+	/// </summary>
 	internal unsafe static std.mv* frk(std.mu* a, std.piecewise_construct_t* pieceTag, std.nw* keyArgs, std.ny* valueArgs)
 	{
-		throw new NotImplementedException("issue 7");
+		int node = treeNode((int)a, fqo((std.mo*)a, 1u));
+		*(int*)(node + 16) = *(int*)fqv(keyArgs);
+		*(int*)(node + 20) = 0;
+		return (std.mv*)node;
 	}
 
+	/// <summary>
+	/// Inserts the new node, or frees it and names the node already holding its key. The hint
+	/// reaches this code as an empty struct, so the place is found from the root.
+	/// </summary>
 	internal unsafe static std.bs* fsm(std.mw* a, std.bs* result, std.bt _Where, std.nx* _Keyval, std.mv* _Newnode)
 	{
-		throw new NotImplementedException("issue 7");
+		int node = treeInsert((int)a, (int)_Newnode, 16, false);
+		if (node != (int)_Newnode)
+		{
+			fsj(a, _Newnode);
+		}
+		*(int*)result = node;
+		return result;
 	}
 
+	/// <summary>
+	/// Keys are unique, so the range is the lower bound and, when that node holds the key, the
+	/// node after it.
+	/// </summary>
 	internal unsafe static std.og* ftc(std.mw* a, std.og* result, HWND__** _Keyval)
 	{
-		throw new NotImplementedException("issue 7");
+		int first = (int)fqm(a, _Keyval);
+		int last = first;
+		if (*(sbyte*)(first + 13) == 0 && !fql(a, _Keyval, (HWND__**)(first + 16)))
+		{
+			last = treeStep(first, 8);
+		}
+		*(int*)result = first;
+		*(int*)(((int)result) + 4) = last;
+		return result;
 	}
 
 	internal unsafe static std.oa* frs(std.oa* a)
 	{
-		throw new NotImplementedException("issue 7");
+		*(int*)a = treeStep(*(int*)a, 8);
+		return a;
 	}
 
 	internal unsafe static std.oa* fuy(std.oa* a)
 	{
-		throw new NotImplementedException("issue 7");
+		*(int*)a = treeStep(*(int*)a, 0);
+		return a;
 	}
 
 	internal unsafe static int fxa(std.ln* a)
 	{
-		throw new NotImplementedException("issue 7");
+		return treeHead(fwu((std.lq*)a, 1u));
 	}
 
 	internal unsafe static std.lk* fyu(std.lk* a)
 	{
-		throw new NotImplementedException("issue 7");
+		*(int*)a = treeStep(*(int*)a, 8);
+		return a;
 	}
 
 	internal unsafe static bbm* izm(bbe* a)
 	{
-		throw new NotImplementedException("issue 7");
+		return (bbm*)treeHead(gnn(1u, 24u, true));
 	}
 
 	internal unsafe static bcs* jek(bci* a)
 	{
-		throw new NotImplementedException("issue 7");
+		return (bcs*)treeHead(gnn(1u, 24u, true));
 	}
 
 	internal unsafe static bbd* jep(bbc* a)
 	{
-		throw new NotImplementedException("issue 7");
+		return (bbd*)treeHead(gnn(1u, 24u, true));
 	}
 
 	internal unsafe static bcq* jad(bcq* a)
 	{
-		throw new NotImplementedException("issue 7");
+		*(int*)a = treeStep(*(int*)a, 8);
+		return a;
 	}
 
 	internal unsafe static bcd* jag(bcd* a)
 	{
-		throw new NotImplementedException("issue 7");
+		*(int*)a = treeStep(*(int*)a, 8);
+		return a;
 	}
 
+	/// <summary>
+	/// A new node holding a weak reference made from the counted pointer: the same two words, the
+	/// weak count (+8) of its count block raised.
+	/// </summary>
 	internal unsafe static bcs* jsn(bci* a, boost.age* _Keyval)
 	{
-		throw new NotImplementedException("issue 7");
+		int node = treeNode((int)a, gnn(1u, 24u, true));
+		int count = *(int*)(((int)_Keyval) + 4);
+		*(int*)(node + 16) = *(int*)_Keyval;
+		*(int*)(node + 20) = count;
+		if (count != 0)
+		{
+			System.Threading.Interlocked.Increment(ref *(int*)(count + 8));
+		}
+		return (bcs*)node;
 	}
 
+	/// <summary>
+	/// A new node holding a copy of the counted pointer, the use count (+4) of its count block
+	/// raised.
+	/// </summary>
 	internal unsafe static bbd* jsp(bbc* a, boost.age* _Keyval)
 	{
-		throw new NotImplementedException("issue 7");
+		int node = treeNode((int)a, gnn(1u, 24u, true));
+		int count = *(int*)(((int)_Keyval) + 4);
+		*(int*)(node + 16) = *(int*)_Keyval;
+		*(int*)(node + 20) = count;
+		if (count != 0)
+		{
+			System.Threading.Interlocked.Increment(ref *(int*)(count + 4));
+		}
+		return (bbd*)node;
 	}
 
-	internal unsafe static bcy* jso(bbv* a, bcy* result, bool _Leftish, boost.bcn* _Val, bcs* _Wherenode)
+	/// <summary>
+	/// Inserts the node jsn made (its value is _Val) and names it in result with true; when its
+	/// count block is already in the set, the value is destroyed (jnw), the node freed, and the
+	/// old node named with false.
+	/// </summary>
+	internal unsafe static bcy* jso(bbv* a, bcy* result, bool _Leftish, boost.bcn* _Val, bcs* _Newnode)
 	{
-		throw new NotImplementedException("issue 7");
+		int node = treeInsert((int)a, (int)_Newnode, 20, _Leftish);
+		if (node != (int)_Newnode)
+		{
+			jnw(null, _Val);
+			gny((void*)_Newnode, 1u, 24u);
+		}
+		*(int*)result = node;
+		*(bool*)(((int)result) + 4) = node == (int)_Newnode;
+		return result;
 	}
 
-	internal unsafe static bcz* jsq(dz* a, bcz* result, bool _Leftish, boost.age* _Val, bbd* _Wherenode)
+	/// <summary>
+	/// The same as jso for the set of counted pointers; a duplicate's copy is released by jmr.
+	/// </summary>
+	internal unsafe static bcz* jsq(dz* a, bcz* result, bool _Leftish, boost.age* _Val, bbd* _Newnode)
 	{
-		throw new NotImplementedException("issue 7");
+		int node = treeInsert((int)a, (int)_Newnode, 20, _Leftish);
+		if (node != (int)_Newnode)
+		{
+			jmr(null, _Val);
+			gny((void*)_Newnode, 1u, 24u);
+		}
+		*(int*)result = node;
+		*(bool*)(((int)result) + 4) = node == (int)_Newnode;
+		return result;
 	}
 
 	internal unsafe static bbm* kes(bbe* a, bcm* _Val)
 	{
-		throw new NotImplementedException("issue 7");
+		int node = treeNode((int)a, gnn(1u, 24u, true));
+		*(int*)(node + 16) = *(int*)_Val;
+		*(int*)(node + 20) = *(int*)(((int)_Val) + 4);
+		return (bbm*)node;
 	}
 
 	internal unsafe static void jcq(dz* a, dz* _Right)
 	{
-		throw new NotImplementedException("issue 7");
+		int head = *(int*)a;
+		int size = *(int*)(((int)a) + 4);
+		*(int*)a = *(int*)_Right;
+		*(int*)(((int)a) + 4) = *(int*)(((int)_Right) + 4);
+		*(int*)_Right = head;
+		*(int*)(((int)_Right) + 4) = size;
+	}
+
+	/// <summary>
+	/// Makes a fresh node a tree's head: links to itself, black, head flag set.
+	/// </summary>
+	private unsafe static int treeHead(void* node)
+	{
+		int head = (int)node;
+		*(int*)head = head;
+		*(int*)(head + 4) = head;
+		*(int*)(head + 8) = head;
+		*(sbyte*)(head + 12) = 1;
+		*(sbyte*)(head + 13) = 1;
+		return head;
+	}
+
+	/// <summary>
+	/// Readies a fresh node for the tree whose head pointer is at tree: links to the head, red,
+	/// not a head.
+	/// </summary>
+	private unsafe static int treeNode(int tree, void* node)
+	{
+		int head = *(int*)tree;
+		*(int*)node = head;
+		*(int*)(((int)node) + 4) = head;
+		*(int*)(((int)node) + 8) = head;
+		*(sbyte*)(((int)node) + 12) = 0;
+		*(sbyte*)(((int)node) + 13) = 0;
+		return (int)node;
+	}
+
+	/// <summary>
+	/// The step to the next node (side 8) or the previous one (side 0): next from the largest gives
+	/// the head, previous from the head gives the largest.
+	/// </summary>
+	private unsafe static int treeStep(int node, int side)
+	{
+		int other = 8 - side;
+		if (*(sbyte*)(node + 13) != 0)
+		{
+			return side == 0 ? *(int*)(node + 8) : node;
+		}
+		int next = *(int*)(node + side);
+		if (*(sbyte*)(next + 13) == 0)
+		{
+			while (*(sbyte*)(*(int*)(next + other) + 13) == 0)
+			{
+				next = *(int*)(next + other);
+			}
+			return next;
+		}
+		next = *(int*)(node + 4);
+		while (*(sbyte*)(next + 13) == 0 && node == *(int*)(next + side))
+		{
+			node = next;
+			next = *(int*)(next + 4);
+		}
+		return next;
+	}
+
+	/// <summary>
+	/// Finds where node goes by its key, the unsigned word at keyAt (as fql and jot compare),
+	/// keeping to the left among equals when leftish; links it there and gives it, or gives the
+	/// node already holding the key and leaves node unlinked.
+	/// </summary>
+	private unsafe static int treeInsert(int tree, int node, int keyAt, bool leftish)
+	{
+		int head = *(int*)tree;
+		uint key = *(uint*)(node + keyAt);
+		int where = head;
+		bool left = true;
+		for (int probe = *(int*)(head + 4); *(sbyte*)(probe + 13) == 0; probe = *(int*)(probe + (left ? 0 : 8)))
+		{
+			where = probe;
+			left = leftish ? *(uint*)(probe + keyAt) >= key : key < *(uint*)(probe + keyAt);
+		}
+		int before = where;
+		if (left)
+		{
+			if (where == *(int*)head)
+			{
+				treeLink(tree, where, true, node);
+				return node;
+			}
+			before = treeStep(where, 0);
+		}
+		if (*(uint*)(before + keyAt) < key)
+		{
+			treeLink(tree, where, left, node);
+			return node;
+		}
+		return before;
+	}
+
+	/// <summary>
+	/// Links node below parent on the left or right (the head as parent stands for an empty tree),
+	/// keeps the head's smallest and largest, raises the size at offset 4 and rebalances: a red
+	/// node's parent turns black by recolouring or by one or two rotations, the root ends black.
+	/// </summary>
+	private unsafe static void treeLink(int tree, int parent, bool left, int node)
+	{
+		int head = *(int*)tree;
+		*(int*)(tree + 4) = *(int*)(tree + 4) + 1;
+		*(int*)(node + 4) = parent;
+		if (parent == head)
+		{
+			*(int*)head = node;
+			*(int*)(head + 4) = node;
+			*(int*)(head + 8) = node;
+		}
+		else
+		{
+			int at = left ? 0 : 8;
+			*(int*)(parent + at) = node;
+			if (*(int*)(head + at) == parent)
+			{
+				*(int*)(head + at) = node;
+			}
+		}
+		while (*(sbyte*)(*(int*)(node + 4) + 12) == 0)
+		{
+			int up = *(int*)(node + 4);
+			int grand = *(int*)(up + 4);
+			int side = up == *(int*)grand ? 0 : 8;
+			int uncle = *(int*)(grand + 8 - side);
+			if (*(sbyte*)(uncle + 12) == 0)
+			{
+				*(sbyte*)(up + 12) = 1;
+				*(sbyte*)(uncle + 12) = 1;
+				*(sbyte*)(grand + 12) = 0;
+				node = grand;
+			}
+			else
+			{
+				if (node == *(int*)(up + 8 - side))
+				{
+					node = up;
+					rotate(head, node, 8 - side);
+				}
+				*(sbyte*)(*(int*)(node + 4) + 12) = 1;
+				*(sbyte*)(grand + 12) = 0;
+				rotate(head, grand, side);
+			}
+		}
+		*(sbyte*)(*(int*)(head + 4) + 12) = 1;
+
+		// Lifts the child on the given side into the node's place.
+		static void rotate(int head, int node, int side)
+		{
+			int child = *(int*)(node + side);
+			int inner = *(int*)(child + 8 - side);
+			*(int*)(node + side) = inner;
+			if (*(sbyte*)(inner + 13) == 0)
+			{
+				*(int*)(inner + 4) = node;
+			}
+			int up = *(int*)(node + 4);
+			*(int*)(child + 4) = up;
+			if (node == *(int*)(head + 4))
+			{
+				*(int*)(head + 4) = child;
+			}
+			else if (node == *(int*)up)
+			{
+				*(int*)up = child;
+			}
+			else
+			{
+				*(int*)(up + 8) = child;
+			}
+			*(int*)(child + 8 - side) = node;
+			*(int*)(node + 4) = child;
+		}
 	}
 
 	/// <summary>
