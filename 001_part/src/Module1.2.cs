@@ -1,75 +1,104 @@
-using System;
+using System.Runtime.InteropServices;
+using System.Security;
 
 partial class Module1
 {
     internal unsafe static void* AllocateNativeArray(ulong _Count, ulong _Sz, bool _Try_aligned_allocation)
     {
-        throw new NotImplementedException("issue 11");
+        return gnn((uint)_Count, (uint)_Sz, _Try_aligned_allocation);
     }
 
     internal unsafe static void FreeNativeArray(void* _Ptr, ulong _Count, ulong _Sz)
     {
-        throw new NotImplementedException("issue 11");
+        gny(_Ptr, (uint)_Count, (uint)_Sz);
     }
 
     internal unsafe static void* AllocateNative(ulong _Size)
     {
-        throw new NotImplementedException("issue 11");
+        return @new((uint)_Size);
     }
 
     internal unsafe static void FreeNative(void* _Ptr)
     {
-        throw new NotImplementedException("issue 11");
+        delete(_Ptr);
     }
 
+    /// <summary>
+    /// Raises the HRESULT as comsupp's _com_error does: the exception's HResult is hr.
+    /// </summary>
     internal static void _com_issue_error(int hr)
     {
-        throw new NotImplementedException("issue 11");
+        throw new COMException(null, hr);
     }
 
-    internal unsafe static void VariantInit(tagVARIANT* pvarg)
-    {
-        throw new NotImplementedException("issue 11");
-    }
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="VariantInit", SetLastError=true)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void VariantInit(tagVARIANT* pvarg);
 
-    internal unsafe static int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc)
-    {
-        throw new NotImplementedException("issue 11");
-    }
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="VariantCopy", SetLastError=true)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc);
 
     internal unsafe static void DestroyLocale(std.locale* locale)
     {
-        throw new NotImplementedException("issue 11");
+        gmg(locale);
     }
 
     internal unsafe static void NoopWide(void* ptr, ushort* value)
     {
-        throw new NotImplementedException("issue 11");
     }
 
+    /// <summary>
+    /// The window part keeps nothing this code writes (SetVlWindow stores nothing), so nothing is
+    /// released.
+    /// </summary>
     internal unsafe static void DestroyVl(ATL.vl* ptr)
     {
-        throw new NotImplementedException("issue 11");
     }
 
+    /// <summary>
+    /// The host window holds no field this code writes and no COM object exists here, so its
+    /// interface slots are all null and nothing is released.
+    /// </summary>
     internal unsafe static void DestroyHostWindow(ATL.CAxHostWindow* hostWindow)
     {
-        throw new NotImplementedException("issue 11");
     }
 
+    /// <summary>
+    /// No term functions are registered and the module holds nothing this code writes, so there is
+    /// nothing to run or release.
+    /// </summary>
     internal unsafe static void TermAtlModule(ATL.CAtlModule* module)
     {
-        throw new NotImplementedException("issue 11");
     }
 
+    /// <summary>
+    /// Frees the array's buffer of string pointers (held at 0) with the C runtime free and clears the
+    /// slot; the strings themselves are not freed.
+    /// </summary>
     internal unsafe static void ReleaseAeeBuffer(ATL.aee* ptr)
     {
-        throw new NotImplementedException("issue 11");
+        free((void*)(*(long*)ptr));
+        *(long*)ptr = 0;
     }
 
+    /// <summary>
+    /// boost's refcount_ptr adopt: releases the held container, freed when its count drops to zero,
+    /// then holds and counts the given one. The count is the int at 56, after the vtable, the
+    /// error-info map (16 bytes) and the diagnostic string (32 bytes).
+    /// </summary>
     internal unsafe static void AdoptErrorInfo(boost.exception_detail.uf* target, boost.exception_detail.error_info_container* container)
     {
-        throw new NotImplementedException("issue 11");
+        long held = *(long*)target;
+        if (held != 0 && --*(int*)(held + 56) == 0)
+        {
+            FreeNative((void*)held);
+        }
+        *(long*)target = (long)container;
+        if (container != null)
+        {
+            ++*(int*)((long)container + 56);
+        }
     }
 
     /// <summary>
