@@ -322,7 +322,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static std.mv* frk(std.mu* a, std.piecewise_construct_t* pieceTag, std.nw* keyArgs, std.ny* valueArgs)
 	{
-		int node = treeNode((int)a, fqo((std.mo*)a, 1u));
+		int node = TreeNode((int)a, fqo((std.mo*)a, 1u));
 		*(int*)(node + 16) = *(int*)fqv(keyArgs);
 		*(int*)(node + 20) = 0;
 		return (std.mv*)node;
@@ -334,7 +334,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static std.bs* fsm(std.mw* a, std.bs* result, std.bt _Where, std.nx* _Keyval, std.mv* _Newnode)
 	{
-		int node = treeInsert((int)a, (int)_Newnode, 16, false);
+		int node = TreeInsert((int)a, (int)_Newnode, 16, false);
 		if (node != (int)_Newnode)
 		{
 			fsj(a, _Newnode);
@@ -353,7 +353,7 @@ internal partial class Module1
 		int last = first;
 		if (*(sbyte*)(first + 13) == 0 && !fql(a, _Keyval, (HWND__**)(first + 16)))
 		{
-			last = treeStep(first, 8);
+			last = TreeStep(first, 8);
 		}
 		*(int*)result = first;
 		*(int*)(((int)result) + 4) = last;
@@ -362,51 +362,51 @@ internal partial class Module1
 
 	internal unsafe static std.oa* frs(std.oa* a)
 	{
-		*(int*)a = treeStep(*(int*)a, 8);
+		*(int*)a = TreeStep(*(int*)a, 8);
 		return a;
 	}
 
 	internal unsafe static std.oa* fuy(std.oa* a)
 	{
-		*(int*)a = treeStep(*(int*)a, 0);
+		*(int*)a = TreeStep(*(int*)a, 0);
 		return a;
 	}
 
 	internal unsafe static int fxa(std.ln* a)
 	{
-		return treeHead(fwu((std.lq*)a, 1u));
+		return TreeHead(fwu((std.lq*)a, 1u));
 	}
 
 	internal unsafe static std.lk* fyu(std.lk* a)
 	{
-		*(int*)a = treeStep(*(int*)a, 8);
+		*(int*)a = TreeStep(*(int*)a, 8);
 		return a;
 	}
 
 	internal unsafe static bbm* izm(bbe* a)
 	{
-		return (bbm*)treeHead(gnn(1u, 24u, true));
+		return (bbm*)TreeHead(gnn(1u, 24u, true));
 	}
 
 	internal unsafe static bcs* jek(bci* a)
 	{
-		return (bcs*)treeHead(gnn(1u, 24u, true));
+		return (bcs*)TreeHead(gnn(1u, 24u, true));
 	}
 
 	internal unsafe static bbd* jep(bbc* a)
 	{
-		return (bbd*)treeHead(gnn(1u, 24u, true));
+		return (bbd*)TreeHead(gnn(1u, 24u, true));
 	}
 
 	internal unsafe static bcq* jad(bcq* a)
 	{
-		*(int*)a = treeStep(*(int*)a, 8);
+		*(int*)a = TreeStep(*(int*)a, 8);
 		return a;
 	}
 
 	internal unsafe static bcd* jag(bcd* a)
 	{
-		*(int*)a = treeStep(*(int*)a, 8);
+		*(int*)a = TreeStep(*(int*)a, 8);
 		return a;
 	}
 
@@ -416,7 +416,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bcs* jsn(bci* a, boost.age* _Keyval)
 	{
-		int node = treeNode((int)a, gnn(1u, 24u, true));
+		int node = TreeNode((int)a, gnn(1u, 24u, true));
 		int count = *(int*)(((int)_Keyval) + 4);
 		*(int*)(node + 16) = *(int*)_Keyval;
 		*(int*)(node + 20) = count;
@@ -433,7 +433,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bbd* jsp(bbc* a, boost.age* _Keyval)
 	{
-		int node = treeNode((int)a, gnn(1u, 24u, true));
+		int node = TreeNode((int)a, gnn(1u, 24u, true));
 		int count = *(int*)(((int)_Keyval) + 4);
 		*(int*)(node + 16) = *(int*)_Keyval;
 		*(int*)(node + 20) = count;
@@ -451,7 +451,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bcy* jso(bbv* a, bcy* result, bool _Leftish, boost.bcn* _Val, bcs* _Newnode)
 	{
-		int node = treeInsert((int)a, (int)_Newnode, 20, _Leftish);
+		int node = TreeInsert((int)a, (int)_Newnode, 20, _Leftish);
 		if (node != (int)_Newnode)
 		{
 			jnw(null, _Val);
@@ -467,7 +467,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bcz* jsq(dz* a, bcz* result, bool _Leftish, boost.age* _Val, bbd* _Newnode)
 	{
-		int node = treeInsert((int)a, (int)_Newnode, 20, _Leftish);
+		int node = TreeInsert((int)a, (int)_Newnode, 20, _Leftish);
 		if (node != (int)_Newnode)
 		{
 			jmr(null, _Val);
@@ -480,7 +480,7 @@ internal partial class Module1
 
 	internal unsafe static bbm* kes(bbe* a, bcm* _Val)
 	{
-		int node = treeNode((int)a, gnn(1u, 24u, true));
+		int node = TreeNode((int)a, gnn(1u, 24u, true));
 		*(int*)(node + 16) = *(int*)_Val;
 		*(int*)(node + 20) = *(int*)(((int)_Val) + 4);
 		return (bbm*)node;
@@ -499,7 +499,7 @@ internal partial class Module1
 	/// <summary>
 	/// Makes a fresh node a tree's head: links to itself, black, head flag set.
 	/// </summary>
-	private unsafe static int treeHead(void* node)
+	private unsafe static int TreeHead(void* node)
 	{
 		int head = (int)node;
 		*(int*)head = head;
@@ -514,7 +514,7 @@ internal partial class Module1
 	/// Readies a fresh node for the tree whose head pointer is at tree: links to the head, red,
 	/// not a head.
 	/// </summary>
-	private unsafe static int treeNode(int tree, void* node)
+	private unsafe static int TreeNode(int tree, void* node)
 	{
 		int head = *(int*)tree;
 		*(int*)node = head;
@@ -529,7 +529,7 @@ internal partial class Module1
 	/// The step to the next node (side 8) or the previous one (side 0): next from the largest gives
 	/// the head, previous from the head gives the largest.
 	/// </summary>
-	private unsafe static int treeStep(int node, int side)
+	private unsafe static int TreeStep(int node, int side)
 	{
 		int other = 8 - side;
 		if (*(sbyte*)(node + 13) != 0)
@@ -559,7 +559,7 @@ internal partial class Module1
 	/// keeping to the left among equals when leftish; links it there and gives it, or gives the
 	/// node already holding the key and leaves node unlinked.
 	/// </summary>
-	private unsafe static int treeInsert(int tree, int node, int keyAt, bool leftish)
+	private unsafe static int TreeInsert(int tree, int node, int keyAt, bool leftish)
 	{
 		int head = *(int*)tree;
 		uint key = *(uint*)(node + keyAt);
@@ -575,14 +575,14 @@ internal partial class Module1
 		{
 			if (where == *(int*)head)
 			{
-				treeLink(tree, where, true, node);
+				TreeLink(tree, where, true, node);
 				return node;
 			}
-			before = treeStep(where, 0);
+			before = TreeStep(where, 0);
 		}
 		if (*(uint*)(before + keyAt) < key)
 		{
-			treeLink(tree, where, left, node);
+			TreeLink(tree, where, left, node);
 			return node;
 		}
 		return before;
@@ -593,7 +593,7 @@ internal partial class Module1
 	/// keeps the head's smallest and largest, raises the size at offset 4 and rebalances: a red
 	/// node's parent turns black by recolouring or by one or two rotations, the root ends black.
 	/// </summary>
-	private unsafe static void treeLink(int tree, int parent, bool left, int node)
+	private unsafe static void TreeLink(int tree, int parent, bool left, int node)
 	{
 		int head = *(int*)tree;
 		*(int*)(tree + 4) = *(int*)(tree + 4) + 1;
@@ -631,17 +631,17 @@ internal partial class Module1
 				if (node == *(int*)(up + 8 - side))
 				{
 					node = up;
-					rotate(head, node, 8 - side);
+					Rotate(head, node, 8 - side);
 				}
 				*(sbyte*)(*(int*)(node + 4) + 12) = 1;
 				*(sbyte*)(grand + 12) = 0;
-				rotate(head, grand, side);
+				Rotate(head, grand, side);
 			}
 		}
 		*(sbyte*)(*(int*)(head + 4) + 12) = 1;
 
 		// Lifts the child on the given side into the node's place.
-		static void rotate(int head, int node, int side)
+		static void Rotate(int head, int node, int side)
 		{
 			int child = *(int*)(node + side);
 			int inner = *(int*)(child + 8 - side);
