@@ -1,8 +1,56 @@
-/* Stand-in for kernel32.dll: the private-profile (INI file) reads, on this
- * machine's files. */
+/* Stand-in for kernel32.dll: the calls the code makes, done with this machine's
+ * means: critical sections, CloseHandle and the private-profile (INI file) reads. */
+#define _GNU_SOURCE
+#include <sched.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <string.h>
+#include <unistd.h>
+
+/* A CRITICAL_SECTION is the 24 bytes of Windows' x86 layout, and the lock lives in
+ * them: OwningThread holds the owner's thread id (0 when free) and RecursionCount how
+ * often it has entered, so zeroed memory is an unlocked section and the owner may
+ * enter again, as on Windows. A waiting thread yields until the section is free. */
+typedef struct {
+    uint32_t DebugInfo;
+    int32_t LockCount;
+    int32_t RecursionCount;
+    uint32_t OwningThread;
+    uint32_t LockSemaphore;
+    uint32_t SpinCount;
+} CRITICAL_SECTION;
+
+void EnterCriticalSection(CRITICAL_SECTION *section)
+{
+    uint32_t self = (uint32_t)gettid();
+    if (__atomic_load_n(&section->OwningThread, __ATOMIC_RELAXED) != self) {
+        uint32_t none = 0;
+        while (!__atomic_compare_exchange_n(&section->OwningThread, &none, self, 0,
+                                            __ATOMIC_ACQUIRE, __ATOMIC_RELAXED)) {
+            none = 0;
+            sched_yield();
+        }
+    }
+    section->RecursionCount++;
+}
+
+void LeaveCriticalSection(CRITICAL_SECTION *section)
+{
+    if (--section->RecursionCount == 0)
+        __atomic_store_n(&section->OwningThread, 0, __ATOMIC_RELEASE);
+}
+
+/* Nothing is held outside the 24 bytes, so there is nothing to release. */
+void DeleteCriticalSection(CRITICAL_SECTION *section)
+{
+}
+
+/* A handle here is a file descriptor: CloseHandle closes it, and answers FALSE (0) for
+ * one that is not open. */
+int32_t CloseHandle(uint32_t hObject)
+{
+    return close((int)hObject) == 0;
+}
 
 typedef uint16_t wchar;
 

@@ -220,55 +220,139 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe uint GetPrivateProfileStringW(char* lpAppName, char* lpKeyName, char* lpDefault, char* lpReturnedString, uint nSize, char* lpFileName);
 
+	[DllImport("ws2_32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="socket", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern uint socket(int af, int type, int protocol);
+
+	[DllImport("ws2_32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="connect", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int connect(uint s, sockaddr* name, int namelen);
+
+	[DllImport("ws2_32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="recv", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int recv(uint s, byte* buf, int len, int flags);
+
+	[DllImport("ws2_32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="closesocket", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int closesocket(uint s);
+
+	[DllImport("ws2_32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="gethostbyname", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe hostent* gethostbyname(sbyte* name);
+
+	[DllImport("ws2_32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="htons", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort htons(ushort hostshort);
+
+	/// <summary>
+	/// Opens a TCP socket into offset 8 of the socket part (96 bytes before the client), resolves
+	/// szHost (dotted or a name; host names are ASCII, so each UTF-16 unit narrows to one byte for
+	/// gethostbyname) and connects to uPort. When either step fails the socket is closed again (fpw).
+	/// </summary>
 	internal unsafe static bool gie(altatro.KSocketClient* a, char* szHost, uint uPort)
 	{
-		throw new NotImplementedException("issue 5");
+		altatro.ml* socketPart = (altatro.ml*)(((int)a) - 96);
+		*(uint*)(((int)socketPart) + 8) = socket(2, 1, 6);
+		int length = 0;
+		while (szHost[length] != '\0')
+		{
+			length++;
+		}
+		sbyte* name = stackalloc sbyte[length + 1];
+		for (int i = 0; i <= length; i++)
+		{
+			name[i] = (sbyte)szHost[i];
+		}
+		hostent* host = gethostbyname(name);
+		if (host != null)
+		{
+			// sockaddr_in: family AF_INET, port in network order, then the first address of
+			// h_addr_list, the fourth pointer-sized field of hostent.
+			byte* address = stackalloc byte[16];
+			*(ushort*)address = 2;
+			*(ushort*)(address + 2) = htons((ushort)uPort);
+			*(uint*)(address + 4) = *(uint*)(((byte***)host)[3][0]);
+			if (connect(ghz(socketPart), (sockaddr*)address, 16) == 0)
+			{
+				return true;
+			}
+		}
+		fpw(socketPart);
+		return false;
 	}
 
+	/// <summary>
+	/// A live socket is neither 0 nor INVALID_SOCKET.
+	/// </summary>
 	internal unsafe static bool ghw(altatro.ml* a)
 	{
-		throw new NotImplementedException("issue 5");
+		uint handle = ghz(a);
+		return handle != 0u && handle != gia((altatro.KSocket*)(((int)a) + 16));
 	}
 
 	internal unsafe static void fpw(altatro.ml* a)
 	{
-		throw new NotImplementedException("issue 5");
+		if (ghw(a))
+		{
+			closesocket(ghz(a));
+		}
+		*(uint*)(((int)a) + 8) = gia((altatro.KSocket*)(((int)a) + 16));
 	}
 
 	internal unsafe static void fzm(altatro.mx* a, uint nSize)
 	{
-		throw new NotImplementedException("issue 5");
+		llp((uint)(*(int*)a));
+		*(int*)a = (int)@new(nSize);
+		*(int*)(((int)a) + 4) = (int)nSize;
 	}
 
+	/// <summary>
+	/// FD_READ (1) receives what is waiting, at most the buffer's size, into the receive buffer at
+	/// offset 92 under its lock at offset 100; FD_CLOSE (32) closes the socket.
+	/// </summary>
 	internal unsafe static void fpe(altatro.KSocketClient* a, ushort wEvent)
 	{
-		throw new NotImplementedException("issue 5");
+		altatro.ml* socketPart = (altatro.ml*)(((int)a) - 96);
+		if (wEvent == 1)
+		{
+			altatro.mx* buffer = (altatro.mx*)(((int)a) + 92);
+			_RTL_CRITICAL_SECTION* lockSection = (_RTL_CRITICAL_SECTION*)(((int)a) + 100);
+			EnterCriticalSection(lockSection);
+			recv(ghz(socketPart), fpd(buffer), (int)fpc(buffer), 0);
+			LeaveCriticalSection(lockSection);
+		}
+		else if (wEvent == 32)
+		{
+			fpw(socketPart);
+		}
 	}
 
+	/// <summary>
+	/// Stores the message at offset 28 and its parameters at 20 and 24, where fqa reads them.
+	/// </summary>
 	internal unsafe static int fqb(altatro.KMessageHook* a, uint uMsg, uint wParam, int lParam)
 	{
-		throw new NotImplementedException("issue 5");
+		*(uint*)(((int)a) + 28) = uMsg;
+		*(uint*)(((int)a) + 20) = wParam;
+		*(int*)(((int)a) + 24) = lParam;
+		return fqa(a);
 	}
 
-	internal unsafe static void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0)
-	{
-		throw new NotImplementedException("issue 5");
-	}
+	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="EnterCriticalSection", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	internal unsafe static void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0)
-	{
-		throw new NotImplementedException("issue 5");
-	}
+	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="LeaveCriticalSection", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	internal unsafe static void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0)
-	{
-		throw new NotImplementedException("issue 5");
-	}
+	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="DeleteCriticalSection", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	internal unsafe static int CallWindowProcW(int p0, int p1, uint p2, uint p3, int p4)
-	{
-		throw new NotImplementedException("issue 5");
-	}
+	[DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="CallWindowProcW", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int CallWindowProcW(int p0, int p1, uint p2, uint p3, int p4);
 
 	internal unsafe static void kif(uint nParam, uint wParam, uint lParam, int nExtra)
 	{

@@ -1,6 +1,8 @@
 internal struct HHOOK__ { }
 internal struct HWND__ { }
 internal struct _RTL_CRITICAL_SECTION { }
+internal struct hostent { }
+internal struct sockaddr { }
 
 namespace altatro
 {
