@@ -354,30 +354,39 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int CallWindowProcW(int p0, int p1, uint p2, uint p3, int p4);
 
-	internal unsafe static void kif(uint nParam, uint wParam, uint lParam, int nExtra)
+	/// <summary>
+	/// Hands the notification to the application's KObject handler fzw, the sender given as its
+	/// 32-bit address; with no application it does nothing.
+	/// </summary>
+	internal unsafe static void kif(uint uSender, uint nParam, uint wParam, int lParam)
 	{
-		throw new NotImplementedException("issue 6");
+		altatro.KApplication* app = GetApplication();
+		if (app != null)
+		{
+			fzw((altatro.KObject*)app, (altatro.KObject*)uSender, (int)nParam, wParam, lParam);
+		}
 	}
 
 	internal unsafe static bool fwi(altatro.nu* a)
 	{
-		throw new NotImplementedException("issue 6");
+		return fvw((altatro.KWinHandle*)a);
 	}
 
-	internal unsafe static int CloseHandle(uint p0)
-	{
-		throw new NotImplementedException("issue 6");
-	}
+	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="CloseHandle", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int CloseHandle(uint p0);
 
+	/// <summary>
+	/// The ATL set-up khfcAxInit runs on every call: there is no ATL state to prepare before
+	/// AtlAxWinInit, so it does nothing.
+	/// </summary>
 	internal static void khfcAtlInit()
 	{
-		throw new NotImplementedException("issue 6");
 	}
 
-	internal static int AtlAxWinInit()
-	{
-		throw new NotImplementedException("issue 6");
-	}
+	[DllImport("atl.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="AtlAxWinInit", SetLastError=true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int AtlAxWinInit();
 
 	/// <summary>
 	/// The map's lower bound: the first node whose window handle is not below the key (fql's
