@@ -243,7 +243,7 @@ internal partial class Module1 {
             // Frees the whole capacity, counted from begin to the capacity pointer at offset 8,
             // not from begin to end. Example: begin 0x2000, capacity 0x2070 gives 112 / 28 = 4
             // slots.
-            global::Module1.gny(*(void**)a, (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 28), 28U);
+            global::Module1.gny((void*)*(int*)a, (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 28), 28U);
             *(int*)a = 0;
             *(int*)((byte*)a + 4) = 0;
             *(int*)((byte*)a + 8) = 0;
@@ -303,7 +303,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void iue(global::std.bbe* a) => global::Module1.gny(*(void**)a, 1U, 24U);
+    internal static unsafe void iue(global::std.bbe* a) => global::Module1.gny((void*)*(int*)a, 1U, 24U);
 
     internal static unsafe global::boost.xpressive.detail.bao* iug(global::boost.xpressive.azx* a)
     {
@@ -677,7 +677,7 @@ internal partial class Module1 {
     {
         // Always frees the buffer the chunk points to. Only when bit 0 of A_0 is set is the
         // 20-byte chunk header also freed.
-        global::Module1.delete(*(void**)a);
+        global::Module1.delete((void*)*(int*)a);
         if (((int)A_0 & 1) != 0)
             global::Module1.delete((void*)a, 20U);
         return (void*)a;
@@ -865,10 +865,10 @@ internal partial class Module1 {
         // freed.
         for (; *((sbyte*)_Rootnode + 13) == (sbyte)0; _Rootnode = _Right)
         {
-            global::Module1.izw(a, *(global::std.bbm**)((byte*)_Rootnode + 8));
+            global::Module1.izw(a, (global::std.bbm*)*(int*)((byte*)_Rootnode + 8));
             // The link is read before the node is freed; reading it afterward would read released
             // memory.
-            _Right = *(global::std.bbm**)_Rootnode;
+            _Right = (global::std.bbm*)*(int*)_Rootnode;
             global::Module1.gny((void*)_Rootnode, 1U, 24U);
         }
     }

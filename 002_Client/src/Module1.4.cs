@@ -993,137 +993,558 @@ internal partial class Module1
 
 	internal unsafe static baw* kek(baw* _First, baw* _Last, baw* _Dest)
 	{
-		throw new NotImplementedException("issue 9");
+		for (; _First != _Last; _First = (baw*)(((int)_First) + 24), _Dest = (baw*)(((int)_Dest) + 24))
+		{
+			*(long*)_Dest = *(long*)_First;
+			*(long*)(((int)_Dest) + 8) = *(long*)(((int)_First) + 8);
+			*(long*)(((int)_Dest) + 16) = *(long*)(((int)_First) + 16);
+		}
+		return _Dest;
 	}
 
 	internal unsafe static blr* keo(blr* _First, blr* _Last, blr* _Dest, blp* _Al, _Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		throw new NotImplementedException("issue 9");
+		for (; _First != _Last; _First = (blr*)(((int)_First) + 4), _Dest = (blr*)(((int)_Dest) + 4))
+		{
+			*(int*)_Dest = *(int*)_First;
+		}
+		return _Dest;
 	}
 
 	internal unsafe static void jgl(baw* _First, uint _Count, baw* _Val)
 	{
-		throw new NotImplementedException("issue 9");
+		for (; _Count > 0u; _Count--, _First = (baw*)(((int)_First) + 24))
+		{
+			kek(_Val, (baw*)(((int)_Val) + 24), _First);
+		}
 	}
 
+	/// <summary>
+	/// Chunk header: begin 0, curr 4, end 8, back 12, next 16. The first chunk holds at least 256
+	/// slots, each later one at least half again the current one; every slot starts as a copy of t.
+	/// </summary>
 	internal unsafe static baw* iwh(bab* a, uint count, baw* t)
 	{
-		throw new NotImplementedException("issue 9");
+		int back = *(int*)a;
+		uint size = 256u;
+		if (back != 0)
+		{
+			*(int*)(back + 4) = *(int*)(((int)a) + 8);
+			size = iyb((bab.chunk*)back) * 3u / 2u;
+		}
+		if (size < count)
+		{
+			size = count;
+		}
+		int chunk = (int)@new(20u);
+		int begin = (int)@new(size * 24u);
+		jgl((baw*)begin, size, t);
+		*(int*)chunk = begin;
+		*(int*)(chunk + 4) = begin + (int)count * 24;
+		*(int*)(chunk + 8) = begin + (int)size * 24;
+		*(int*)(chunk + 12) = back;
+		*(int*)(chunk + 16) = 0;
+		if (back != 0)
+		{
+			*(int*)(back + 16) = chunk;
+		}
+		*(int*)a = chunk;
+		*(int*)(((int)a) + 4) = begin;
+		*(int*)(((int)a) + 8) = *(int*)(chunk + 4);
+		*(int*)(((int)a) + 12) = *(int*)(chunk + 8);
+		return (baw*)begin;
 	}
 
 	internal unsafe static void iwg(bab* a)
 	{
-		throw new NotImplementedException("issue 9");
+		int chunk = *(int*)a;
+		if (chunk != 0)
+		{
+			// Back to the first chunk, then every chunk is freed walking forward.
+			while (*(int*)(chunk + 12) != 0)
+			{
+				chunk = *(int*)(chunk + 12);
+			}
+			while (chunk != 0)
+			{
+				int next = *(int*)(chunk + 16);
+				ixv((bab.chunk*)chunk, 1u);
+				chunk = next;
+			}
+		}
+		*(int*)a = 0;
+		*(int*)(((int)a) + 4) = 0;
+		*(int*)(((int)a) + 8) = 0;
+		*(int*)(((int)a) + 12) = 0;
 	}
 
+	/// <summary>
+	/// The 28-byte extras: its reference count at 0, the sub-match sequence stack at 4, the cache
+	/// of spare nested results (a list) at 20.
+	/// </summary>
 	internal unsafe static bao* iuh(bao* a)
 	{
-		throw new NotImplementedException("issue 9");
+		*(int*)a = 0;
+		iul((bab*)(((int)a) + 4));
+		iui((bae*)(((int)a) + 20));
+		return a;
 	}
 
 	internal unsafe static void jpb(bao* a)
 	{
-		throw new NotImplementedException("issue 9");
+		iuj((bae*)(((int)a) + 20));
+		iuk((bab*)(((int)a) + 4));
 	}
 
+	/// <summary>
+	/// The holder counts the object it holds: the new one's count is taken, then the older one's
+	/// released, freeing it through jos at zero.
+	/// </summary>
 	internal unsafe static void iup(boost.bad* a, bao* p)
 	{
-		throw new NotImplementedException("issue 9");
+		if (p != null)
+		{
+			*(int*)p = *(int*)p + 1;
+		}
+		int old = *(int*)a;
+		*(int*)a = (int)p;
+		if (old != 0 && --*(int*)old == 0)
+		{
+			jos((bao*)old);
+		}
 	}
 
 	internal unsafe static void iuq(fj* a)
 	{
-		throw new NotImplementedException("issue 9");
+		// The sentry's word at 0 is its last node, at 4 its first; a node links the same way.
+		int node = *(int*)(((int)a) + 4);
+		int next = *(int*)(node + 4);
+		*(int*)(((int)a) + 4) = next;
+		*(int*)next = (int)a;
+		iwa((fj.node*)node, 1u);
 	}
 
+	/// <summary>
+	/// Teardown of the 88-byte results object: regex id 0, sub-match vector 4 (count, array), base
+	/// iterator 12 and prefix 20, suffix 36 (optionals), nested results list 52, counted extras 60,
+	/// counted traits 64, action-argument map 68 (head, size), named-mark vector 76.
+	/// </summary>
 	internal unsafe static void irf(azx* a)
 	{
-		throw new NotImplementedException("issue 9");
+		isj((bap*)(((int)a) + 76));
+		izw((fh*)(((int)a) + 68), (bbm*)(*(int*)(*(int*)(((int)a) + 68) + 4)));
+		iue((bbe*)(((int)a) + 68));
+		isl((boost.baq*)(((int)a) + 64));
+		int extras = *(int*)(((int)a) + 60);
+		if (extras != 0 && --*(int*)extras == 0)
+		{
+			jos((bao*)extras);
+		}
+		iuj((bae*)(((int)a) + 52));
+		itd((bax*)(((int)a) + 36));
+		itd((bax*)(((int)a) + 20));
+		itf((bay*)(((int)a) + 12));
 	}
 
+	/// <summary>
+	/// Updates the dependents after the references changed (ivq's second step): each live
+	/// dependent takes this object's self pointer and all its references into its own references.
+	/// Tracking part: references (set of shared pointers) 0, dependents (set of weak pointers) 8,
+	/// self pointer 16.
+	/// </summary>
 	internal unsafe static void ixf(azb* a)
 	{
-		throw new NotImplementedException("issue 9");
+		// Scratch below 2 GB: an insert result at 0, a weak iterator at 8, a set iterator at 24.
+		int tmp = (int)@new(28u);
+		int deps = ((int)a) + 8;
+		*(int*)(tmp + 8) = 0;
+		*(int*)(tmp + 12) = 0;
+		*(int*)(tmp + 16) = *(int*)*(int*)deps;
+		*(int*)(tmp + 20) = deps;
+		jaf((bcb*)(tmp + 8));
+		while (*(int*)(tmp + 16) != *(int*)deps)
+		{
+			dz* refs = (dz*)(*(int*)(tmp + 8));
+			jnl(refs, (bcz*)tmp, (boost.age*)(((int)a) + 16));
+			for (*(int*)(tmp + 24) = *(int*)*(int*)a; *(int*)(tmp + 24) != *(int*)a; iys((dx*)(tmp + 24)))
+			{
+				jnl(refs, (bcz*)tmp, iyt((dx*)(tmp + 24)));
+			}
+			ixx((bcc*)(tmp + 8));
+		}
+		ixw((bcb*)(tmp + 8));
+		delete((void*)tmp);
 	}
 
+	/// <summary>
+	/// Adds this object as a dependent of everything it references (ivq's first step): each
+	/// referenced object other than this one takes this one's self pointer and this one's live
+	/// dependents, less itself, into its dependents.
+	/// </summary>
 	internal unsafe static void ixg(azb* a)
 	{
-		throw new NotImplementedException("issue 9");
+		// Scratch below 2 GB: an insert result at 0, a set iterator at 8, a filtering iterator
+		// (weak iterator 12, the object it skips 28, end weak iterator 32) at 12.
+		int tmp = (int)@new(48u);
+		int deps = ((int)a) + 8;
+		for (*(int*)(tmp + 8) = *(int*)*(int*)a; *(int*)(tmp + 8) != *(int*)a; iys((dx*)(tmp + 8)))
+		{
+			int r = *(int*)iyt((dx*)(tmp + 8));
+			if (r == (int)a)
+			{
+				continue;
+			}
+			jnk((bbv*)(r + 8), (bcy*)tmp, (boost.age*)(((int)a) + 16));
+			int f = tmp + 12;
+			*(int*)f = 0;
+			*(int*)(f + 4) = 0;
+			*(int*)(f + 8) = *(int*)*(int*)deps;
+			*(int*)(f + 12) = deps;
+			jaf((bcb*)f);
+			*(int*)(f + 16) = r;
+			*(int*)(f + 20) = 0;
+			*(int*)(f + 24) = 0;
+			*(int*)(f + 28) = *(int*)deps;
+			*(int*)(f + 32) = deps;
+			jkk((bco*)f);
+			while (*(int*)(f + 8) != *(int*)(f + 28))
+			{
+				jnk((bbv*)(r + 8), (bcy*)tmp, (boost.age*)f);
+				jpf((bco*)f);
+			}
+			ixw((bcb*)f);
+		}
+		delete((void*)tmp);
 	}
 
 	internal unsafe static void jed(bdb* a)
 	{
-		throw new NotImplementedException("issue 9");
+		// In-order successor: the leftmost node of the right subtree, or else the first ancestor
+		// reached from a left subtree (the head once the last node is passed).
+		int node = *(int*)a;
+		int next = *(int*)(node + 8);
+		if (*(sbyte*)(next + 13) == 0)
+		{
+			while (*(sbyte*)(*(int*)next + 13) == 0)
+			{
+				next = *(int*)next;
+			}
+		}
+		else
+		{
+			while (*(sbyte*)((next = *(int*)(node + 4)) + 13) == 0 && node == *(int*)(next + 8))
+			{
+				node = next;
+			}
+		}
+		*(int*)a = next;
 	}
 
+	/// <summary>
+	/// Weak iterator: the current entry as a shared pointer (object 0, count 4), the position in the
+	/// set 8, the set 12. Entries whose use count is gone are stepped over (they stay in the set).
+	/// At the end the current pointer is empty.
+	/// </summary>
 	internal unsafe static void jaf(bcb* a)
 	{
-		throw new NotImplementedException("issue 9");
+		int previous = *(int*)(((int)a) + 4);
+		*(int*)a = 0;
+		*(int*)(((int)a) + 4) = 0;
+		while (*(int*)(((int)a) + 8) != *(int*)*(int*)(((int)a) + 12))
+		{
+			int entry = *(int*)(((int)a) + 8) + 16;
+			int count = *(int*)(entry + 4);
+			if (count != 0 && *(int*)(count + 4) != 0)
+			{
+				*(int*)(count + 4) = *(int*)(count + 4) + 1;
+				*(int*)a = *(int*)entry;
+				*(int*)(((int)a) + 4) = count;
+				break;
+			}
+			jed((bdb*)(((int)a) + 8));
+		}
+		if (previous != 0)
+		{
+			gyg((uint)previous);
+		}
 	}
 
 	internal unsafe static void ixz(bcb* a, bcb* that)
 	{
-		throw new NotImplementedException("issue 9");
+		int count = *(int*)(((int)that) + 4);
+		if (count != 0)
+		{
+			*(int*)(count + 4) = *(int*)(count + 4) + 1;
+		}
+		int previous = *(int*)(((int)a) + 4);
+		*(int*)a = *(int*)that;
+		*(int*)(((int)a) + 4) = count;
+		if (previous != 0)
+		{
+			gyg((uint)previous);
+		}
+		*(int*)(((int)a) + 8) = *(int*)(((int)that) + 8);
+		*(int*)(((int)a) + 12) = *(int*)(((int)that) + 12);
 	}
 
+	/// <summary>
+	/// Releases a use of a shared count block (use count 4, weak count 8). The object it owns is
+	/// disposed of by code this project does not hold; the block goes when the weak count, which
+	/// the uses hold one of, reaches zero too.
+	/// </summary>
 	internal unsafe static void gyg(uint pi)
 	{
-		throw new NotImplementedException("issue 9");
+		if (--*(int*)(pi + 4) == 0 && --*(int*)(pi + 8) == 0)
+		{
+			delete((void*)pi);
+		}
 	}
 
+	/// <summary>
+	/// p is the count of an object whose table pointer sits at p - 4; at zero the object's block
+	/// is freed (its virtual destructor is code this project does not hold).
+	/// </summary>
 	internal unsafe static void jjh(uint p)
 	{
-		throw new NotImplementedException("issue 9");
+		if (--*(int*)p == 0)
+		{
+			delete((void*)(p - 4u));
+		}
 	}
 
 	internal unsafe static void jjj(uint p)
 	{
-		throw new NotImplementedException("issue 9");
+		if (--*(int*)p == 0)
+		{
+			delete((void*)(p - 4u));
+		}
 	}
 
 	internal unsafe static void jjl(uint p)
 	{
-		throw new NotImplementedException("issue 9");
+		if (--*(int*)p == 0)
+		{
+			delete((void*)(p - 4u));
+		}
 	}
 
 	internal unsafe static void izx(boost.bcn* a)
 	{
-		throw new NotImplementedException("issue 9");
+		int pi = *(int*)(((int)a) + 4);
+		if (pi != 0 && --*(int*)(pi + 8) == 0)
+		{
+			delete((void*)pi);
+		}
 	}
 
 	internal unsafe static void jpt(bgy* a, bgy* _Right)
 	{
-		throw new NotImplementedException("issue 9");
+		if (a == _Right)
+		{
+			return;
+		}
+		jqj(a, (beq*)(*(int*)a), (beq*)(*(int*)(((int)a) + 4)));
+		int first = *(int*)_Right;
+		int last = *(int*)(((int)_Right) + 4);
+		int dest = *(int*)a;
+		uint capacity = (uint)(*(int*)(((int)a) + 8) - dest) >> 2;
+		uint count = (uint)(last - first) >> 2;
+		if (capacity < count)
+		{
+			if (dest != 0)
+			{
+				gny((void*)dest, capacity, 4u);
+			}
+			dest = (int)jra(null, count);
+			*(int*)a = dest;
+			*(int*)(((int)a) + 8) = dest + (int)count * 4;
+		}
+		for (; first != last; first += 4, dest += 4)
+		{
+			int p = *(int*)first;
+			if (p != 0)
+			{
+				*(int*)(p + 4) = *(int*)(p + 4) + 1;
+			}
+			*(int*)dest = p;
+		}
+		*(int*)(((int)a) + 4) = dest;
 	}
 
 	internal unsafe static void jyu(fi* a, fi* _Right)
 	{
-		throw new NotImplementedException("issue 9");
+		if (a == _Right)
+		{
+			return;
+		}
+		int dest = *(int*)a;
+		uint capacity = (uint)(*(int*)(((int)a) + 8) - dest) >> 1;
+		uint count = (uint)(*(int*)(((int)_Right) + 4) - *(int*)_Right) >> 1;
+		if (capacity < count)
+		{
+			if (dest != 0)
+			{
+				gny((void*)dest, capacity, 2u);
+			}
+			dest = (int)gnn(count, 2u, true);
+			*(int*)a = dest;
+			*(int*)(((int)a) + 8) = dest + (int)count * 2;
+		}
+		*(int*)(((int)a) + 4) = (int)kde((ushort*)(*(int*)_Right), (ushort*)(*(int*)(((int)_Right) + 4)), (ushort*)dest, null);
 	}
 
 	internal unsafe static void kad(bks* a, bks* _Right)
 	{
-		throw new NotImplementedException("issue 9");
+		if (a == _Right)
+		{
+			return;
+		}
+		int dest = *(int*)a;
+		uint capacity = (uint)(*(int*)(((int)a) + 8) - dest) >> 2;
+		uint count = (uint)(*(int*)(((int)_Right) + 4) - *(int*)_Right) >> 2;
+		if (capacity < count)
+		{
+			if (dest != 0)
+			{
+				gny((void*)dest, capacity, 4u);
+			}
+			dest = (int)kax(null, count);
+			*(int*)a = dest;
+			*(int*)(((int)a) + 8) = dest + (int)count * 4;
+		}
+		*(int*)(((int)a) + 4) = (int)kef((blr*)(*(int*)_Right), (blr*)(*(int*)(((int)_Right) + 4)), (blr*)dest, null);
 	}
 
+	/// <summary>
+	/// Copy-constructs a results object (layout at irf) into raw storage. The map and the named
+	/// marks are always copied; the matched state (sub-matches into this object's own extras,
+	/// base, prefix, suffix, nested results, traits) only when that holds a match.
+	/// </summary>
 	internal unsafe static void kbv(azx* a, azx* that)
 	{
-		throw new NotImplementedException("issue 9");
+		*(int*)a = *(int*)that;
+		iru((bah*)(((int)a) + 4));
+		itg((bay*)(((int)a) + 12));
+		ite((bax*)(((int)a) + 20));
+		ite((bax*)(((int)a) + 36));
+		*(int*)(((int)a) + 60) = 0;
+		*(int*)(((int)a) + 64) = 0;
+		ivv((bbe*)(((int)a) + 68), null, null);
+		int head = *(int*)(((int)a) + 68);
+		int root = CopyMapNodes((fh*)(((int)a) + 68), *(int*)(*(int*)(((int)that) + 68) + 4), head);
+		if (root != head)
+		{
+			int min = root;
+			while (*(sbyte*)(*(int*)min + 13) == 0)
+			{
+				min = *(int*)min;
+			}
+			int max = root;
+			while (*(sbyte*)(*(int*)(max + 8) + 13) == 0)
+			{
+				max = *(int*)(max + 8);
+			}
+			*(int*)head = min;
+			*(int*)(head + 4) = root;
+			*(int*)(head + 8) = max;
+			*(int*)(((int)a) + 72) = *(int*)(((int)that) + 72);
+		}
+		isk((bap*)(((int)a) + 76));
+		uint marks = iyj((bap*)(((int)that) + 76));
+		if (marks != 0u)
+		{
+			int dest = (int)gnn(marks, 28u, true);
+			*(int*)(((int)a) + 76) = dest;
+			*(int*)(((int)a) + 84) = dest + (int)marks * 28;
+			for (int src = *(int*)(((int)that) + 76); src != *(int*)(((int)that) + 80); src += 28, dest += 28)
+			{
+				gjd((pd*)dest, (pd*)src);
+				*(int*)(dest + 24) = *(int*)(src + 24);
+			}
+			*(int*)(((int)a) + 80) = dest;
+		}
+		uint size = (uint)*(int*)(((int)that) + 4);
+		if (size == 0u || *(sbyte*)(*(int*)(((int)that) + 8) + 8) == 0)
+		{
+			iui((bae*)(((int)a) + 52));
+			return;
+		}
+		// Every slot starts as an empty sub-match at that's base, as the sequence stack fills it.
+		int empty = (int)@new(24u);
+		int base0 = *(int*)(((int)that) + 16);
+		*(int*)empty = base0;
+		*(int*)(empty + 4) = base0;
+		*(int*)(empty + 8) = 0;
+		*(int*)(empty + 12) = 0;
+		*(int*)(empty + 16) = base0;
+		*(int*)(empty + 20) = 0;
+		bao* extras = iug(a);
+		baw* subs = isx((bab*)(((int)extras) + 4), size, (baw*)empty, default(fill_t));
+		delete((void*)empty);
+		kcb((bah*)(((int)a) + 4), subs, size, (bah*)(((int)that) + 4));
+		kcg((bay*)(((int)a) + 12), (bay*)(((int)that) + 12));
+		kcf((bax*)(((int)a) + 20), (bax*)(((int)that) + 20));
+		kcf((bax*)(((int)a) + 36), (bax*)(((int)that) + 36));
+		kbx((fj*)(((int)a) + 52), (fj*)(((int)that) + 52));
+		int traits = *(int*)(((int)that) + 64);
+		if (traits != 0)
+		{
+			*(int*)(traits + 4) = *(int*)(traits + 4) + 1;
+		}
+		*(int*)(((int)a) + 64) = traits;
+	}
+
+	/// <summary>
+	/// Copies the map subtree at node under parent, giving the new subtree's root (head when empty).
+	/// </summary>
+	private unsafe static int CopyMapNodes(fh* map, int node, int parent)
+	{
+		if (*(sbyte*)(node + 13) != 0)
+		{
+			return *(int*)map;
+		}
+		int copy = (int)ker(map, (bcm*)(node + 16), default(fh._Copy_tag), default(di));
+		*(int*)(copy + 4) = parent;
+		*(sbyte*)(copy + 12) = *(sbyte*)(node + 12);
+		*(int*)copy = CopyMapNodes(map, *(int*)node, copy);
+		*(int*)(copy + 8) = CopyMapNodes(map, *(int*)(node + 8), copy);
+		return copy;
 	}
 
 	internal unsafe static void kbx(fj* a, fj* that)
 	{
-		throw new NotImplementedException("issue 9");
+		iui((bae*)a);
+		for (int node = *(int*)(((int)that) + 4); node != (int)that; node = *(int*)(node + 4))
+		{
+			int copy = (int)@new(96u);
+			kbu((fj.node*)copy, (azx*)(node + 8));
+			*(int*)copy = *(int*)a;
+			*(int*)(copy + 4) = (int)a;
+			*(int*)(*(int*)a + 4) = copy;
+			*(int*)a = copy;
+		}
 	}
 
 	internal unsafe static void kcf(bax* a, bax* rhs)
 	{
-		throw new NotImplementedException("issue 9");
+		*(sbyte*)a = 0;
+		if (*(byte*)rhs != 0)
+		{
+			*(int*)(((int)a) + 4) = *(int*)(((int)rhs) + 4);
+			*(int*)(((int)a) + 8) = *(int*)(((int)rhs) + 8);
+			*(sbyte*)(((int)a) + 12) = *(sbyte*)(((int)rhs) + 12);
+			*(sbyte*)a = 1;
+		}
 	}
 
 	internal unsafe static void kcg(bay* a, bay* rhs)
 	{
-		throw new NotImplementedException("issue 9");
+		*(sbyte*)a = 0;
+		if (*(byte*)rhs != 0)
+		{
+			*(int*)(((int)a) + 4) = *(int*)(((int)rhs) + 4);
+			*(sbyte*)a = 1;
+		}
 	}
 
 	/// <summary>
