@@ -270,10 +270,10 @@ internal partial class Module1 {
         // depth bounded by right-subtree height.
         for (; *((sbyte*)_Rootnode + 13) == (sbyte)0; _Rootnode = bbdPtr)
         {
-            global::Module1.itz(a, *(global::std.bbd**)((byte*)_Rootnode + 8));
+            global::Module1.itz(a, (global::std.bbd*)*(int*)((byte*)_Rootnode + 8));
             // The link at offset 0 is read before the node is freed, because the node's memory is
             // gone once gny returns.
-            bbdPtr = *(global::std.bbd**)_Rootnode;
+            bbdPtr = (global::std.bbd*)*(int*)_Rootnode;
             uint c = (uint)*(int*)((byte*)_Rootnode + 20);
             // A nonzero count pointer in the node's payload at offset 20 is released before the
             // 24-byte node itself is freed.
@@ -292,9 +292,9 @@ internal partial class Module1 {
         int spCountedBasePtr = *(int*)a;
         *(int*)a = *(int*)other;
         *(int*)other = spCountedBasePtr;
-        global::boost.detail.sp_counted_base* o = *(global::boost.detail.sp_counted_base**)((byte*)other + 4);
+        int o = *(int*)((byte*)other + 4);
         *(int*)((byte*)other + 4) = *(int*)((byte*)a + 4);
-        *(global::boost.detail.sp_counted_base**)((byte*)a + 4) = o;
+        *(int*)((byte*)a + 4) = o;
     }
 
     internal static unsafe global::std.ask* iud(global::std.ask* a)
@@ -711,7 +711,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint iyb(global::boost.xpressive.detail.bab.chunk* a) => (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 24);
 
-    internal static unsafe void iyc(global::boost.xpressive.detail.bab.chunk* a) => global::Module1.delete(*(void**)a);
+    internal static unsafe void iyc(global::boost.xpressive.detail.bab.chunk* a) => global::Module1.delete((void*)*(int*)a);
 
     internal static unsafe global::boost.xpressive.bbo* iye(
       global::boost.optional_detail.bax* a)
@@ -767,7 +767,7 @@ internal partial class Module1 {
 
     internal static unsafe void iyn(global::std.bci* a)
     {
-        global::Module1.gny(*(void**)a, 1U, 24U);
+        global::Module1.gny((void*)*(int*)a, 1U, 24U);
     }
 
     internal static unsafe global::std.dv* iyp(global::std.bbv* a, global::std.dv* b)
@@ -790,7 +790,7 @@ internal partial class Module1 {
 
     internal static unsafe global::boost.age* iyt(global::std.dx* a) => (global::boost.age*)(*(int*)a + 16);
 
-    internal static unsafe void iyu(global::std.bbc* a) => global::Module1.gny(*(void**)a, 1U, 24U);
+    internal static unsafe void iyu(global::std.bbc* a) => global::Module1.gny((void*)*(int*)a, 1U, 24U);
 
     internal static unsafe global::std.dx* iyw(global::std.dz* a, global::std.dx* b)
     {

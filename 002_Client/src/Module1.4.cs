@@ -515,7 +515,7 @@ internal partial class Module1
 		*(int*)(node + 20) = count;
 		if (count != 0)
 		{
-			System.Threading.Interlocked.Increment(ref *(int*)(count + 8));
+			*(int*)(count + 8) = *(int*)(count + 8) + 1;
 		}
 		return (bcs*)node;
 	}
@@ -532,7 +532,7 @@ internal partial class Module1
 		*(int*)(node + 20) = count;
 		if (count != 0)
 		{
-			System.Threading.Interlocked.Increment(ref *(int*)(count + 4));
+			*(int*)(count + 4) = *(int*)(count + 4) + 1;
 		}
 		return (bbd*)node;
 	}
@@ -1219,25 +1219,7 @@ internal partial class Module1
 
 	internal unsafe static void jed(bdb* a)
 	{
-		// In-order successor: the leftmost node of the right subtree, or else the first ancestor
-		// reached from a left subtree (the head once the last node is passed).
-		int node = *(int*)a;
-		int next = *(int*)(node + 8);
-		if (*(sbyte*)(next + 13) == 0)
-		{
-			while (*(sbyte*)(*(int*)next + 13) == 0)
-			{
-				next = *(int*)next;
-			}
-		}
-		else
-		{
-			while (*(sbyte*)((next = *(int*)(node + 4)) + 13) == 0 && node == *(int*)(next + 8))
-			{
-				node = next;
-			}
-		}
-		*(int*)a = next;
+		*(int*)a = TreeStep(*(int*)a, 8);
 	}
 
 	/// <summary>
