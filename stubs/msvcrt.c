@@ -31,8 +31,10 @@ static int map_region(void)
     if (p == MAP_FAILED || (uintptr_t)p + REGION_SIZE > LIMIT) {
         if (p != MAP_FAILED)
             munmap(p, REGION_SIZE);
+#ifdef MAP_32BIT
         p = mmap(NULL, REGION_SIZE, PROT_READ | PROT_WRITE, flags | MAP_32BIT, -1, 0);
         if (p == MAP_FAILED || (uintptr_t)p + REGION_SIZE > LIMIT)
+#endif
             return 0;
     }
     region = next = p;

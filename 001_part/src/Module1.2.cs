@@ -5,6 +5,10 @@ partial class Module1
 {
     internal unsafe static void* AllocateNativeArray(ulong _Count, ulong _Sz, bool _Try_aligned_allocation)
     {
+        if (uint.MaxValue < (_Count | _Sz))
+        {
+            lme();
+        }
         return gnn((uint)_Count, (uint)_Sz, _Try_aligned_allocation);
     }
 
@@ -15,6 +19,10 @@ partial class Module1
 
     internal unsafe static void* AllocateNative(ulong _Size)
     {
+        if (uint.MaxValue < _Size)
+        {
+            lme();
+        }
         return @new((uint)_Size);
     }
 

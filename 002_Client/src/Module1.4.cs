@@ -133,7 +133,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Hands out a scratch buffer of nChars characters holding the current text (cut to fit), kept
+	/// Hands out a scratch buffer of at least nChars characters holding the whole current text, kept
 	/// at offset 24 until gjm copies it back into the string.
 	/// </summary>
 	internal unsafe static char* gjl(altatro.KString* a, uint nChars)
@@ -143,12 +143,8 @@ internal partial class Module1
 		{
 			llp(old);
 		}
-		char* buffer = (char*)@new(nChars * 2u);
 		uint length = (uint)(*(int*)(((int)a) + 16));
-		if (nChars <= length)
-		{
-			length = nChars - 1u;
-		}
+		char* buffer = (char*)@new(Math.Max(nChars, length + 1u) * 2u);
 		gnf(buffer, StringText((std.pd*)a), length);
 		buffer[length] = '\0';
 		*(int*)(((int)a) + 24) = (int)buffer;

@@ -24,5 +24,6 @@ public unsafe class NativeAllocationTests
     public void ACountWhoseByteSizeOverflowsThrows()
     {
         Assert.Throws<OutOfMemoryException>(() => Module1.gnn(0x80000000u, 2u, true));
+        Assert.Throws<OutOfMemoryException>(() => Module1.AllocateNativeArray(0x100000002UL, 48UL, true));
     }
 }

@@ -80,7 +80,7 @@ public unsafe class StringTests
     [Fact]
     public void ARenameThatWouldPassMaxPathLeavesThePath()
     {
-        string name = @"C:\" + new string('a', 250);
+        string name = @"C:\" + new string('a', 270);
         altatro.KFilePath* path = NewPath(name);
         fixed (char* ext = ".extension")
             Module1.gjn(path, ext);
