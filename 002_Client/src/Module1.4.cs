@@ -777,28 +777,12 @@ internal partial class Module1
 
 	internal unsafe static bup* kvo(bub* a, int _Next, int _Prev)
 	{
-		int node = (int)gnn(1u, 16u, true);
-		if (0 == _Next)
-		{
-			_Next = node;
-			_Prev = node;
-		}
-		*(int*)node = _Next;
-		*(int*)(node + 4) = _Prev;
-		return (bup*)node;
+		return (bup*)kvf((btx*)a, _Next, _Prev);
 	}
 
 	internal unsafe static void* kvx(buf* a, int _Next, int _Prev)
 	{
-		int node = (int)gnn(1u, 16u, true);
-		if (0 == _Next)
-		{
-			_Next = node;
-			_Prev = node;
-		}
-		*(int*)node = _Next;
-		*(int*)(node + 4) = _Prev;
-		return (void*)node;
+		return kvf((btx*)a, _Next, _Prev);
 	}
 
 	/// <summary>
@@ -821,32 +805,12 @@ internal partial class Module1
 
 	internal unsafe static void kol(bth* a)
 	{
-		int head = *(int*)a;
-		int node = *(int*)head;
-		*(int*)head = head;
-		*(int*)(head + 4) = head;
-		*(int*)(((int)a) + 4) = 0;
-		while (node != head)
-		{
-			int next = *(int*)node;
-			koj((bub*)a, (bup*)node);
-			node = next;
-		}
+		knl((btb*)a);
 	}
 
 	internal unsafe static void kpl(btm* a)
 	{
-		int head = *(int*)a;
-		int node = *(int*)head;
-		*(int*)head = head;
-		*(int*)(head + 4) = head;
-		*(int*)(((int)a) + 4) = 0;
-		while (node != head)
-		{
-			int next = *(int*)node;
-			gny((void*)node, 1u, 16u);
-			node = next;
-		}
+		knl((btb*)a);
 	}
 
 	/// <summary>
@@ -872,34 +836,12 @@ internal partial class Module1
 
 	internal unsafe static void klo(bsx* a, uint _Buckets)
 	{
-		kla((btf*)(((int)a) + 12));
-		int first = (int)gnn(_Buckets * 2u, 4u, true);
-		int last = first + (int)(_Buckets * 8u);
-		for (int slot = first; slot != last; slot += 4)
-		{
-			*(int*)slot = *(int*)(((int)a) + 4);
-		}
-		*(int*)(((int)a) + 12) = first;
-		*(int*)(((int)a) + 16) = last;
-		*(int*)(((int)a) + 20) = last;
-		*(int*)(((int)a) + 24) = (int)(_Buckets - 1u);
-		*(int*)(((int)a) + 28) = (int)_Buckets;
+		kks((bsw*)a, _Buckets);
 	}
 
 	internal unsafe static void kmk(bsy* a, uint _Buckets)
 	{
-		klw((btk*)(((int)a) + 12));
-		int first = (int)gnn(_Buckets * 2u, 4u, true);
-		int last = first + (int)(_Buckets * 8u);
-		for (int slot = first; slot != last; slot += 4)
-		{
-			*(int*)slot = *(int*)(((int)a) + 4);
-		}
-		*(int*)(((int)a) + 12) = first;
-		*(int*)(((int)a) + 16) = last;
-		*(int*)(((int)a) + 20) = last;
-		*(int*)(((int)a) + 24) = (int)(_Buckets - 1u);
-		*(int*)(((int)a) + 28) = (int)_Buckets;
+		kks((bsw*)a, _Buckets);
 	}
 
 	/// <summary>
@@ -919,26 +861,12 @@ internal partial class Module1
 
 	internal unsafe static rl* kon(bth* a, rl* b, rm _Where)
 	{
-		int node = *(int*)&_Where;
-		int next = *(int*)node;
-		*(int*)(next + 4) = *(int*)(node + 4);
-		*(int*)(*(int*)(node + 4)) = next;
-		koj((bub*)a, (bup*)node);
-		*(int*)(((int)a) + 4) -= 1;
-		*(int*)b = next;
-		return b;
+		return (rl*)knn((btb*)a, (rh*)b, *(ri*)&_Where);
 	}
 
 	internal unsafe static rn* kpn(btm* a, rn* b, ro _Where)
 	{
-		int node = *(int*)&_Where;
-		int next = *(int*)node;
-		*(int*)(next + 4) = *(int*)(node + 4);
-		*(int*)(*(int*)(node + 4)) = next;
-		gny((void*)node, 1u, 16u);
-		*(int*)(((int)a) + 4) -= 1;
-		*(int*)b = next;
-		return b;
+		return (rn*)knn((btb*)a, (rh*)b, *(ri*)&_Where);
 	}
 
 	/// <summary>
