@@ -478,13 +478,13 @@ partial class Module1 {
         return (void*)(-1);
     }
     /// <summary>
-    /// Closes the handle only when it is non-zero and the auto-close byte at offset 12 is set, and
-    /// then stores -1, not 0. A second call would therefore see -1, which is non-zero, and pass it
-    /// to CloseHandle again. The method reports true even when it closes nothing.
+    /// Closes the handle only when it is neither 0 nor the invalid value -1 and the auto-close byte
+    /// at offset 12 is set, and then stores -1, so a second call closes nothing. The method reports
+    /// true even when it closes nothing.
     /// </summary>
     internal static unsafe bool fvw(altatro.KWinHandle* self) {
         uint handle = (uint)(*(int*)((nint)self + 8));
-        if (handle != 0u && *(byte*)((nint)self + 12) != 0) {
+        if (handle != 0u && handle != uint.MaxValue && *(byte*)((nint)self + 12) != 0) {
             CloseHandle(handle);
             *(int*)((nint)self + 8) = -1;
         }
