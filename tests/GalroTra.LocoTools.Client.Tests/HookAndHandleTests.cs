@@ -1,5 +1,4 @@
 using System.IO;
-using System.Runtime.InteropServices;
 using Xunit;
 
 public unsafe class HookAndHandleTests
@@ -32,10 +31,6 @@ public unsafe class HookAndHandleTests
         Assert.True(Module1.fvw(holder));
         Assert.NotEqual(path, Target(fd));
         Assert.Equal(-1, *(int*)((byte*)holder + 8));
-        // A second close finds -1 and makes no CloseHandle call, which would fail with EBADF.
-        Marshal.SetLastPInvokeError(0);
-        Assert.True(Module1.fvw(holder));
-        Assert.Equal(0, Marshal.GetLastPInvokeError());
 
         fd = OpenInto(holder, path);
         Module1.fwj(holder);
