@@ -4,12 +4,12 @@ using System;
 unsafe
 {
     kltp.KLoconetPacket* packet = (kltp.KLoconetPacket*)Module1.@new(204u);
-    Module1.fzy(packet, 0xB0u, 4u);
-    Module1.fzz(packet, 1u, 0x05);
-    Module1.fzz(packet, 2u, 0x30);
-    Module1.gaa(packet);
+    Module1.SetPacketOpcodeAndLength(packet, 0xB0u, 4u);
+    Module1.SetPacketByte(packet, 1u, 0x05);
+    Module1.SetPacketByte(packet, 2u, 0x30);
+    Module1.WritePacketChecksum(packet);
     for (uint i = 0; i < 4u; i++)
-        Console.Write((i == 0 ? "" : " ") + Module1.gac(packet, i).ToString("X2"));
+        Console.Write((i == 0 ? "" : " ") + Module1.PacketByte(packet, i).ToString("X2"));
     Console.WriteLine();
     Module1.delete(packet);
 }

@@ -23,7 +23,7 @@ partial class Module1 {
     /// Skips the copy when the source and target are the same object, so self-assignment does not
     /// overwrite its own data during the copy.
     /// </summary>
-    internal static unsafe std.nc* fos(std.nc* self, std.nc* _Right) {
+    internal static unsafe std.nc* StringCopyAssign(std.nc* self, std.nc* _Right) {
         if ((nint)self != (nint)_Right) {
             fok(self, _Right, 0u, uint.MaxValue);
         }
@@ -33,10 +33,10 @@ partial class Module1 {
     /// The stored size sits at offset 4, and the data pointer at offset 0 is what the next accessor
     /// returns.
     /// </summary>
-    internal static unsafe uint fpc(altatro.mx* self) {
+    internal static unsafe uint ReceiveBufferSize(altatro.mx* self) {
         return (uint)(*(int*)((nint)self + 4));
     }
-    internal static unsafe byte* fpd(altatro.mx* self) {
+    internal static unsafe byte* ReceiveBufferData(altatro.mx* self) {
         return (byte*)(*(int*)self);
     }
     /// <summary>
@@ -44,13 +44,13 @@ partial class Module1 {
     /// bits of lParam, after self is shifted back by 60 bytes to the enclosing object. Every other
     /// message goes on to the general hook handler. The offsets must match the object layout.
     /// </summary>
-    internal static unsafe int fpf(altatro.KSocketClient* self, uint uMsg, uint wParam, int lParam) {
+    internal static unsafe int RouteSocketClientMessage(altatro.KSocketClient* self, uint uMsg, uint wParam, int lParam) {
         if (*(int*)((nint)self + 68) == (int)uMsg) {
             // The cast to ushort keeps only the low word of lParam and drops the high word.
-            fpe((altatro.KSocketClient*)((nint)self - 60), (ushort)lParam);
+            HandleSocketEvent((altatro.KSocketClient*)((nint)self - 60), (ushort)lParam);
             return 0;
         }
-        return fqb((altatro.KMessageHook*)self, uMsg, wParam, lParam);
+        return HookDefWindowProc((altatro.KMessageHook*)self, uMsg, wParam, lParam);
     }
     internal static unsafe bool fpu(altatro.ml* self) {
         return *(byte*)((nint)self + 12) != 0;
@@ -58,10 +58,10 @@ partial class Module1 {
     /// <summary>
     /// Moves back 16 bytes to the enclosing object before closing it.
     /// </summary>
-    internal static unsafe void fpx(altatro.KSocket* self) {
-        fpw((altatro.ml*)((nint)self - 16));
+    internal static unsafe void CloseKSocket(altatro.KSocket* self) {
+        CloseClientSocket((altatro.ml*)((nint)self - 16));
     }
-    internal static unsafe int fqa(altatro.KMessageHook* self) {
+    internal static unsafe int HookCallPreviousWindowProc(altatro.KMessageHook* self) {
         // Passes the saved previous window procedure and the stored window, message and parameters
         // to CallWindowProcW, so unhandled messages still reach the original procedure.
         return CallWindowProcW(*(int*)((nint)self + 16), *(int*)((nint)self + 12), (uint)(*(int*)((nint)self + 28)), (uint)(*(int*)((nint)self + 20)), *(int*)((nint)self + 24));
@@ -71,7 +71,7 @@ partial class Module1 {
     }
     internal static unsafe void fqd(altatro.KMessageHook* self) {
     }
-    internal static unsafe bool fqh(altatro.KMessageHook* self) {
+    internal static unsafe bool IsMessageHookInstalled(altatro.KMessageHook* self) {
         int hooked;
         // The hook counts as installed when the int 20 bytes before self is non-zero.
         if (*(int*)((nint)self - 20) == 0) {
@@ -87,34 +87,34 @@ partial class Module1 {
     /// Orders window keys by their handle value compared as unsigned 32-bit integers, so the tree
     /// is sorted by raw handle number.
     /// </summary>
-    internal static unsafe bool fql(std.mw* self, HWND__** _Left, HWND__** _Right) {
+    internal static unsafe bool WindowMapKeyLess(std.mw* self, HWND__** _Left, HWND__** _Right) {
         return (byte)((uint)(*(int*)_Left) < (uint)(*(int*)_Right) ? 1 : 0) != 0;
     }
-    internal static unsafe std.bs* fqn(std.mw* self, std.bs* result, HWND__** _Keyval) {
-        *(int*)result = (int)fqm(self, _Keyval);
+    internal static unsafe std.bs* WindowMapLowerBoundIterator(std.mw* self, std.bs* result, HWND__** _Keyval) {
+        *(int*)result = (int)WindowMapLowerBound(self, _Keyval);
         return result;
     }
     /// <summary>
     /// Allocates the given number of 24-byte tree nodes. The size passed must match the 24 used
     /// when freeing them.
     /// </summary>
-    internal static unsafe std.mv* fqo(std.mo* self, uint _Count) {
-        return (std.mv*)gnn(_Count, 24u, true);
+    internal static unsafe std.mv* WindowMapAllocateNodes(std.mo* self, uint _Count) {
+        return (std.mv*)AllocateNativeArray32(_Count, 24u, true);
     }
-    internal static unsafe std.mv* fqp(std.mq* self, uint _Count) {
-        return (std.mv*)gnn(_Count, 24u, true);
+    internal static unsafe std.mv* WindowMapAllocateNodesAlt(std.mq* self, uint _Count) {
+        return (std.mv*)AllocateNativeArray32(_Count, 24u, true);
     }
-    internal static unsafe void fqq(std.mo* self, std.mv** _Ptr, std.mv** value) {
+    internal static unsafe void WindowMapConstructNodePointer(std.mo* self, std.mv** _Ptr, std.mv** value) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)value;
         }
     }
-    internal static unsafe void fqr(std.mo* _Al, std.mv** _Ptr, std.mv** value) {
+    internal static unsafe void WindowMapTraitsConstructNodePointer(std.mo* _Al, std.mv** _Ptr, std.mv** value) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)value;
         }
     }
-    internal static unsafe std.mv** fqs(std.mv** _Arg) {
+    internal static unsafe std.mv** ForwardWindowNodePointer(std.mv** _Arg) {
         return _Arg;
     }
     internal static unsafe void fqt(std.mq* self, std.mv** _Ptr, std.mv** value) {
@@ -124,10 +124,10 @@ partial class Module1 {
     }
     internal static unsafe void delete(void* ptr, void* place) {
     }
-    internal static unsafe HWND__** fqv(std.nw* _Tuple) {
+    internal static unsafe HWND__** WindowKeyTupleGet(std.nw* _Tuple) {
         return (HWND__**)(*(int*)_Tuple);
     }
-    internal static unsafe std.nw* fqw(std.nw* _Arg) {
+    internal static unsafe std.nw* ForwardWindowKeyTuple(std.nw* _Arg) {
         return _Arg;
     }
     internal static unsafe std.ny* fqz(std.ny* self, std.ny* other) {
@@ -145,8 +145,8 @@ partial class Module1 {
     internal static unsafe std.mv** fri(std.mv** _Val) {
         return _Val;
     }
-    internal static unsafe void frj(std.mu* self, std.mv* _Pnode) {
-        gny((void*)_Pnode, 1u, 24u);
+    internal static unsafe void WindowMapFreeNodeAlt(std.mu* self, std.mv* _Pnode) {
+        FreeNativeArray32((void*)_Pnode, 1u, 24u);
     }
     internal static unsafe std.ny* frl(std.ny* _Arg) {
         return _Arg;
@@ -157,26 +157,26 @@ partial class Module1 {
     internal static unsafe std.piecewise_construct_t* frn(std.piecewise_construct_t* _Arg) {
         return _Arg;
     }
-    internal static unsafe std.oa* fro(std.oa* self) {
+    internal static unsafe std.oa* WindowMapIteratorBaseInit(std.oa* self) {
         *(int*)self = 0;
         return self;
     }
-    internal static unsafe std.bt* frp(std.bt* self) {
+    internal static unsafe std.bt* WindowMapConstIteratorInit(std.bt* self) {
         *(int*)self = 0;
         return self;
     }
-    internal static unsafe uint* frq(std.mu* self) {
+    internal static unsafe uint* WindowMapSizeField(std.mu* self) {
         return (uint*)((nint)self + 4);
     }
-    internal static unsafe uint frr(std.mw* self) {
+    internal static unsafe uint WindowMapSize(std.mw* self) {
         return (uint)(*(int*)((nint)self + 4));
     }
-    internal static unsafe std.bt* frt(std.bt* self) {
-        frs((std.oa*)self);
+    internal static unsafe std.bt* WindowMapConstIteratorNext(std.bt* self) {
+        WindowMapIteratorNext((std.oa*)self);
         return self;
     }
-    internal static unsafe std.bs* fru(std.bs* self) {
-        frs((std.oa*)self);
+    internal static unsafe std.bs* WindowMapMutableIteratorNext(std.bs* self) {
+        WindowMapIteratorNext((std.oa*)self);
         return self;
     }
     internal static unsafe std.mn* frv(std.mt* self) {
@@ -192,10 +192,10 @@ partial class Module1 {
     /// The maximum node count is the largest unsigned value divided by the 24-byte node size, so
     /// the byte count cannot overflow: 4294967295 / 24 = 178956970.
     /// </summary>
-    internal static unsafe uint frz(std.mo* self) {
+    internal static unsafe uint WindowMapAllocatorMaxSize(std.mo* self) {
         return (uint)((uint)(~0u) / 24u);
     }
-    internal static unsafe uint fsa(std.mo* _Al) {
+    internal static unsafe uint WindowMapAllocatorTraitsMaxSize(std.mo* _Al) {
         return (uint)((uint)(~0u) / 24u);
     }
     internal static unsafe uint fsb(std.mq* self, std._Nil nil) {
@@ -207,7 +207,7 @@ partial class Module1 {
     internal static unsafe std.mq* fsd(std.mu* self) {
         return (std.mq*)self;
     }
-    internal static unsafe uint fse(std.mw* self) {
+    internal static unsafe uint WindowMapMaxSize(std.mw* self) {
         return (uint)((uint)(~0u) / 24u);
     }
     internal static unsafe std.mv* fsf(std.mw* self, std.mv* _Node, std.nx* __unnamed001) {
@@ -216,8 +216,8 @@ partial class Module1 {
     internal static unsafe bool* fsh(bool* _Arg) {
         return _Arg;
     }
-    internal static unsafe void fsj(std.mw* self, std.mv* _Newnode) {
-        gny((void*)_Newnode, 1u, 24u);
+    internal static unsafe void WindowMapFreeNode(std.mw* self, std.mv* _Newnode) {
+        FreeNativeArray32((void*)_Newnode, 1u, 24u);
     }
     internal static unsafe std.nx* fsl(std.nx* _Arg) {
         return _Arg;
@@ -226,9 +226,9 @@ partial class Module1 {
     /// Builds the node first and then inserts it at the hint position. The key lives at node offset
     /// 16, the start of the value area.
     /// </summary>
-    internal static unsafe std.bs* fsn(std.mw* self, std.bs* result, std.bt _Where, std.piecewise_construct_t* pieceTag, std.nw* keyArgs, std.ny* valueArgs) {
-        std.mv* node = frk((std.mu*)self, pieceTag, keyArgs, valueArgs);
-        fsm(self, result, _Where, (std.nx*)((nint)node + 16), node);
+    internal static unsafe std.bs* WindowMapEmplaceHint(std.mw* self, std.bs* result, std.bt _Where, std.piecewise_construct_t* pieceTag, std.nw* keyArgs, std.ny* valueArgs) {
+        std.mv* node = WindowMapBuyNode((std.mu*)self, pieceTag, keyArgs, valueArgs);
+        WindowMapInsertNode(self, result, _Where, (std.nx*)((nint)node + 16), node);
         return result;
     }
     internal static unsafe std.ny* fqz(std.ny* self) {
@@ -242,7 +242,7 @@ partial class Module1 {
         *(int*)self = (int)_This_arg;
         return self;
     }
-    internal static unsafe HWND__** fsp(HWND__** _Arg) {
+    internal static unsafe HWND__** ForwardWindowHandlePointer(HWND__** _Arg) {
         return _Arg;
     }
     internal static unsafe std.nw* fsq(std.nw* self, HWND__** arg) {
@@ -252,10 +252,10 @@ partial class Module1 {
     internal static unsafe std.nx* fsr(std.nx* _Val) {
         return _Val;
     }
-    internal static unsafe std.nx* fss(std.bt* self) {
+    internal static unsafe std.nx* WindowMapConstIteratorValue(std.bt* self) {
         return (std.nx*)(*(int*)self + 16);
     }
-    internal static unsafe std.nx* fst(std.bs* self) {
+    internal static unsafe std.nx* WindowMapIteratorValue(std.bs* self) {
         return (std.nx*)(*(int*)self + 16);
     }
     internal static unsafe std.nx* fsu(std.bs* self) {
@@ -265,7 +265,7 @@ partial class Module1 {
     /// Uses the same unsigned handle comparison as the window-tree key order; the two must agree or
     /// lookups will miss entries.
     /// </summary>
-    internal static unsafe bool fsw(std.mn* self, HWND__** _Left, HWND__** _Right) {
+    internal static unsafe bool WindowHandleLess(std.mn* self, HWND__** _Left, HWND__** _Right) {
         return (byte)((uint)(*(int*)_Left) < (uint)(*(int*)_Right) ? 1 : 0) != 0;
     }
     internal static unsafe std.mn* lpd(std.mt* self) {
@@ -274,13 +274,13 @@ partial class Module1 {
     internal static unsafe std.mn* lpe(std.mu* self) {
         return (std.mn*)self;
     }
-    internal static unsafe HWND__** fsx(std.nx* _Val) {
+    internal static unsafe HWND__** WindowMapValueKey(std.nx* _Val) {
         return (HWND__**)_Val;
     }
     internal static unsafe HWND__** fsy(std.mw* self, std.nx* _Val) {
         return (HWND__**)_Val;
     }
-    internal static unsafe HWND__** fsz(std.mw* self, std.mv* _Pnode) {
+    internal static unsafe HWND__** WindowMapNodeKey(std.mw* self, std.mv* _Pnode) {
         return (HWND__**)((nint)_Pnode + 16);
     }
     internal static unsafe std.bt* fta(std.bt* _Arg) {
@@ -289,18 +289,18 @@ partial class Module1 {
     internal static unsafe std.bs* ftd(std.bs* _Arg) {
         return _Arg;
     }
-    internal static unsafe std.og* ftf(std.mw* self, std.og* result, HWND__** _Keyval) {
-        ftc(self, result, _Keyval);
+    internal static unsafe std.og* WindowMapEqualRangeIterators(std.mw* self, std.og* result, HWND__** _Keyval) {
+        WindowMapEqualRange(self, result, _Keyval);
         return result;
     }
-    internal static unsafe std.bs* ftg(std.bs* self) {
-        fuy((std.oa*)self);
+    internal static unsafe std.bs* WindowMapMutableIteratorPrev(std.bs* self) {
+        WindowMapIteratorPrev((std.oa*)self);
         return self;
     }
     internal static unsafe std.bidirectional_iterator_tag* fti(std.bidirectional_iterator_tag* self, std.bs* iterator) {
         return self;
     }
-    internal static unsafe std.bs* ftk(std.mw* self, std.bs* result) {
+    internal static unsafe std.bs* WindowMapEnd(std.mw* self, std.bs* result) {
         *(int*)result = *(int*)self;
         return result;
     }
@@ -309,39 +309,39 @@ partial class Module1 {
     /// the node at offset 0. The flag byte at offset 13 marks the sentinel that ends the walk, so
     /// the sentinel itself is never freed. Each node is 24 bytes.
     /// </summary>
-    internal static unsafe void ftl(std.mw* self, std.mv* _Rootnode) {
+    internal static unsafe void FreeWindowTreeNodes(std.mw* self, std.mv* _Rootnode) {
         std.mv* next = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
             do {
-                ftl(self, (std.mv*)(*(int*)((nint)next + 8)));
+                FreeWindowTreeNodes(self, (std.mv*)(*(int*)((nint)next + 8)));
                 next = (std.mv*)(*(int*)next);
-                gny((void*)_Rootnode, 1u, 24u);
+                FreeNativeArray32((void*)_Rootnode, 1u, 24u);
                 _Rootnode = next;
             } while (*(sbyte*)((nint)next + 13) == 0);
         }
     }
-    internal static unsafe std.mv** ftm(std.mu* self) {
+    internal static unsafe std.mv** WindowMapHeadField(std.mu* self) {
         return (std.mv**)self;
     }
     /// <summary>
     /// Iterators are equal when they point to the same node; the owning tree is not compared.
     /// </summary>
-    internal static unsafe bool ftp(std.bt* self, std.bt* _Right) {
+    internal static unsafe bool WindowMapIteratorsEqual(std.bt* self, std.bt* _Right) {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
-    internal static unsafe bool ftq(std.bt* self, std.bt* _Right) {
+    internal static unsafe bool WindowMapIteratorsNotEqual(std.bt* self, std.bt* _Right) {
         return (byte)((byte)(*(int*)self == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
-    internal static unsafe std.mv* ftr(std.oa* self) {
+    internal static unsafe std.mv* WindowMapIteratorNode(std.oa* self) {
         return (std.mv*)(*(int*)self);
     }
-    internal static unsafe std.mv** fts(std.mw* self) {
+    internal static unsafe std.mv** WindowMapLeftmost(std.mw* self) {
         return (std.mv**)(*(int*)self);
     }
-    internal static unsafe std.mv** ftu(std.mw* self) {
+    internal static unsafe std.mv** WindowMapRightmost(std.mw* self) {
         return (std.mv**)(*(int*)self + 8);
     }
-    internal static unsafe sbyte* fty(std.mv* _Pnode) {
+    internal static unsafe sbyte* WindowMapNodeIsNil(std.mv* _Pnode) {
         return (sbyte*)((nint)_Pnode + 13);
     }
     internal static unsafe std.mr* ftz(std.ms* self) {
@@ -356,19 +356,19 @@ partial class Module1 {
     internal static unsafe std.mv** lph(std.mu* self) {
         return (std.mv**)self;
     }
-    internal static unsafe std.mv** fuc(std.mw* self) {
+    internal static unsafe std.mv** WindowMapRoot(std.mw* self) {
         return (std.mv**)(*(int*)self + 4);
     }
-    internal static unsafe std.mv** fud(std.mv* _Pnode) {
+    internal static unsafe std.mv** WindowMapNodeLeft(std.mv* _Pnode) {
         return (std.mv**)_Pnode;
     }
-    internal static unsafe std.mv** fue(std.mv* _Pnode) {
+    internal static unsafe std.mv** WindowMapNodeRight(std.mv* _Pnode) {
         return (std.mv**)((nint)_Pnode + 8);
     }
-    internal static unsafe std.mv** fuf(std.mv* _Pnode) {
+    internal static unsafe std.mv** WindowMapNodeParent(std.mv* _Pnode) {
         return (std.mv**)((nint)_Pnode + 4);
     }
-    internal static unsafe sbyte* fuh(std.mv* _Pnode) {
+    internal static unsafe sbyte* WindowMapNodeColor(std.mv* _Pnode) {
         return (sbyte*)((nint)_Pnode + 12);
     }
     internal static unsafe sbyte* fui(std.mv* _Pnode) {
@@ -386,17 +386,17 @@ partial class Module1 {
     internal static unsafe std.nx* fun(std.nx* _Val) {
         return _Val;
     }
-    internal static unsafe std.nx* fuo(std.mv* _Pnode) {
+    internal static unsafe std.nx* WindowMapNodeValue(std.mv* _Pnode) {
         return (std.nx*)((nint)_Pnode + 16);
     }
     internal static unsafe std.nx* fup(std.mv* _Pnode) {
         return (std.nx*)((nint)_Pnode + 16);
     }
-    internal static unsafe void fuq(std.mo* self, std.mv* _Ptr, uint _Count) {
-        gny((void*)_Ptr, _Count, 24u);
+    internal static unsafe void WindowMapDeallocateNodes(std.mo* self, std.mv* _Ptr, uint _Count) {
+        FreeNativeArray32((void*)_Ptr, _Count, 24u);
     }
-    internal static unsafe void fur(std.mq* self, std.mv* _Ptr, uint _Count) {
-        gny((void*)_Ptr, _Count, 24u);
+    internal static unsafe void WindowMapDeallocateNodesAlt(std.mq* self, std.mv* _Ptr, uint _Count) {
+        FreeNativeArray32((void*)_Ptr, _Count, 24u);
     }
     internal static unsafe std.mq* lpf(std.ms* self) {
         return (std.mq*)self;
@@ -419,19 +419,19 @@ partial class Module1 {
     internal static unsafe std.mv** fux(std.mv* _Pnode) {
         return (std.mv**)((nint)_Pnode + 8);
     }
-    internal static unsafe std.bt* fuz(std.bt* self) {
-        fuy((std.oa*)self);
+    internal static unsafe std.bt* WindowMapConstIteratorPrev(std.bt* self) {
+        WindowMapIteratorPrev((std.oa*)self);
         return self;
     }
-    internal static unsafe std.oa* fro(std.oa* self, std.mv* _Pnode, std.mr* _Plist) {
+    internal static unsafe std.oa* WindowMapIteratorBaseInit(std.oa* self, std.mv* _Pnode, std.mr* _Plist) {
         *(int*)self = (int)_Pnode;
         return self;
     }
-    internal static unsafe std.bt* frp(std.bt* self, std.mv* _Pnode, std.mr* _Plist) {
+    internal static unsafe std.bt* WindowMapConstIteratorInit(std.bt* self, std.mv* _Pnode, std.mr* _Plist) {
         *(int*)self = (int)_Pnode;
         return self;
     }
-    internal static unsafe std.bs* fva(std.bs* self, std.mv* _Pnode, std.mr* _Plist) {
+    internal static unsafe std.bs* WindowMapIteratorInit(std.bs* self, std.mv* _Pnode, std.mr* _Plist) {
         *(int*)self = (int)_Pnode;
         return self;
     }
@@ -448,10 +448,10 @@ partial class Module1 {
     /// Releases the buffer and then clears both the pointer and the size, so a second call does
     /// nothing. When the pointer is already null, the size is left untouched.
     /// </summary>
-    internal static unsafe void fvd(altatro.mx* self) {
+    internal static unsafe void FreeReceiveBuffer(altatro.mx* self) {
         uint buffer = (uint)(*(int*)self);
         if (buffer != 0u) {
-            llp(buffer);
+            DeleteAtAddress(buffer);
             *(int*)((nint)self + 4) = 0;
             *(int*)self = 0;
         }
@@ -459,22 +459,22 @@ partial class Module1 {
     /// <summary>
     /// Moves back 96 bytes from the client to reach the inner socket for the state check.
     /// </summary>
-    internal static unsafe bool fvl(altatro.KSocketClient* self) {
-        return ghw((altatro.ml*)((nint)self - 96));
+    internal static unsafe bool IsSocketClientOpen(altatro.KSocketClient* self) {
+        return IsClientSocketOpen((altatro.ml*)((nint)self - 96));
     }
-    internal static unsafe void fvo(altatro.KCriticalSection* self) {
+    internal static unsafe void DestroyCriticalSection(altatro.KCriticalSection* self) {
         DeleteCriticalSection((_RTL_CRITICAL_SECTION*)self);
     }
     /// <summary>
     /// Sets the auto-close flag that decides whether the handle close step releases the handle.
     /// </summary>
-    internal static unsafe void fvt(altatro.nu* self, bool bAutoClose) {
+    internal static unsafe void SetWinHandleAutoClose(altatro.nu* self, bool bAutoClose) {
         *(bool*)((nint)self + 12) = bAutoClose;
     }
     /// <summary>
     /// Always returns -1, the invalid-handle value, whatever handle is stored.
     /// </summary>
-    internal static unsafe void* fvv(altatro.KWinHandle* self) {
+    internal static unsafe void* InvalidHandleValue(altatro.KWinHandle* self) {
         return (void*)(-1);
     }
     /// <summary>
@@ -482,7 +482,7 @@ partial class Module1 {
     /// at offset 12 is set, and then stores -1, so a second call closes nothing. The method reports
     /// true even when it closes nothing.
     /// </summary>
-    internal static unsafe bool fvw(altatro.KWinHandle* self) {
+    internal static unsafe bool CloseWinHandle(altatro.KWinHandle* self) {
         uint handle = (uint)(*(int*)((nint)self + 8));
         if (handle != 0u && handle != uint.MaxValue && *(byte*)((nint)self + 12) != 0) {
             CloseHandle(handle);
@@ -490,17 +490,17 @@ partial class Module1 {
         }
         return true;
     }
-    internal static unsafe void* fwa(altatro.nu* self) {
+    internal static unsafe void* WinHandleValue(altatro.nu* self) {
         return (void*)(*(int*)((nint)self + 8));
     }
-    internal static unsafe bool fwg(altatro.nu* self) {
+    internal static unsafe bool WinHandleAutoClose(altatro.nu* self) {
         return *(byte*)((nint)self + 12) != 0;
     }
-    internal static unsafe void fwj(altatro.KWinHandle* self) {
-        fwi((altatro.nu*)self);
+    internal static unsafe void DestroyWinHandle(altatro.KWinHandle* self) {
+        CloseHandleObject((altatro.nu*)self);
     }
-    internal static unsafe void fwk(altatro.KEvent* self) {
-        fwi((altatro.nu*)self);
+    internal static unsafe void DestroyEvent(altatro.KEvent* self) {
+        CloseHandleObject((altatro.nu*)self);
     }
     internal static unsafe std.lm* fwm(std.lm* _Arg) {
         return _Arg;
@@ -536,23 +536,23 @@ partial class Module1 {
     /// Allocates 20-byte slot-tree nodes. Frees use the same 20-byte size, so the two must change
     /// together.
     /// </summary>
-    internal static unsafe std.lv* fwu(std.lq* self, uint _Count) {
-        return (std.lv*)gnn(_Count, 20u, true);
+    internal static unsafe std.lv* SlotSetAllocateNodes(std.lq* self, uint _Count) {
+        return (std.lv*)AllocateNativeArray32(_Count, 20u, true);
     }
-    internal static unsafe std.lv* fwv(std.ls* self, uint _Count) {
-        return (std.lv*)gnn(_Count, 20u, true);
+    internal static unsafe std.lv* SlotSetAllocateNodesAlt(std.ls* self, uint _Count) {
+        return (std.lv*)AllocateNativeArray32(_Count, 20u, true);
     }
-    internal static unsafe void fww(std.lq* self, std.lv** _Ptr, std.lv** value) {
+    internal static unsafe void SlotSetConstructNodePointer(std.lq* self, std.lv** _Ptr, std.lv** value) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)value;
         }
     }
-    internal static unsafe void fwx(std.lq* _Al, std.lv** _Ptr, std.lv** value) {
+    internal static unsafe void SlotSetTraitsConstructNodePointer(std.lq* _Al, std.lv** _Ptr, std.lv** value) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)value;
         }
     }
-    internal static unsafe std.lv** fwy(std.lv** _Arg) {
+    internal static unsafe std.lv** ForwardSlotNodePointer(std.lv** _Arg) {
         return _Arg;
     }
     internal static unsafe void fwz(std.ls* self, std.lv** _Ptr, std.lv** value) {
@@ -560,20 +560,20 @@ partial class Module1 {
             *(int*)_Ptr = *(int*)value;
         }
     }
-    internal static unsafe void fxb(std.ln* self) {
+    internal static unsafe void SlotSetInitHead(std.ln* self) {
         *(int*)self = fxa(self);
     }
     /// <summary>
     /// Zeroes both fields before storing the head node from the allocator, so a failure during
     /// setup leaves no stray pointer behind.
     /// </summary>
-    internal static unsafe std.ln* fxc(std.ln* self, std.lm* _Parg, std.oi* _Al) {
+    internal static unsafe std.ln* SlotSetValConstruct(std.ln* self, std.lm* _Parg, std.oi* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)self = fxa(self);
         return self;
     }
-    internal static unsafe std.lu* fxd(std.lu* self, std.lm* _Parg, std.oi* _Al) {
+    internal static unsafe std.lu* SlotSetConstruct(std.lu* self, std.lm* _Parg, std.oi* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)self = fxa((std.ln*)self);
@@ -582,7 +582,7 @@ partial class Module1 {
     internal static unsafe std.oi* fxe(std.oi* self) {
         return self;
     }
-    internal static unsafe std.lw* fxf(std.lw* self) {
+    internal static unsafe std.lw* SlotSetDefaultConstruct(std.lw* self) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)self = fxa((std.ln*)self);
@@ -600,37 +600,37 @@ partial class Module1 {
     internal static unsafe std.lv** fxk(std.lv** _Val) {
         return _Val;
     }
-    internal static unsafe void fxl(std.ln* self, std.lv* _Pnode) {
-        gny((void*)_Pnode, 1u, 20u);
+    internal static unsafe void SlotSetFreeNode(std.ln* self, std.lv* _Pnode) {
+        FreeNativeArray32((void*)_Pnode, 1u, 20u);
     }
-    internal static unsafe void fxm(std.ln* self) {
-        gny((void*)(*(int*)self), 1u, 20u);
+    internal static unsafe void SlotSetFreeHead(std.ln* self) {
+        FreeNativeArray32((void*)(*(int*)self), 1u, 20u);
     }
     /// <summary>
     /// Does the same subtree teardown for the 20-byte slot-tree nodes, and again stops at the
     /// sentinel flag at offset 13.
     /// </summary>
-    internal static unsafe void fxn(std.lu* self, std.lv* _Rootnode) {
+    internal static unsafe void FreeSlotTreeNodes(std.lu* self, std.lv* _Rootnode) {
         std.lv* next = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
             do {
-                fxn(self, (std.lv*)(*(int*)((nint)next + 8)));
+                FreeSlotTreeNodes(self, (std.lv*)(*(int*)((nint)next + 8)));
                 next = (std.lv*)(*(int*)next);
-                gny((void*)_Rootnode, 1u, 20u);
+                FreeNativeArray32((void*)_Rootnode, 1u, 20u);
                 _Rootnode = next;
             } while (*(sbyte*)((nint)next + 13) == 0);
         }
     }
-    internal static unsafe bool fxp(std.bh* self, std.bh* _Right) {
+    internal static unsafe bool SlotSetIteratorsEqual(std.bh* self, std.bh* _Right) {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
-    internal static unsafe bool fxq(std.bh* self, std.bh* _Right) {
+    internal static unsafe bool SlotSetIteratorsNotEqual(std.bh* self, std.bh* _Right) {
         return (byte)((byte)(*(int*)self == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
-    internal static unsafe std.lv* fxr(std.lk* self) {
+    internal static unsafe std.lv* SlotSetIteratorNode(std.lk* self) {
         return (std.lv*)(*(int*)self);
     }
-    internal static unsafe std.lv** fxt(std.lu* self) {
+    internal static unsafe std.lv** SlotSetRightmost(std.lu* self) {
         return (std.lv**)(*(int*)self + 8);
     }
     internal static unsafe sbyte* fxw(sbyte* _Arg) {
@@ -639,24 +639,24 @@ partial class Module1 {
     /// <summary>
     /// Swaps the two colour bytes, as used during tree rebalancing.
     /// </summary>
-    internal static unsafe void fxx(sbyte* _Left, sbyte* _Right) {
+    internal static unsafe void SwapNodeColors(sbyte* _Left, sbyte* _Right) {
         sbyte temp = *_Left;
         *_Left = *_Right;
         *_Right = temp;
     }
-    internal static unsafe sbyte* fxz(std.lv* _Pnode) {
+    internal static unsafe sbyte* SlotSetNodeIsNil(std.lv* _Pnode) {
         return (sbyte*)((nint)_Pnode + 13);
     }
-    internal static unsafe std.lv** fya(std.lu* self) {
+    internal static unsafe std.lv** SlotSetRoot(std.lu* self) {
         return (std.lv**)(*(int*)self + 4);
     }
-    internal static unsafe std.lv** fyb(std.lv* _Pnode) {
+    internal static unsafe std.lv** SlotSetNodeRight(std.lv* _Pnode) {
         return (std.lv**)((nint)_Pnode + 8);
     }
-    internal static unsafe std.lv** fyc(std.lv* _Pnode) {
+    internal static unsafe std.lv** SlotSetNodeParent(std.lv* _Pnode) {
         return (std.lv**)((nint)_Pnode + 4);
     }
-    internal static unsafe sbyte* fye(std.lv* _Pnode) {
+    internal static unsafe sbyte* SlotSetNodeColor(std.lv* _Pnode) {
         return (sbyte*)((nint)_Pnode + 12);
     }
     internal static unsafe sbyte* fyf(std.lv* _Pnode) {
@@ -677,17 +677,17 @@ partial class Module1 {
     /// <summary>
     /// The slot pointer is stored at node offset 16, after the three links and the two flag bytes.
     /// </summary>
-    internal static unsafe kltp.KKLTPSlot** fyl(std.lv* _Pnode) {
+    internal static unsafe kltp.KKLTPSlot** SlotSetNodeValue(std.lv* _Pnode) {
         return (kltp.KKLTPSlot**)((nint)_Pnode + 16);
     }
     internal static unsafe kltp.KKLTPSlot** fym(std.lv* _Pnode) {
         return (kltp.KKLTPSlot**)((nint)_Pnode + 16);
     }
-    internal static unsafe void fyn(std.lq* self, std.lv* _Ptr, uint _Count) {
-        gny((void*)_Ptr, _Count, 20u);
+    internal static unsafe void SlotSetDeallocateNodes(std.lq* self, std.lv* _Ptr, uint _Count) {
+        FreeNativeArray32((void*)_Ptr, _Count, 20u);
     }
-    internal static unsafe void fyo(std.ls* self, std.lv* _Ptr, uint _Count) {
-        gny((void*)_Ptr, _Count, 20u);
+    internal static unsafe void SlotSetDeallocateNodesAlt(std.ls* self, std.lv* _Ptr, uint _Count) {
+        FreeNativeArray32((void*)_Ptr, _Count, 20u);
     }
     internal static unsafe std.ls* lop(std.lt* self) {
         return (std.ls*)self;
@@ -695,7 +695,7 @@ partial class Module1 {
     internal static unsafe std.ls* loq(std.ln* self) {
         return (std.ls*)self;
     }
-    internal static unsafe uint* fyp(std.ln* self) {
+    internal static unsafe uint* SlotSetSizeField(std.ln* self) {
         return (uint*)((nint)self + 4);
     }
     internal static unsafe sbyte* fyr(std.lv* _Pnode) {
@@ -707,22 +707,22 @@ partial class Module1 {
     internal static unsafe std.lv** fyt(std.lv* _Pnode) {
         return (std.lv**)((nint)_Pnode + 8);
     }
-    internal static unsafe std.bh* fyv(std.bh* self) {
+    internal static unsafe std.bh* SlotSetIteratorNext(std.bh* self) {
         fyu((std.lk*)self);
         return self;
     }
-    internal static unsafe std.lv** fyw(std.ln* self) {
+    internal static unsafe std.lv** SlotSetHeadField(std.ln* self) {
         return (std.lv**)self;
     }
-    internal static unsafe std.bh* fyx(std.lu* self, std.bh* result) {
+    internal static unsafe std.bh* SlotSetEnd(std.lu* self, std.bh* result) {
         *(int*)result = *(int*)self;
         return result;
     }
-    internal static unsafe std.lk* fyy(std.lk* self, std.lv* _Pnode, std.oj* _Plist) {
+    internal static unsafe std.lk* SlotSetIteratorBaseInit(std.lk* self, std.lv* _Pnode, std.oj* _Plist) {
         *(int*)self = (int)_Pnode;
         return self;
     }
-    internal static unsafe std.bh* fyz(std.bh* self, std.lv* _Pnode, std.oj* _Plist) {
+    internal static unsafe std.bh* SlotSetIteratorInit(std.bh* self, std.lv* _Pnode, std.oj* _Plist) {
         *(int*)self = (int)_Pnode;
         return self;
     }
@@ -735,7 +735,7 @@ partial class Module1 {
     internal static unsafe std.oj* fzc(std.ln* self) {
         return (std.oj*)self;
     }
-    internal static unsafe std.lv** fzd(std.lv* _Pnode) {
+    internal static unsafe std.lv** SlotSetNodeLeft(std.lv* _Pnode) {
         return (std.lv**)_Pnode;
     }
     internal static unsafe std.lv** fze(std.lv* _Pnode) {
@@ -753,17 +753,17 @@ partial class Module1 {
     internal static unsafe std.lv** lpl(std.ln* self) {
         return (std.lv**)self;
     }
-    internal static unsafe std.lv** fzf(std.lu* self) {
+    internal static unsafe std.lv** SlotSetLeftmost(std.lu* self) {
         return (std.lv**)(*(int*)self);
     }
     /// <summary>
     /// Same release-and-clear as the first buffer release; the size is only cleared when a buffer
     /// existed.
     /// </summary>
-    internal static unsafe void fzk(altatro.mx* self) {
+    internal static unsafe void FreeReceiveBufferAlt(altatro.mx* self) {
         uint buffer = (uint)(*(int*)self);
         if (buffer != 0u) {
-            llp(buffer);
+            DeleteAtAddress(buffer);
             *(int*)((nint)self + 4) = 0;
             *(int*)self = 0;
         }
@@ -773,17 +773,17 @@ partial class Module1 {
     /// code that touches this buffer must take the same lock. The result is always true, whatever
     /// the resize does.
     /// </summary>
-    internal static unsafe bool fzn(altatro.KSocketClient* self, int nBufSize) {
+    internal static unsafe bool ResizeReceiveBufferLocked(altatro.KSocketClient* self, int nBufSize) {
         altatro.KSocketClient* lockSection = (altatro.KSocketClient*)((nint)self + 100);
         EnterCriticalSection((_RTL_CRITICAL_SECTION*)lockSection);
-        fzm((altatro.mx*)((nint)self + 92), (uint)nBufSize);
+        ResizeReceiveBuffer((altatro.mx*)((nint)self + 92), (uint)nBufSize);
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)lockSection);
         return true;
     }
     internal static unsafe void* fzp(altatro.nu* self) {
         return null;
     }
-    internal static unsafe int fzw(altatro.KObject* self, altatro.KObject* pSender, int nParam, uint wParam, int lParam) {
+    internal static unsafe int OnObjectNotifyStub(altatro.KObject* self, altatro.KObject* pSender, int nParam, uint wParam, int lParam) {
         return 0;
     }
     /// <summary>
@@ -791,7 +791,7 @@ partial class Module1 {
     /// bytes from an earlier use stay in place until they are overwritten. The length is not
     /// checked against the buffer size before offset 200.
     /// </summary>
-    internal static unsafe void fzy(kltp.KLoconetPacket* self, uint uOpCode, uint uLength) {
+    internal static unsafe void SetPacketOpcodeAndLength(kltp.KLoconetPacket* self, uint uOpCode, uint uLength) {
         *(sbyte*)self = (sbyte)uOpCode;
         *(int*)((nint)self + 200) = (int)uLength;
     }
@@ -800,7 +800,7 @@ partial class Module1 {
     /// offset 200) are refused with false. Index 0 is the opcode byte, and index length-1 is where
     /// the checksum goes later.
     /// </summary>
-    internal static unsafe bool fzz(kltp.KLoconetPacket* self, uint uByte, byte bData) {
+    internal static unsafe bool SetPacketByte(kltp.KLoconetPacket* self, uint uByte, byte bData) {
         if (uByte >= (uint)(*(int*)((nint)self + 200))) {
             return false;
         }
@@ -813,7 +813,7 @@ partial class Module1 {
     /// 0x7E. A zero length returns false and writes nothing. Call this only after the other bytes
     /// are set, because any later change to them leaves the checksum stale.
     /// </summary>
-    internal static unsafe bool gaa(kltp.KLoconetPacket* self) {
+    internal static unsafe bool WritePacketChecksum(kltp.KLoconetPacket* self) {
         int index;
         byte checksum;
         uint length = (uint)(*(int*)((nint)self + 200));
@@ -838,13 +838,13 @@ partial class Module1 {
     /// Reads one packet byte and returns 0 for an index out of range, so a stored zero byte and an
     /// invalid index give the same result.
     /// </summary>
-    internal static unsafe byte gac(kltp.KLoconetPacket* self, uint uByte) {
+    internal static unsafe byte PacketByte(kltp.KLoconetPacket* self, uint uByte) {
         if (uByte >= (uint)(*(int*)((nint)self + 200))) {
             return 0;
         }
         return *(byte*)((int)uByte + (nint)self);
     }
-    internal static unsafe kltp.TLNProgCmd* gah(kltp.TLNProgCmd* self) {
+    internal static unsafe kltp.TLNProgCmd* InitProgCmd(kltp.TLNProgCmd* self) {
         *(sbyte*)self = 0;
         return self;
     }

@@ -24,11 +24,11 @@ internal partial class Module1
 	internal static extern unsafe int UnhookWindowsHookEx(HHOOK__* p0);
 
 	/// <summary>
-	/// Allocates _Count elements of 4 bytes each through gnn.
+	/// Allocates _Count elements of 4 bytes each through AllocateNativeArray32.
 	/// </summary>
 	internal unsafe static blr* kax(blp* a, uint _Count)
 	{
-		return ((blr*)(gnn(_Count, 4u, true)));
+		return ((blr*)(AllocateNativeArray32(_Count, 4u, true)));
 	}
 
 	internal unsafe static blr** ltn(bls* a)
@@ -68,7 +68,7 @@ internal partial class Module1
 
 	internal unsafe static blr* kbb(blx* a, uint _Count)
 	{
-		return ((blr*)(gnn(_Count, 4u, true)));
+		return ((blr*)(AllocateNativeArray32(_Count, 4u, true)));
 	}
 
 	internal unsafe static uint kbc(blx* _Al)
@@ -175,13 +175,13 @@ internal partial class Module1
 	/// into subs_ptr. The source range is that's count times 24 bytes past its data pointer at
 	/// offset 4. subs_ptr must have room for that many entries.
 	/// </summary>
-	internal unsafe static void kcb(bah* subs_vect, baw* subs_ptr, uint size, bah* that)
+	internal unsafe static void InitSubMatchVector(bah* subs_vect, baw* subs_ptr, uint size, bah* that)
 	{
 		*(int*)subs_vect = (int)size;
 		*(int*)(((int)subs_vect) + 4) = (int)subs_ptr;
 		int subsBegin = *(int*)(((int)that) + 4);
 		// Each sub-match entry is 24 bytes, so 3 entries end 72 bytes after the start.
-		kek((baw*)subsBegin, (baw*)(*(int*)that * 24 + subsBegin), subs_ptr);
+		CopySubMatches((baw*)subsBegin, (baw*)(*(int*)that * 24 + subsBegin), subs_ptr);
 	}
 
 	internal unsafe static ay* kch(boost.bag* a)
@@ -190,15 +190,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same as kcb: records size and the target array, then copies the 24-byte sub-matches from
+	/// Same as InitSubMatchVector: records size and the target array, then copies the 24-byte sub-matches from
 	/// that.
 	/// </summary>
-	internal unsafe static void kci(bah* a, baw* sub_matches, uint size, bah* that)
+	internal unsafe static void InitSubMatchVectorAlt(bah* a, baw* sub_matches, uint size, bah* that)
 	{
 		*(int*)a = (int)size;
 		*(int*)(((int)a) + 4) = (int)sub_matches;
 		int subsBegin = *(int*)(((int)that) + 4);
-		kek((baw*)subsBegin, (baw*)(*(int*)that * 24 + subsBegin), sub_matches);
+		CopySubMatches((baw*)subsBegin, (baw*)(*(int*)that * 24 + subsBegin), sub_matches);
 	}
 
 	internal unsafe static bca* kcj(bca* a, bca* b, _Nil A_0)
@@ -212,7 +212,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool kcl(azx* a)
+	internal unsafe static bool MatchResultsEmpty(azx* a)
 	{
 		// Tests whether the word at offset 4 is zero.
 		return 0 == *(int*)(((int)a) + 4);
@@ -224,7 +224,7 @@ internal partial class Module1
 		return (azx*)(*(int*)a + 8);
 	}
 
-	internal unsafe static fj.fl* kco(fj* a, fj.fl* b)
+	internal unsafe static fj.fl* NestedResultsEnd(fj* a, fj.fl* b)
 	{
 		*(int*)b = (int)a;
 		return b;
@@ -322,7 +322,7 @@ internal partial class Module1
 		return _Src;
 	}
 
-	internal unsafe static ushort* kde(ushort* _First, ushort* _Last, ushort* _Dest, bll* _Al)
+	internal unsafe static ushort* CopyWideCharRange(ushort* _First, ushort* _Last, ushort* _Dest, bll* _Al)
 	{
 		// The byte count is the UTF-16 element count times 2. A difference that is not a whole
 		// element is dropped by the shift. memmove is used because the source and destination
@@ -357,7 +357,7 @@ internal partial class Module1
 
 	internal unsafe static baw* kdl(baw* _First, baw* _Last, baw* _Dest)
 	{
-		return kek(_First, _Last, _Dest);
+		return CopySubMatches(_First, _Last, _Dest);
 	}
 
 	internal unsafe static azx* kdo(fj.fl* f)
@@ -396,7 +396,7 @@ internal partial class Module1
 
 	internal unsafe static ushort* ked(ushort* _First, ushort* _Last, ushort* _Dest, bll* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
 	{
-		// Same overlapping-safe copy as kde. For 5 elements this moves 10 bytes and returns _Dest
+		// Same overlapping-safe copy as CopyWideCharRange. For 5 elements this moves 10 bytes and returns _Dest
 		// + 5.
 		uint num = (uint)((((int)_Last - (int)_First) >> 1) * 2);
 		return ((ushort*)(((int)memmove(_Dest, _First, num)) + (int)num));
@@ -460,7 +460,7 @@ internal partial class Module1
 	internal unsafe static void ket(bbe* a, bbm* _Pnode)
 	{
 		// Releases a single 24-byte node.
-		gny((void*)_Pnode, 1u, 24u);
+		FreeNativeArray32((void*)_Pnode, 1u, 24u);
 	}
 
 	internal unsafe static bcm* kev(bcm* _Arg)
@@ -485,19 +485,19 @@ internal partial class Module1
 		return 0 != AtlAxWinInit();
 	}
 
-	internal unsafe static void khn(bst* a)
+	internal unsafe static void DestroySecondIntMap(bst* a)
 	{
 		kit((bsy*)a);
 	}
 
-	internal unsafe static void khq(bsu* a)
+	internal unsafe static void DestroyHandleMap(bsu* a)
 	{
-		kip((bsx*)a);
+		DestroyHandleMapHash((bsx*)a);
 	}
 
-	internal unsafe static void khv(bsv* a)
+	internal unsafe static void DestroyIntMap(bsv* a)
 	{
-		kil((bsw*)a);
+		DestroyIntMapHash((bsw*)a);
 	}
 
 	/// <summary>
@@ -505,11 +505,11 @@ internal partial class Module1
 	/// using the stored handle in ekc. It returns 0 without passing the event on, so the hook fires
 	/// for that code only once.
 	/// </summary>
-	internal unsafe static int kij(int nCode, uint wParam, int lParam)
+	internal unsafe static int NotifyOnceHookProc(int nCode, uint wParam, int lParam)
 	{
 		if (3 == nCode)
 		{
-			kif(wParam, 0u, 0u, 0);
+			NotifyApplication(wParam, 0u, 0u, 0);
 			// Unhooking happens after the notification. Any other code falls through to
 			// CallNextHookEx so the rest of the hook chain keeps working.
 			UnhookWindowsHookEx(ekc);
@@ -518,9 +518,9 @@ internal partial class Module1
 		return CallNextHookEx(ekc, nCode, wParam, lParam);
 	}
 
-	internal unsafe static void kiw(bsz* a)
+	internal unsafe static void DestroyIntMapBuckets(bsz* a)
 	{
-		kke(a);
+		FreeIntMapBuckets(a);
 	}
 
 	internal unsafe static bta* kix(rh* a)
@@ -534,9 +534,9 @@ internal partial class Module1
 		return *(int*)a == *(int*)_Right;
 	}
 
-	internal unsafe static rh* kjc(bsw* a, rh* b)
+	internal unsafe static rh* IntMapEnd(bsw* a, rh* b)
 	{
-		kkp((btb*)(((int)a) + 4), b);
+		IntMapListEnd((btb*)(((int)a) + 4), b);
 		return b;
 	}
 
@@ -545,9 +545,9 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void kjf(btf* a)
+	internal unsafe static void DestroyHandleMapBuckets(btf* a)
 	{
-		kla(a);
+		FreeHandleMapBuckets(a);
 	}
 
 	internal unsafe static btg* kjg(rl* a)
@@ -561,9 +561,9 @@ internal partial class Module1
 		return *(int*)a == *(int*)_Right;
 	}
 
-	internal unsafe static rl* kjl(bsx* a, rl* b)
+	internal unsafe static rl* HandleMapEnd(bsx* a, rl* b)
 	{
-		kll((bth*)(((int)a) + 4), b);
+		HandleMapListEnd((bth*)(((int)a) + 4), b);
 		return b;
 	}
 
@@ -572,9 +572,9 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void kjo(btk* a)
+	internal unsafe static void DestroySecondIntMapBuckets(btk* a)
 	{
-		klw(a);
+		FreeSecondIntMapBuckets(a);
 	}
 
 	internal unsafe static btl* kjp(rn* a)
@@ -588,9 +588,9 @@ internal partial class Module1
 		return *(int*)a == *(int*)_Right;
 	}
 
-	internal unsafe static rn* kju(bsy* a, rn* b)
+	internal unsafe static rn* SecondIntMapEnd(bsy* a, rn* b)
 	{
-		kmh((btm*)(((int)a) + 4), b);
+		SecondIntMapListEnd((btm*)(((int)a) + 4), b);
 		return b;
 	}
 
@@ -598,7 +598,7 @@ internal partial class Module1
 	/// Only the float at offset 0 is written, set to 0. The hash and equality arguments are not
 	/// stored.
 	/// </summary>
-	internal unsafe static btd* kjw(btd* a, rk _Hasharg, rj _Keyeqarg)
+	internal unsafe static btd* InitIntHashTraits(btd* a, rk _Hasharg, rj _Keyeqarg)
 	{
 		*(float*)a = 0f;
 		return a;
@@ -614,17 +614,17 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void kjy(btp* a)
 	{
-		gny((void*)(*(int*)a), 1u, 16u);
+		FreeNativeArray32((void*)(*(int*)a), 1u, 16u);
 	}
 
 	internal unsafe static void kjz(btq* a)
 	{
-		gny((void*)(*(int*)a), 1u, 16u);
+		FreeNativeArray32((void*)(*(int*)a), 1u, 16u);
 	}
 
 	internal unsafe static void kka(btr* a)
 	{
-		gny((void*)(*(int*)a), 1u, 16u);
+		FreeNativeArray32((void*)(*(int*)a), 1u, 16u);
 	}
 
 	internal unsafe static btl* kkb(btl* _Val)
@@ -647,21 +647,21 @@ internal partial class Module1
 	/// element count passed on is (end - start) &gt;&gt; 2, which counts 4-byte slots. All three
 	/// pointers are then zeroed, so a second call does nothing.
 	/// </summary>
-	internal unsafe static void kke(bsz* a)
+	internal unsafe static void FreeIntMapBuckets(bsz* a)
 	{
 		uint num;
 		num = (uint)(*(int*)a);
 		if (0u != num)
 		{
 			// A 40-byte capacity region, for example, is released as 10 elements of 4 bytes.
-			gny((void*)num, (uint)(*(int*)(((int)a) + 8) - num >> 2), 4u);
+			FreeNativeArray32((void*)num, (uint)(*(int*)(((int)a) + 8) - num >> 2), 4u);
 			*(int*)a = 0;
 			*(int*)(((int)a) + 4) = 0;
 			*(int*)(((int)a) + 8) = 0;
 		}
 	}
 
-	internal unsafe static bsz* kkf(bsz* a, btv* _Al)
+	internal unsafe static bsz* InitIntMapBuckets(bsz* a, btv* _Al)
 	{
 		*(int*)a = 0;
 		*(int*)(((int)a) + 4) = 0;
@@ -697,40 +697,40 @@ internal partial class Module1
 		return *(int*)a != *(int*)_Right;
 	}
 
-	internal unsafe static void kkn(btx* a)
+	internal unsafe static void FreeIntMapListHead(btx* a)
 	{
-		gny((void*)(*(int*)a), 1u, 16u);
+		FreeNativeArray32((void*)(*(int*)a), 1u, 16u);
 	}
 
-	internal unsafe static void kko(btb* a)
+	internal unsafe static void DestroyIntMapList(btb* a)
 	{
-		knl(a);
+		HashListClear(a);
 	}
 
-	internal unsafe static rh* kkp(btb* a, rh* b)
+	internal unsafe static rh* IntMapListEnd(btb* a, rh* b)
 	{
 		*(int*)b = *(int*)a;
 		return b;
 	}
 
 	/// <summary>
-	/// Clears both words, then stores the node allocated by kvf with zero arguments as the list
+	/// Clears both words, then stores the node allocated by HashListBuyNode with zero arguments as the list
 	/// head.
 	/// </summary>
-	internal unsafe static btb* kkq(btb* a, bte* _Al)
+	internal unsafe static btb* InitIntMapList(btb* a, bte* _Al)
 	{
 		*(int*)a = 0;
 		*(int*)(((int)a) + 4) = 0;
-		*(int*)a = (int)kvf((btx*)a, 0, 0);
+		*(int*)a = (int)HashListBuyNode((btx*)a, 0, 0);
 		return a;
 	}
 
-	internal unsafe static float* kkr(bsw* a)
+	internal unsafe static float* IntMapMaxLoadFactor(bsw* a)
 	{
 		return (float*)a;
 	}
 
-	internal unsafe static uint kkt(bsw* a, int* _Keyval)
+	internal unsafe static uint IntMapBucketIndex(bsw* a, int* _Keyval)
 	{
 		// Inline 32-bit FNV-1a over the key's four bytes in memory order: start from the offset
 		// basis 2166136261, XOR each byte, then multiply by the prime 16777619.
@@ -741,44 +741,44 @@ internal partial class Module1
 		return (uint)(*(int*)(((int)a) + 24)) & num;
 	}
 
-	internal unsafe static void kkw(bsw* a)
+	internal unsafe static void ClearIntMap(bsw* a)
 	{
-		// Clears the node list at offset 4 first, then calls kks with 8, which passes the number
+		// Clears the node list at offset 4 first, then calls HashMapInitBuckets with 8, which passes the number
 		// of buckets.
-		knl((btb*)(((int)a) + 4));
-		kks(a, 8u);
+		HashListClear((btb*)(((int)a) + 4));
+		HashMapInitBuckets(a, 8u);
 	}
 
-	internal unsafe static rh* kkx(bsw* a, rh* b, ri _Where)
+	internal unsafe static rh* EraseIntMapNode(bsw* a, rh* b, ri _Where)
 	{
-		knn((btb*)(((int)a) + 4), b, _Where);
+		HashListErase((btb*)(((int)a) + 4), b, _Where);
 		return b;
 	}
 
-	internal unsafe static rh* kky(bsw* a, rh* b)
+	internal unsafe static rh* IntMapBegin(bsw* a, rh* b)
 	{
-		kno((btb*)(((int)a) + 4), b);
+		HashListBegin((btb*)(((int)a) + 4), b);
 		return b;
 	}
 
 	/// <summary>
-	/// Same release pattern as kke: start at offset 0, capacity end at offset 8, 4-byte elements. A
+	/// Same release pattern as FreeIntMapBuckets: start at offset 0, capacity end at offset 8, 4-byte elements. A
 	/// start of zero means nothing is held.
 	/// </summary>
-	internal unsafe static void kla(btf* a)
+	internal unsafe static void FreeHandleMapBuckets(btf* a)
 	{
 		uint num;
 		num = (uint)(*(int*)a);
 		if (0u != num)
 		{
-			gny((void*)num, (uint)(*(int*)(((int)a) + 8) - num >> 2), 4u);
+			FreeNativeArray32((void*)num, (uint)(*(int*)(((int)a) + 8) - num >> 2), 4u);
 			*(int*)a = 0;
 			*(int*)(((int)a) + 4) = 0;
 			*(int*)(((int)a) + 8) = 0;
 		}
 	}
 
-	internal unsafe static btf* klb(btf* a, btz* _Al)
+	internal unsafe static btf* InitHandleMapBuckets(btf* a, btz* _Al)
 	{
 		*(int*)a = 0;
 		*(int*)(((int)a) + 4) = 0;
@@ -814,39 +814,39 @@ internal partial class Module1
 		return *(int*)a != *(int*)_Right;
 	}
 
-	internal unsafe static void klj(bub* a)
+	internal unsafe static void FreeHandleMapListHead(bub* a)
 	{
-		gny((void*)(*(int*)a), 1u, 16u);
+		FreeNativeArray32((void*)(*(int*)a), 1u, 16u);
 	}
 
-	internal unsafe static void klk(bth* a)
+	internal unsafe static void DestroyHandleMapList(bth* a)
 	{
-		kol(a);
+		HandleMapListClear(a);
 	}
 
-	internal unsafe static rl* kll(bth* a, rl* b)
+	internal unsafe static rl* HandleMapListEnd(bth* a, rl* b)
 	{
 		*(int*)b = *(int*)a;
 		return b;
 	}
 
 	/// <summary>
-	/// Clears both words, then stores the node from kvo as the list head.
+	/// Clears both words, then stores the node from HandleMapListBuyNode as the list head.
 	/// </summary>
-	internal unsafe static bth* klm(bth* a, btj* _Al)
+	internal unsafe static bth* InitHandleMapList(bth* a, btj* _Al)
 	{
 		*(int*)a = 0;
 		*(int*)(((int)a) + 4) = 0;
-		*(int*)a = (int)kvo((bub*)a, 0, 0);
+		*(int*)a = (int)HandleMapListBuyNode((bub*)a, 0, 0);
 		return a;
 	}
 
-	internal unsafe static float* kln(bsx* a)
+	internal unsafe static float* HandleMapMaxLoadFactor(bsx* a)
 	{
 		return (float*)a;
 	}
 
-	internal unsafe static uint klp(bsx* a, HWND__** _Keyval)
+	internal unsafe static uint HandleMapBucketIndex(bsx* a, HWND__** _Keyval)
 	{
 		// Same inline FNV-1a as above, applied to the four bytes of the window handle value
 		// itself, not to the window it refers to.
@@ -856,42 +856,42 @@ internal partial class Module1
 		return (uint)(*(int*)(((int)a) + 24)) & num;
 	}
 
-	internal unsafe static void kls(bsx* a)
+	internal unsafe static void ClearHandleMap(bsx* a)
 	{
-		// Same order as kkw: clear the list, then call klo with 8.
-		kol((bth*)(((int)a) + 4));
-		klo(a, 8u);
+		// Same order as ClearIntMap: clear the list, then call HandleMapInitBuckets with 8.
+		HandleMapListClear((bth*)(((int)a) + 4));
+		HandleMapInitBuckets(a, 8u);
 	}
 
-	internal unsafe static rl* klt(bsx* a, rl* b, rm _Where)
+	internal unsafe static rl* EraseHandleMapNode(bsx* a, rl* b, rm _Where)
 	{
-		kon((bth*)(((int)a) + 4), b, _Where);
+		HandleMapListErase((bth*)(((int)a) + 4), b, _Where);
 		return b;
 	}
 
-	internal unsafe static rl* klu(bsx* a, rl* b)
+	internal unsafe static rl* HandleMapBegin(bsx* a, rl* b)
 	{
-		koo((bth*)(((int)a) + 4), b);
+		HandleMapListBegin((bth*)(((int)a) + 4), b);
 		return b;
 	}
 
 	/// <summary>
-	/// Same release pattern as kke, for a different element layout of 4-byte slots.
+	/// Same release pattern as FreeIntMapBuckets, for a different element layout of 4-byte slots.
 	/// </summary>
-	internal unsafe static void klw(btk* a)
+	internal unsafe static void FreeSecondIntMapBuckets(btk* a)
 	{
 		uint num;
 		num = (uint)(*(int*)a);
 		if (0u != num)
 		{
-			gny((void*)num, (uint)(*(int*)(((int)a) + 8) - num >> 2), 4u);
+			FreeNativeArray32((void*)num, (uint)(*(int*)(((int)a) + 8) - num >> 2), 4u);
 			*(int*)a = 0;
 			*(int*)(((int)a) + 4) = 0;
 			*(int*)(((int)a) + 8) = 0;
 		}
 	}
 
-	internal unsafe static btk* klx(btk* a, bud* _Al)
+	internal unsafe static btk* InitSecondIntMapBuckets(btk* a, bud* _Al)
 	{
 		*(int*)a = 0;
 		*(int*)(((int)a) + 4) = 0;
@@ -927,17 +927,17 @@ internal partial class Module1
 		return *(int*)a != *(int*)_Right;
 	}
 
-	internal unsafe static void kmf(buf* a)
+	internal unsafe static void FreeSecondIntMapListHead(buf* a)
 	{
-		gny((void*)(*(int*)a), 1u, 16u);
+		FreeNativeArray32((void*)(*(int*)a), 1u, 16u);
 	}
 
-	internal unsafe static void kmg(btm* a)
+	internal unsafe static void DestroySecondIntMapList(btm* a)
 	{
 		kpl(a);
 	}
 
-	internal unsafe static rn* kmh(btm* a, rn* b)
+	internal unsafe static rn* SecondIntMapListEnd(btm* a, rn* b)
 	{
 		*(int*)b = *(int*)a;
 		return b;
@@ -946,7 +946,7 @@ internal partial class Module1
 	/// <summary>
 	/// Clears both words, then stores the node from kvx as the list head.
 	/// </summary>
-	internal unsafe static btm* kmi(btm* a, bto* _Al)
+	internal unsafe static btm* InitSecondIntMapList(btm* a, bto* _Al)
 	{
 		*(int*)a = 0;
 		*(int*)(((int)a) + 4) = 0;
@@ -954,12 +954,12 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static float* kmj(bsy* a)
+	internal unsafe static float* SecondIntMapMaxLoadFactor(bsy* a)
 	{
 		return (float*)a;
 	}
 
-	internal unsafe static uint kml(bsy* a, int* _Keyval)
+	internal unsafe static uint SecondIntMapBucketIndex(bsy* a, int* _Keyval)
 	{
 		// Same inline FNV-1a over the four bytes of the key.
 		uint num = ((((*(byte*)_Keyval ^ 2166136261u) * 16777619u ^ (uint)(*(byte*)(((int)_Keyval) + 1))) * 16777619u ^ (uint)(*(byte*)(((int)_Keyval) + 2))) * 16777619u ^ (uint)(*(byte*)(((int)_Keyval) + 3))) * 16777619u;
@@ -967,48 +967,48 @@ internal partial class Module1
 		return (uint)(*(int*)(((int)a) + 24)) & num;
 	}
 
-	internal unsafe static void kmo(bsy* a)
+	internal unsafe static void ClearSecondIntMap(bsy* a)
 	{
-		// Same order as kkw: clear the list, then call kmk with 8.
+		// Same order as ClearIntMap: clear the list, then call kmk with 8.
 		kpl((btm*)(((int)a) + 4));
 		kmk(a, 8u);
 	}
 
-	internal unsafe static rn* kmp(bsy* a, rn* b, ro _Where)
+	internal unsafe static rn* EraseSecondIntMapNode(bsy* a, rn* b, ro _Where)
 	{
 		kpn((btm*)(((int)a) + 4), b, _Where);
 		return b;
 	}
 
-	internal unsafe static rn* kmq(bsy* a, rn* b)
+	internal unsafe static rn* SecondIntMapBegin(bsy* a, rn* b)
 	{
 		kpo((btm*)(((int)a) + 4), b);
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool kms(btd* a, int* _Keyval1, int* _Keyval2)
+	internal unsafe static bool IntHashKeysDiffer(btd* a, int* _Keyval1, int* _Keyval2)
 	{
 		// Returns true when the keys differ, so it is the opposite of an equality test.
 		return *_Keyval1 != *_Keyval2;
 	}
 
-	internal unsafe static void kmt(buh* a, rv* _Ptr, uint _Count)
+	internal unsafe static void DeallocateIntMapBuckets(buh* a, rv* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 4u);
+		FreeNativeArray32((void*)_Ptr, _Count, 4u);
 	}
 
-	internal unsafe static rv** kmu(buj* a)
+	internal unsafe static rv** IntMapBucketsEnd(buj* a)
 	{
 		return (rv**)(((int)a) + 8);
 	}
 
-	internal unsafe static rv** kmv(buj* a)
+	internal unsafe static rv** IntMapBucketsLast(buj* a)
 	{
 		return (rv**)(((int)a) + 4);
 	}
 
-	internal unsafe static rv** kmw(buj* a)
+	internal unsafe static rv** IntMapBucketsFirst(buj* a)
 	{
 		return (rv**)a;
 	}
@@ -1039,7 +1039,7 @@ internal partial class Module1
 		return (bta*)(*(int*)a + 8);
 	}
 
-	internal unsafe static rh* knf(rh* a, buk* _Pnode, bul* _Plist)
+	internal unsafe static rh* InitIntMapIterator(rh* a, buk* _Pnode, bul* _Plist)
 	{
 		*(int*)a = (int)_Pnode;
 		return a;
@@ -1050,7 +1050,7 @@ internal partial class Module1
 		return (bta*)(*(int*)a + 8);
 	}
 
-	internal unsafe static buk** knh(btx* a)
+	internal unsafe static buk** IntMapListHead(btx* a)
 	{
 		return (buk**)a;
 	}
@@ -1060,19 +1060,19 @@ internal partial class Module1
 		return (bul*)a;
 	}
 
-	internal unsafe static void knj(btx* a, buk* _Pnode)
+	internal unsafe static void FreeIntMapListNode(btx* a, buk* _Pnode)
 	{
-		gny((void*)_Pnode, 1u, 16u);
+		FreeNativeArray32((void*)_Pnode, 1u, 16u);
 	}
 
 	/// <summary>
-	/// Same head-node setup as kkq.
+	/// Same head-node setup as InitIntMapList.
 	/// </summary>
 	internal unsafe static btp* knk(btp* a, bte* _Al)
 	{
 		*(int*)a = 0;
 		*(int*)(((int)a) + 4) = 0;
-		*(int*)a = (int)kvf((btx*)a, 0, 0);
+		*(int*)a = (int)HashListBuyNode((btx*)a, 0, 0);
 		return a;
 	}
 
@@ -1080,7 +1080,7 @@ internal partial class Module1
 	/// Buckets are 8-byte pairs, with the array pointer at offset 12. This returns the second word
 	/// of a bucket, at bucket * 8 + 4.
 	/// </summary>
-	internal unsafe static rv* knq(bsw* a, uint _Bucket)
+	internal unsafe static rv* IntMapBucketHigh(bsw* a, uint _Bucket)
 	{
 		return (rv*)((int)(_Bucket * 8u) + *(int*)(((int)a) + 12) + 4);
 	}
@@ -1088,33 +1088,33 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the first word of a bucket. Bucket 3, for example, starts 24 bytes into the array.
 	/// </summary>
-	internal unsafe static rv* knr(bsw* a, uint _Bucket)
+	internal unsafe static rv* IntMapBucketLow(bsw* a, uint _Bucket)
 	{
 		return (rv*)((int)(_Bucket * 8u) + *(int*)(((int)a) + 12));
 	}
 
-	internal unsafe static rv* kns(bsw* a, rv* b)
+	internal unsafe static rv* IntMapUncheckedEnd(bsw* a, rv* b)
 	{
 		*(int*)b = *(int*)(((int)a) + 4);
 		return b;
 	}
 
-	internal unsafe static void knt(bum* a, rw* _Ptr, uint _Count)
+	internal unsafe static void DeallocateHandleMapBuckets(bum* a, rw* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 4u);
+		FreeNativeArray32((void*)_Ptr, _Count, 4u);
 	}
 
-	internal unsafe static rw** knu(buo* a)
+	internal unsafe static rw** HandleMapBucketsEnd(buo* a)
 	{
 		return (rw**)(((int)a) + 8);
 	}
 
-	internal unsafe static rw** knv(buo* a)
+	internal unsafe static rw** HandleMapBucketsLast(buo* a)
 	{
 		return (rw**)(((int)a) + 4);
 	}
 
-	internal unsafe static rw** knw(buo* a)
+	internal unsafe static rw** HandleMapBucketsFirst(buo* a)
 	{
 		return (rw**)a;
 	}
@@ -1145,7 +1145,7 @@ internal partial class Module1
 		return (btg*)(*(int*)a + 8);
 	}
 
-	internal unsafe static rl* kof(rl* a, bup* _Pnode, buq* _Plist)
+	internal unsafe static rl* InitHandleMapIterator(rl* a, bup* _Pnode, buq* _Plist)
 	{
 		*(int*)a = (int)_Pnode;
 		return a;
@@ -1156,7 +1156,7 @@ internal partial class Module1
 		return (btg*)(*(int*)a + 8);
 	}
 
-	internal unsafe static bup** koh(bub* a)
+	internal unsafe static bup** HandleMapListHead(bub* a)
 	{
 		return (bup**)a;
 	}
@@ -1166,8 +1166,8 @@ internal partial class Module1
 		return (buq*)a;
 	}
 
-	internal unsafe static void koj(bub* a, bup* _Pnode)
+	internal unsafe static void FreeHandleMapListNode(bub* a, bup* _Pnode)
 	{
-		gny((void*)_Pnode, 1u, 16u);
+		FreeNativeArray32((void*)_Pnode, 1u, 16u);
 	}
 }

@@ -7,21 +7,21 @@ partial class Module1
     {
         if (uint.MaxValue < (_Count | _Sz))
         {
-            lme();
+            ThrowBadArrayNewLength();
         }
-        return gnn((uint)_Count, (uint)_Sz, _Try_aligned_allocation);
+        return AllocateNativeArray32((uint)_Count, (uint)_Sz, _Try_aligned_allocation);
     }
 
     internal unsafe static void FreeNativeArray(void* _Ptr, ulong _Count, ulong _Sz)
     {
-        gny(_Ptr, (uint)_Count, (uint)_Sz);
+        FreeNativeArray32(_Ptr, (uint)_Count, (uint)_Sz);
     }
 
     internal unsafe static void* AllocateNative(ulong _Size)
     {
         if (uint.MaxValue < _Size)
         {
-            lme();
+            ThrowBadArrayNewLength();
         }
         return @new((uint)_Size);
     }
@@ -49,7 +49,7 @@ partial class Module1
 
     internal unsafe static void DestroyLocale(std.locale* locale)
     {
-        gmg(locale);
+        ReleaseLocale(locale);
     }
 
     internal unsafe static void NoopWide(void* ptr, ushort* value)

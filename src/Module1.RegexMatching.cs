@@ -21,7 +21,7 @@ using std;
         /// (offset 28). The loop stops early as soon as the words at offsets 16 and 0 differ. Each
         /// round first runs jed on the position, then jaf on the whole object, in that order.
         /// </summary>
-        internal static unsafe void jkk(boost.iterators.bco* a)
+        internal static unsafe void FilterIteratorSatisfyPredicate(boost.iterators.bco* a)
         {
             boost.iterators.bco* current;
             boost.iterators.bco* end;
@@ -83,7 +83,7 @@ using std;
             return (boost.xpressive.detail.bcb*)a;
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jky(boost.xpressive.detail.dy* a, boost.age* that)
+        internal static unsafe bool SelfFilterAccepts(boost.xpressive.detail.dy* a, boost.age* that)
         {
             int differs;
             if (*(int*)a == *(int*)that)
@@ -99,7 +99,7 @@ using std;
         /// <summary>
         /// Exchanges a single pointer word between a and rhs. Nothing pointed to is touched.
         /// </summary>
-        internal static unsafe void jkz(boost.bar* a, boost.bar* rhs)
+        internal static unsafe void SwapRegexXprPointer(boost.bar* a, boost.bar* rhs)
         {
             boost.xpressive.detail.bas* temp;
             temp = (boost.xpressive.detail.bas*)*(int*)a;
@@ -112,7 +112,7 @@ using std;
         /// <summary>
         /// Zeroes two words and a flag byte at offset 8, so a fresh object starts empty.
         /// </summary>
-        internal static unsafe boost.xpressive.bbo* ivz(boost.xpressive.bbo* a)
+        internal static unsafe boost.xpressive.bbo* InitSubMatch(boost.xpressive.bbo* a)
         {
             *(int*)a = 0;
             *(int*)((byte*)a + 4) = 0;
@@ -130,10 +130,10 @@ using std;
             return (float*)a;
         }
         /// <summary>
-        /// The first byte is the has-value flag. The payload lives at offset 4, which jlj returns.
+        /// The first byte is the has-value flag. The payload lives at offset 4, which OptionalSubMatchValueAlt returns.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jle(boost.optional_detail.bax* a)
+        internal static unsafe bool OptionalSubMatchIsInitialized(boost.optional_detail.bax* a)
         {
             return *(byte*)a != 0;
         }
@@ -141,14 +141,14 @@ using std;
         {
             return (float*)a;
         }
-        internal static unsafe boost.xpressive.detail.azy* jlh(boost.xpressive.detail.uu* a)
+        internal static unsafe boost.xpressive.detail.azy* TrackingPtrGet(boost.xpressive.detail.uu* a)
         {
             return (boost.xpressive.detail.azy*)*(int*)a;
         }
         internal static unsafe void jli(bfz* a)
         {
         }
-        internal static unsafe boost.xpressive.bbo* jlj(boost.optional_detail.bax* a)
+        internal static unsafe boost.xpressive.bbo* OptionalSubMatchValueAlt(boost.optional_detail.bax* a)
         {
             return (boost.xpressive.bbo*)((byte*)a + 4);
         }
@@ -156,7 +156,7 @@ using std;
         /// True when the word at offset 12 is non-zero.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jlk(boost.xpressive.detail.azb* a)
+        internal static unsafe bool TrackingHasDependents(boost.xpressive.detail.azb* a)
         {
             return (*(int*)((byte*)a + 12) != 0 ? 1 : 0) != 0;
         }
@@ -165,14 +165,14 @@ using std;
             return p;
         }
         /// <summary>
-        /// Reports empty when the count word at offset 4 is zero. jlp returns that same word.
+        /// Reports empty when the count word at offset 4 is zero. WeakPtrSetSize returns that same word.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jlo(bbv* a)
+        internal static unsafe bool WeakPtrSetIsEmpty(bbv* a)
         {
             return *(int*)((byte*)a + 4) == 0;
         }
-        internal static unsafe uint jlp(bbv* a)
+        internal static unsafe uint WeakPtrSetSize(bbv* a)
         {
             return (uint)*(int*)((byte*)a + 4);
         }
@@ -184,11 +184,11 @@ using std;
         {
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jlr(bby* left, bby* right)
+        internal static unsafe bool SharedPtrSetAllocatorsEqual(bby* left, bby* right)
         {
             return true;
         }
-        internal static unsafe void jls(bbd** _Left, bbd** _Right)
+        internal static unsafe void SwapSharedPtrSetNodePointers(bbd** _Left, bbd** _Right)
         {
             bbd* temp;
             temp = (bbd*)*(int*)_Left;
@@ -199,14 +199,14 @@ using std;
         /// Stores value's pointer into _Ptr. A null _Ptr is skipped silently rather than written
         /// through.
         /// </summary>
-        internal static unsafe void jlv(aiz* a, void** _Ptr, void** value)
+        internal static unsafe void VoidPointerAllocatorConstruct(aiz* a, void** _Ptr, void** value)
         {
             if (_Ptr != null)
             {
                 *(int*)_Ptr = *(int*)value;
             }
         }
-        internal static unsafe void jlw(ajh* a, altatro.KString* _Ptr)
+        internal static unsafe void KStringAllocatorDestroy(ajh* a, altatro.KString* _Ptr)
         {
             gmu(_Ptr);
         }
@@ -215,11 +215,11 @@ using std;
             return _Arg;
         }
         /// <summary>
-        /// Constructs a copy of value at _Ptr through foc. A null _Ptr is a no-op that still counts
-        /// as completed. The finally block runs delete only when foc did not return, that is, when
+        /// Constructs a copy of value at _Ptr through ConstructKString. A null _Ptr is a no-op that still counts
+        /// as completed. The finally block runs delete only when ConstructKString did not return, that is, when
         /// it threw.
         /// </summary>
-        internal static unsafe void jly(ajq* a, altatro.KString* _Ptr, altatro.KString* value)
+        internal static unsafe void KStringAllocatorConstruct(ajq* a, altatro.KString* _Ptr, altatro.KString* value)
         {
             altatro.KString* original = _Ptr;
             bool completed = false;
@@ -230,7 +230,7 @@ using std;
                     completed = true;
                     return;
                 }
-                foc(_Ptr, value);
+                ConstructKString(_Ptr, value);
                 completed = true;
             }
             finally
@@ -253,7 +253,7 @@ using std;
         /// Example: 12 bytes apart copies 3 pointers and returns _Dest + 12. An empty range copies
         /// nothing and returns _Dest.
         /// </summary>
-        internal static unsafe altatro.KString** jmc(altatro.KString** _First, altatro.KString** _Last, altatro.KString** _Dest, amy* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+        internal static unsafe altatro.KString** CopyKStringPointerRange(altatro.KString** _First, altatro.KString** _Last, altatro.KString** _Dest, amy* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
         {
             uint byteCount;
             byteCount = (uint)((int)(((byte*)_Last - (byte*)_First >> 2) << 2));
@@ -263,7 +263,7 @@ using std;
         /// Writes _Val's pointer into _Count consecutive slots and returns the slot after the last
         /// one. A zero count writes nothing and returns _Dest unchanged.
         /// </summary>
-        internal static unsafe altatro.KString** jmd(altatro.KString** _Dest, uint _Count, altatro.KString** _Val)
+        internal static unsafe altatro.KString** FillKStringPointers(altatro.KString** _Dest, uint _Count, altatro.KString** _Val)
         {
             if (_Count > 0)
             {
@@ -296,10 +296,10 @@ using std;
             return _Src;
         }
         /// <summary>
-        /// Same overlapping-safe pointer copy as jmc. The return value points one past the last
+        /// Same overlapping-safe pointer copy as CopyKStringPointerRange. The return value points one past the last
         /// written slot.
         /// </summary>
-        internal static unsafe void** jmj(void** _First, void** _Last, void** _Dest, aiv* _Al)
+        internal static unsafe void** CopyVoidPointerRange(void** _First, void** _Last, void** _Dest, aiv* _Al)
         {
             uint byteCount;
             byteCount = (uint)((int)(((byte*)_Last - (byte*)_First >> 2) << 2));
@@ -331,7 +331,7 @@ using std;
         /// Passes the word at offset 4 to gyg only when it is non-zero, so a null handle is
         /// skipped.
         /// </summary>
-        internal static unsafe void jmr(bby* allocator, boost.age* _Ptr)
+        internal static unsafe void SharedPtrSetDestroyValue(bby* allocator, boost.age* _Ptr)
         {
             uint counter;
             counter = (uint)*(int*)((byte*)_Ptr + 4);
@@ -353,7 +353,7 @@ using std;
         /// Walks records of 28 bytes each from _First up to _Last, calling goc on each. _Last must
         /// be reachable in 28-byte steps, or the loop never meets it. An empty range does nothing.
         /// </summary>
-        internal static unsafe void jgs(boost.xpressive.detail.bbj* _First, boost.xpressive.detail.bbj* _Last, bbh* _Al, _Nonscalar_ptr_iterator_tag tag)
+        internal static unsafe void DestroyNamedMarkRange(boost.xpressive.detail.bbj* _First, boost.xpressive.detail.bbj* _Last, bbh* _Al, _Nonscalar_ptr_iterator_tag tag)
         {
             if (_First != _Last)
             {
@@ -365,9 +365,9 @@ using std;
                 while (_First != _Last);
             }
         }
-        internal static unsafe void jmv(boost.xpressive.detail.azy* left, boost.xpressive.detail.azy* right)
+        internal static unsafe void SwapRegexImpls(boost.xpressive.detail.azy* left, boost.xpressive.detail.azy* right)
         {
-            jpm(left, right);
+            SwapRegexImpl(left, right);
         }
         internal static unsafe bbm** jmw(bbm** _Val, di tag)
         {
@@ -395,7 +395,7 @@ using std;
             return _Arg;
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jnc(bbh* left, bbh* right)
+        internal static unsafe bool NamedMarkAllocatorsEqual(bbh* left, bbh* right)
         {
             return true;
         }
@@ -404,7 +404,7 @@ using std;
         /// ignored.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jne(boost.xpressive.detail.bcb* f1, boost.xpressive.detail.bcb* f2, boost.mpl.ef tag)
+        internal static unsafe bool WeakIteratorsEqual(boost.xpressive.detail.bcb* f1, boost.xpressive.detail.bcb* f2, boost.mpl.ef tag)
         {
             return *(int*)((byte*)f1 + 8) == *(int*)((byte*)f2 + 8);
         }
@@ -435,7 +435,7 @@ using std;
         /// Finds a node for key c with jsn, then fills b through jso using the node's value at
         /// offset 16. b is returned, so the caller owns the result slot.
         /// </summary>
-        internal static unsafe bcy* jnk(bbv* a, bcy* b, boost.age* c)
+        internal static unsafe bcy* WeakPtrSetInsert(bbv* a, bcy* b, boost.age* c)
         {
             bcs* node;
             node = jsn((bci*)a, c);
@@ -443,9 +443,9 @@ using std;
             return b;
         }
         /// <summary>
-        /// Same lookup-then-fill shape as jnk, built on jsp and jsq.
+        /// Same lookup-then-fill shape as WeakPtrSetInsert, built on jsp and jsq.
         /// </summary>
-        internal static unsafe bcz* jnl(dz* a, bcz* b, boost.age* c)
+        internal static unsafe bcz* SharedPtrSetInsert(dz* a, bcz* b, boost.age* c)
         {
             bbd* node;
             node = jsp((bbc*)a, c);
@@ -495,7 +495,7 @@ using std;
         {
             return _Val;
         }
-        internal static unsafe void jnw(bdi* allocator, boost.bcn* _Ptr)
+        internal static unsafe void WeakPtrSetDestroyValue(bdi* allocator, boost.bcn* _Ptr)
         {
             izx(_Ptr);
         }
@@ -528,7 +528,7 @@ using std;
         {
             return _Arg;
         }
-        internal static unsafe void jok(bdi* a, bcs** _Ptr, bcs** value)
+        internal static unsafe void WeakPtrSetConstructNodePointer(bdi* a, bcs** _Ptr, bcs** value)
         {
             if (_Ptr != null)
             {
@@ -539,7 +539,7 @@ using std;
         {
             return _Arg;
         }
-        internal static unsafe void jom(bby* a, bbd** _Ptr, bbd** value)
+        internal static unsafe void SharedPtrSetConstructNodePointer(bby* a, bbd** _Ptr, bbd** value)
         {
             if (_Ptr != null)
             {
@@ -548,16 +548,16 @@ using std;
         }
         /// <summary>
         /// Steps once unconditionally, with the same jed-then-jaf order as the loop body, then lets
-        /// jkk keep stepping under its own stop rules. This means at least one step always happens,
+        /// FilterIteratorSatisfyPredicate keep stepping under its own stop rules. This means at least one step always happens,
         /// even if the start already looks done.
         /// </summary>
         internal static unsafe void jon(boost.iterators.bco* f)
         {
             jed((bdb*)((byte*)f + 8));
             jaf((boost.xpressive.detail.bcb*)f);
-            jkk(f);
+            FilterIteratorSatisfyPredicate(f);
         }
-        internal static unsafe boost.age* joo(boost.iterators.bco* f)
+        internal static unsafe boost.age* FilterIteratorDereference(boost.iterators.bco* f)
         {
             return (boost.age*)f;
         }
@@ -565,7 +565,7 @@ using std;
         /// A null x is ignored. Otherwise x is torn down by jpb, then its 28 bytes are released.
         /// The size passed must match the size of the object being freed.
         /// </summary>
-        internal static unsafe void jos(boost.xpressive.detail.bao* x)
+        internal static unsafe void DeleteResultsExtras(boost.xpressive.detail.bao* x)
         {
             if (x != null)
             {
@@ -574,14 +574,14 @@ using std;
             }
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jot(boost.bcn* a, boost.bcn* b)
+        internal static unsafe bool SmartPtrOwnerLess(boost.bcn* a, boost.bcn* b)
         {
             // Orders two objects by the word at offset 4, compared as unsigned. Values with the
             // top bit set therefore sort after small ones.
             return (uint)*(int*)((byte*)a + 4) < (uint)*(int*)((byte*)b + 4);
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jot(boost.age* a, boost.age* b)
+        internal static unsafe bool SmartPtrOwnerLess(boost.age* a, boost.age* b)
         {
             return (uint)*(int*)((byte*)a + 4) < (uint)*(int*)((byte*)b + 4);
         }
@@ -594,7 +594,7 @@ using std;
         /// bytes are also released, so passing 0 destroys the object in place and keeps its
         /// storage.
         /// </summary>
-        internal static unsafe void* jov(altatro.KString* a, uint flags)
+        internal static unsafe void* KStringDeletingDestructor(altatro.KString* a, uint flags)
         {
             gmu(a);
             if ((flags & 1) != 0)
@@ -603,15 +603,15 @@ using std;
             }
             return (void*)a;
         }
-        internal static unsafe void jow(boost.xpressive.detail.bgs* a)
+        internal static unsafe void DestroyCountedPtrVectorWrapper(boost.xpressive.detail.bgs* a)
         {
-            jps((bgy*)a);
+            CountedPtrVectorTidy((bgy*)a);
         }
         /// <summary>
-        /// Same flag rule as jov: jpb always runs, and 28 bytes are released only when bit 0 is
+        /// Same flag rule as KStringDeletingDestructor: jpb always runs, and 28 bytes are released only when bit 0 is
         /// set.
         /// </summary>
-        internal static unsafe void* joy(boost.xpressive.detail.bao* a, uint flags)
+        internal static unsafe void* ResultsExtrasDeletingDestructor(boost.xpressive.detail.bao* a, uint flags)
         {
             jpb(a);
             if ((flags & 1) != 0)
@@ -620,25 +620,25 @@ using std;
             }
             return (void*)a;
         }
-        internal static unsafe void jpd(bgy* a)
+        internal static unsafe void DestroyCountedPtrVector(bgy* a)
         {
-            jps(a);
+            CountedPtrVectorTidy(a);
         }
-        internal static unsafe boost.age* jpe(boost.iterators.bcp* a)
+        internal static unsafe boost.age* WeakIteratorDereference(boost.iterators.bcp* a)
         {
             return (boost.age*)a;
         }
         /// <summary>
-        /// Same sequence as jon: one forced step, then jkk.
+        /// Same sequence as jon: one forced step, then FilterIteratorSatisfyPredicate.
         /// </summary>
-        internal static unsafe void jpf(boost.iterators.bco* a)
+        internal static unsafe void FilterIteratorIncrement(boost.iterators.bco* a)
         {
             jed((bdb*)((byte*)a + 8));
             jaf((boost.xpressive.detail.bcb*)a);
-            jkk(a);
+            FilterIteratorSatisfyPredicate(a);
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jpg(boost.xpressive.detail.bcb* a, boost.xpressive.detail.bcb* that)
+        internal static unsafe bool WeakIteratorEqual(boost.xpressive.detail.bcb* a, boost.xpressive.detail.bcb* that)
         {
             return *(int*)((byte*)a + 8) == *(int*)((byte*)that + 8);
         }
@@ -651,7 +651,7 @@ using std;
         /// <summary>
         /// Returns a fixed bound that does not depend on a.
         /// </summary>
-        internal static unsafe uint jpj(bbv* a)
+        internal static unsafe uint WeakPtrSetMaxSize(bbv* a)
         {
             return 178956970;
         }
@@ -661,17 +661,17 @@ using std;
             *(int*)((byte*)a + 4) = 0;
             return a;
         }
-        internal static unsafe uint jpl(dz* a)
+        internal static unsafe uint SharedPtrSetMaxSize(dz* a)
         {
             return 178956970;
         }
         /// <summary>
         /// Member-wise swap of two objects. The leading part is swapped by jcq. The words at 28,
         /// 32, 36, 52 and 56 are exchanged directly. The three-word block at 40 is delegated to
-        /// jpu. Any new field added to this layout must also be swapped here, or the two objects
+        /// SwapNamedMarkVector. Any new field added to this layout must also be swapped here, or the two objects
         /// end up mixing state.
         /// </summary>
-        internal static unsafe void jpm(boost.xpressive.detail.azy* a, boost.xpressive.detail.azy* that)
+        internal static unsafe void SwapRegexImpl(boost.xpressive.detail.azy* a, boost.xpressive.detail.azy* that)
         {
             jcq((dz*)a, (dz*)that);
             boost.xpressive.detail.bas* firstTemp;
@@ -688,7 +688,7 @@ using std;
             thirdTemp = (boost.xpressive.detail.bcf*)*(int*)((byte*)a + 36);
             *(int*)((byte*)a + 36) = *(int*)((byte*)that + 36);
             *(int*)((byte*)that + 36) = (int)thirdTemp;
-            jpu((bap*)((byte*)a + 40), (bap*)((byte*)that + 40));
+            SwapNamedMarkVector((bap*)((byte*)a + 40), (bap*)((byte*)that + 40));
             fourthTemp = (uint)*(int*)((byte*)a + 52);
             *(int*)((byte*)a + 52) = *(int*)((byte*)that + 52);
             *(int*)((byte*)that + 52) = (int)fourthTemp;
@@ -703,9 +703,9 @@ using std;
             return a;
         }
         [SpecialName]
-        internal static unsafe boost.xpressive.detail.bgs* jpr(boost.xpressive.detail.bgs* a, boost.xpressive.detail.bgs* other)
+        internal static unsafe boost.xpressive.detail.bgs* AssignCountedPtrVectorWrapper(boost.xpressive.detail.bgs* a, boost.xpressive.detail.bgs* other)
         {
-            jpt((bgy*)a, (bgy*)other);
+            AssignCountedPointerVector((bgy*)a, (bgy*)other);
             return a;
         }
         /// <summary>
@@ -713,7 +713,7 @@ using std;
         /// end at 4, capacity end at 8. A null first pointer means nothing was ever allocated, so
         /// the whole body is skipped and the three fields are left as they are.
         /// </summary>
-        internal static unsafe void jps(bgy* a)
+        internal static unsafe void CountedPtrVectorTidy(bgy* a)
         {
             boost.xpressive.detail.beq* current;
             boost.xpressive.detail.beq* end;
@@ -743,9 +743,9 @@ using std;
                 // first is read again here rather than reusing the local copy. This keeps the loop
                 // and the release in separate steps.
                 first = (uint)*(int*)a;
-                // The count given to gny is capacity in elements, (capEnd - first) >> 2, not the
+                // The count given to FreeNativeArray32 is capacity in elements, (capEnd - first) >> 2, not the
                 // used size. Example: first 0x1000, capEnd 0x1010 gives 4 slots of 4 bytes each.
-                gny((void*)first, (uint)((int)((uint)*(int*)((byte*)a + 8) - first) >> 2), 4);
+                FreeNativeArray32((void*)first, (uint)((int)((uint)*(int*)((byte*)a + 8) - first) >> 2), 4);
                 *(int*)a = 0;
                 *(int*)((byte*)a + 4) = 0;
                 *(int*)((byte*)a + 8) = 0;
@@ -755,7 +755,7 @@ using std;
         /// Swaps the three-pointer block (begin, end, capacity) of two containers. Self-swap is
         /// skipped. Pointers are exchanged, never elements, so no element is copied or moved.
         /// </summary>
-        internal static unsafe void jpu(bap* a, bap* _Right)
+        internal static unsafe void SwapNamedMarkVector(bap* a, bap* _Right)
         {
             boost.xpressive.detail.bbj* thirdTemp;
             boost.xpressive.detail.bbj* firstTemp;
@@ -773,7 +773,7 @@ using std;
                 *(int*)((byte*)_Right + 8) = (int)thirdTemp;
             }
         }
-        internal static unsafe void jpv(boost.bbu* a, boost.bbu* rhs)
+        internal static unsafe void SwapRegexFinderPointer(boost.bbu* a, boost.bbu* rhs)
         {
             boost.xpressive.detail.bcf* temp;
             temp = (boost.xpressive.detail.bcf*)*(int*)a;
@@ -792,7 +792,7 @@ using std;
         {
             return 178956970;
         }
-        internal static unsafe void jpy(boost.xpressive.detail.azb* a, boost.xpressive.detail.azb* that)
+        internal static unsafe void SwapTrackingReferences(boost.xpressive.detail.azb* a, boost.xpressive.detail.azb* that)
         {
             jcq((dz*)a, (dz*)that);
         }
@@ -800,13 +800,13 @@ using std;
         {
             return (void**)*(int*)a;
         }
-        internal static unsafe locale* jqa(boost.optional_detail.rb* a)
+        internal static unsafe locale* OptionalLocaleValue(boost.optional_detail.rb* a)
         {
             return (locale*)((byte*)a + 4);
         }
-        internal static unsafe void jqb(bhe* a, boost.xpressive.detail.beq* _Ptr, uint _Count)
+        internal static unsafe void CountedPtrVectorDeallocate(bhe* a, boost.xpressive.detail.beq* _Ptr, uint _Count)
         {
-            gny((void*)_Ptr, _Count, 4);
+            FreeNativeArray32((void*)_Ptr, _Count, 4);
         }
         internal static unsafe bhe* jqc(bhe* a, bhe* b, _Nil nil)
         {
@@ -824,7 +824,7 @@ using std;
         {
             return (boost.xpressive.detail.beq**)((byte*)a + 4);
         }
-        internal static unsafe boost.xpressive.detail.beq** jqf(bhb* a)
+        internal static unsafe boost.xpressive.detail.beq** CountedPtrVectorFirst(bhb* a)
         {
             return (boost.xpressive.detail.beq**)a;
         }
@@ -844,7 +844,7 @@ using std;
         {
         }
         /// <summary>
-        /// Leaves begin, end and capacity all zero, which is the state that jps treats as owning
+        /// Leaves begin, end and capacity all zero, which is the state that CountedPtrVectorTidy treats as owning
         /// nothing.
         /// </summary>
         internal static unsafe bhb* jqi(bhb* a, bhc* _Al)
@@ -855,10 +855,10 @@ using std;
             return a;
         }
         /// <summary>
-        /// Same per-slot walk as the first half of jps, over an explicit range. Storage is not
+        /// Same per-slot walk as the first half of CountedPtrVectorTidy, over an explicit range. Storage is not
         /// released and no fields are reset.
         /// </summary>
-        internal static unsafe void jqj(bgy* a, boost.xpressive.detail.beq* _First, boost.xpressive.detail.beq* _Last)
+        internal static unsafe void CountedPtrVectorDestroyRange(bgy* a, boost.xpressive.detail.beq* _First, boost.xpressive.detail.beq* _Last)
         {
             boost.xpressive.detail.beq* current;
             uint element;
@@ -881,16 +881,16 @@ using std;
         /// Element count: (end - begin) &gt;&gt; 2, with 4-byte slots. Example: a span of 16 bytes
         /// gives 4.
         /// </summary>
-        internal static unsafe uint jql(bgy* a)
+        internal static unsafe uint CountedPtrVectorSize(bgy* a)
         {
             return (uint)(*(int*)((byte*)a + 4) - *(int*)a >> 2);
         }
-        internal static unsafe er* jqm(bgy* a, er* b)
+        internal static unsafe er* CountedPtrVectorEnd(bgy* a, er* b)
         {
             *(int*)b = *(int*)((byte*)a + 4);
             return b;
         }
-        internal static unsafe er* jqn(bgy* a, er* b)
+        internal static unsafe er* CountedPtrVectorBegin(bgy* a, er* b)
         {
             *(int*)b = *(int*)a;
             return b;
@@ -926,18 +926,18 @@ using std;
             return (locale*)((byte*)a + 4);
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jqu(boost.optional_detail.rb* a)
+        internal static unsafe bool OptionalLocaleIsInitialized(boost.optional_detail.rb* a)
         {
             return *(byte*)a != 0;
         }
         /// <summary>
         /// Copy-assignment of a formatting-state record. It copies 32 bytes of plain fields, then a
         /// locale held in an optional-like slot at 32. The target flag byte is cleared before the
-        /// source flag is read. The target therefore never reports a locale unless jrq builds one
+        /// source flag is read. The target therefore never reports a locale unless ConstructOptionalLocale builds one
         /// from the source. Nothing here releases a locale already held by the target.
         /// </summary>
         [SpecialName]
-        internal static unsafe qc* jqw(qc* a, qc* other)
+        internal static unsafe qc* AssignFormatState(qc* a, qc* other)
         {
             *(long*)a = *(long*)other;
             *(long*)((byte*)a + 8) = *(long*)((byte*)other + 8);
@@ -954,7 +954,7 @@ using std;
             hasLocale = *(byte*)source;
             if (hasLocale != 0)
             {
-                jrq((boost.optional_detail.rb*)target, (locale*)((byte*)source + 4));
+                ConstructOptionalLocale((boost.optional_detail.rb*)target, (locale*)((byte*)source + 4));
             }
             return a;
         }
@@ -976,12 +976,12 @@ using std;
             return a;
         }
         /// <summary>
-        /// Allocates _Count slots of 4 bytes each through gnn. The matching release is gny with the
+        /// Allocates _Count slots of 4 bytes each through AllocateNativeArray32. The matching release is FreeNativeArray32 with the
         /// same count and size.
         /// </summary>
-        internal static unsafe boost.xpressive.detail.beq* jra(bhe* a, uint _Count)
+        internal static unsafe boost.xpressive.detail.beq* CountedPtrVectorAllocate(bhe* a, uint _Count)
         {
-            return (boost.xpressive.detail.beq*)gnn(_Count, 4, true);
+            return (boost.xpressive.detail.beq*)AllocateNativeArray32(_Count, 4, true);
         }
         internal static unsafe bhe* jrb(bhe* a, bhc* _Right)
         {
@@ -998,13 +998,13 @@ using std;
         /// <summary>
         /// Returns a fixed element-count bound for the 4-byte slot vector. It is independent of a.
         /// </summary>
-        internal static unsafe uint jre(bgy* a)
+        internal static unsafe uint CountedPtrVectorMaxSize(bgy* a)
         {
             return 1073741823;
         }
         internal static unsafe void jrf(bhc* a, boost.xpressive.detail.beq* _Ptr, uint _Count)
         {
-            gny((void*)_Ptr, _Count, 4);
+            FreeNativeArray32((void*)_Ptr, _Count, 4);
         }
         /// <summary>
         /// Copies the first word of _Pdeque into a only when _Pdeque is non-null. Otherwise a keeps
@@ -1030,18 +1030,18 @@ using std;
             return (void*)a;
         }
         /// <summary>
-        /// Optional assignment. The target is marked empty first, then jrq is run only when the
+        /// Optional assignment. The target is marked empty first, then ConstructOptionalLocale is run only when the
         /// source flag byte is non-zero. The payload starts 4 bytes after the flag.
         /// </summary>
         [SpecialName]
-        internal static unsafe boost.rf* jrj(boost.rf* a, boost.rf* rhs)
+        internal static unsafe boost.rf* AssignOptionalLocale(boost.rf* a, boost.rf* rhs)
         {
             *(sbyte*)a = 0;
             byte hasLocale;
             hasLocale = *(byte*)rhs;
             if (hasLocale != 0)
             {
-                jrq((boost.optional_detail.rb*)a, (locale*)((byte*)rhs + 4));
+                ConstructOptionalLocale((boost.optional_detail.rb*)a, (locale*)((byte*)rhs + 4));
             }
             return a;
         }
@@ -1059,7 +1059,7 @@ using std;
         }
         internal static unsafe boost.xpressive.detail.beq* jrm(bhc* a, uint _Count)
         {
-            return (boost.xpressive.detail.beq*)gnn(_Count, 4, true);
+            return (boost.xpressive.detail.beq*)AllocateNativeArray32(_Count, 4, true);
         }
         [SpecialName]
         internal static unsafe bhc* jrn(bhc* a, bhc* other)
@@ -1067,15 +1067,15 @@ using std;
             return a;
         }
         /// <summary>
-        /// Same rule as jrj. An empty rhs always leaves a empty afterwards.
+        /// Same rule as AssignOptionalLocale. An empty rhs always leaves a empty afterwards.
         /// </summary>
         [SpecialName]
-        internal static unsafe boost.optional_detail.rb* jro(boost.optional_detail.rb* a, boost.optional_detail.rb* rhs)
+        internal static unsafe boost.optional_detail.rb* AssignOptionalLocaleBase(boost.optional_detail.rb* a, boost.optional_detail.rb* rhs)
         {
             *(sbyte*)a = 0;
             if (*(byte*)rhs != 0)
             {
-                jrq(a, (locale*)((byte*)rhs + 4));
+                ConstructOptionalLocale(a, (locale*)((byte*)rhs + 4));
             }
             return a;
         }
@@ -1101,9 +1101,9 @@ using std;
             return _Arg;
         }
         /// <summary>
-        /// Same construct-at-pointer pattern as jly, with the allocator as the first argument.
+        /// Same construct-at-pointer pattern as KStringAllocatorConstruct, with the allocator as the first argument.
         /// </summary>
-        internal static unsafe void jrv(ajh* _Al, altatro.KString* _Ptr, altatro.KString* value)
+        internal static unsafe void KStringAllocatorTraitsConstruct(ajh* _Al, altatro.KString* _Ptr, altatro.KString* value)
         {
             altatro.KString* original = _Ptr;
             bool completed = false;
@@ -1114,7 +1114,7 @@ using std;
                     completed = true;
                     return;
                 }
-                foc(_Ptr, value);
+                ConstructKString(_Ptr, value);
                 completed = true;
             }
             finally
@@ -1142,7 +1142,7 @@ using std;
             return (void**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
         }
         /// <summary>
-        /// Same zero-guarded release as jmr.
+        /// Same zero-guarded release as SharedPtrSetDestroyValue.
         /// </summary>
         internal static unsafe void jrz(bby* a, boost.age* _Ptr)
         {

@@ -21,7 +21,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe global::boost.xpressive.detail.bah* iru(global::boost.xpressive.detail.bah* a)
+    internal static unsafe global::boost.xpressive.detail.bah* ConstructSubMatchVector(global::boost.xpressive.detail.bah* a)
     {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = 0;
@@ -75,9 +75,9 @@ internal partial class Module1 {
     [global::System.Runtime.CompilerServices.SpecialName]
     internal static unsafe global::std.amp* isi(global::std.amp* a, global::std.amp* _Right) => a;
 
-    internal static unsafe void isj(global::std.bap* a) => global::Module1.its(a);
+    internal static unsafe void DestroyNamedMarkVector(global::std.bap* a) => global::Module1.TidyNamedMarkVector(a);
 
-    internal static unsafe global::std.bap* isk(global::std.bap* a)
+    internal static unsafe global::std.bap* InitNamedMarkVector(global::std.bap* a)
     {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = 0;
@@ -85,14 +85,14 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void isl(global::boost.baq* a)
+    internal static unsafe void DestroyTraitsPtr(global::boost.baq* a)
     {
         uint num = (uint)*(int*)a;
         if (num == 0U)
             return;
         // A zero pointer means empty, so nothing is released. Otherwise the address 4 bytes past
-        // the pointer is what gets passed to jjl.
-        global::Module1.jjl(num + 4U);
+        // the pointer is what gets passed to ReleaseCountedTraits.
+        global::Module1.ReleaseCountedTraits(num + 4U);
     }
 
     internal static unsafe global::boost.baq* ism(global::boost.baq* a)
@@ -124,7 +124,7 @@ internal partial class Module1 {
     [global::System.Runtime.CompilerServices.SpecialName]
     internal static unsafe global::std.akg* isw(global::std.akg* a, global::std.akg* A_0) => a;
 
-    internal static unsafe global::boost.xpressive.detail.baw* isx(
+    internal static unsafe global::boost.xpressive.detail.baw* SequenceStackPushSequence(
       global::boost.xpressive.detail.bab* a,
       uint count,
       global::boost.xpressive.detail.baw* t,
@@ -132,7 +132,7 @@ internal partial class Module1 {
     {
         // Reserves count slots first, then runs jgl over the same range with t; if the reservation
         // throws, jgl never runs.
-        global::boost.xpressive.detail.baw* backup = global::Module1.isx(a, count, t);
+        global::boost.xpressive.detail.baw* backup = global::Module1.SequenceStackPushSequence(a, count, t);
         global::Module1.jgl(backup, count, t);
         return backup;
     }
@@ -153,9 +153,9 @@ internal partial class Module1 {
         return b;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool itb(global::boost.xpressive.detail.fj* a) => *(int*)((byte*)a + 4) == (int)a;
+    internal static unsafe bool IsNestedResultsListEmpty(global::boost.xpressive.detail.fj* a) => *(int*)((byte*)a + 4) == (int)a;
 
-    internal static unsafe void itc(global::boost.xpressive.detail.fj* a)
+    internal static unsafe void ClearNestedResultsList(global::boost.xpressive.detail.fj* a)
     {
         global::boost.xpressive.detail.fj* num = (global::boost.xpressive.detail.fj*)((byte*)a + 4);
         // Repeats iuq until the head links to itself. iuq must unlink at least one node per call
@@ -164,7 +164,7 @@ internal partial class Module1 {
             global::Module1.iuq(a);
     }
 
-    internal static unsafe void itd(global::boost.optional_detail.bax* a)
+    internal static unsafe void DestroyOptionalSubMatch(global::boost.optional_detail.bax* a)
     {
         if (*(byte*)a != 0)
         {
@@ -172,13 +172,13 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe global::boost.optional_detail.bax* ite(global::boost.optional_detail.bax* a)
+    internal static unsafe global::boost.optional_detail.bax* InitOptionalSubMatch(global::boost.optional_detail.bax* a)
     {
         *(sbyte*)a = 0;
         return a;
     }
 
-    internal static unsafe void itf(global::boost.optional_detail.bay* a)
+    internal static unsafe void DestroyOptionalBaseIterator(global::boost.optional_detail.bay* a)
     {
         if (*(byte*)a != 0)
         {
@@ -186,7 +186,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe global::boost.optional_detail.bay* itg(global::boost.optional_detail.bay* a)
+    internal static unsafe global::boost.optional_detail.bay* InitOptionalBaseIterator(global::boost.optional_detail.bay* a)
     {
         *(sbyte*)a = 0;
         return a;
@@ -228,7 +228,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void its(global::std.bap* a)
+    internal static unsafe void TidyNamedMarkVector(global::std.bap* a)
     {
         uint num1 = (uint)*(int*)a;
         // A null begin pointer means nothing was ever allocated, so destruction and freeing are
@@ -243,7 +243,7 @@ internal partial class Module1 {
             // Frees the whole capacity, counted from begin to the capacity pointer at offset 8,
             // not from begin to end. Example: begin 0x2000, capacity 0x2070 gives 112 / 28 = 4
             // slots.
-            global::Module1.gny((void*)*(int*)a, (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 28), 28U);
+            global::Module1.FreeNativeArray32((void*)*(int*)a, (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 28), 28U);
             *(int*)a = 0;
             *(int*)((byte*)a + 4) = 0;
             *(int*)((byte*)a + 8) = 0;
@@ -262,7 +262,7 @@ internal partial class Module1 {
 
     internal static unsafe global::std.bbd** ity(global::std.dz* a) => (global::std.bbd**)*(int*)a;
 
-    internal static unsafe void itz(global::std.dz* a, global::std.bbd* _Rootnode)
+    internal static unsafe void ReferenceSetErase(global::std.dz* a, global::std.bbd* _Rootnode)
     {
         global::std.bbd* bbdPtr;
         // The byte at offset 13 marks the sentinel node, so recursion stops there. The right
@@ -270,9 +270,9 @@ internal partial class Module1 {
         // depth bounded by right-subtree height.
         for (; *((sbyte*)_Rootnode + 13) == (sbyte)0; _Rootnode = bbdPtr)
         {
-            global::Module1.itz(a, (global::std.bbd*)*(int*)((byte*)_Rootnode + 8));
+            global::Module1.ReferenceSetErase(a, (global::std.bbd*)*(int*)((byte*)_Rootnode + 8));
             // The link at offset 0 is read before the node is freed, because the node's memory is
-            // gone once gny returns.
+            // gone once FreeNativeArray32 returns.
             bbdPtr = (global::std.bbd*)*(int*)_Rootnode;
             uint c = (uint)*(int*)((byte*)_Rootnode + 20);
             // A nonzero count pointer in the node's payload at offset 20 is released before the
@@ -281,7 +281,7 @@ internal partial class Module1 {
                 global::Module1.gyg(c);
             // Each node is exactly 24 bytes; the size given here must match the size used at
             // allocation.
-            global::Module1.gny((void*)_Rootnode, 1U, 24U);
+            global::Module1.FreeNativeArray32((void*)_Rootnode, 1U, 24U);
         }
     }
 
@@ -303,9 +303,9 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void iue(global::std.bbe* a) => global::Module1.gny((void*)*(int*)a, 1U, 24U);
+    internal static unsafe void FreeActionArgMapHead(global::std.bbe* a) => global::Module1.FreeNativeArray32((void*)*(int*)a, 1U, 24U);
 
-    internal static unsafe global::boost.xpressive.detail.bao* iug(global::boost.xpressive.azx* a)
+    internal static unsafe global::boost.xpressive.detail.bao* MatchResultsExtras(global::boost.xpressive.azx* a)
     {
         // Lazily creates the 28-byte object held at offset 60 the first time it is asked for;
         // later calls return the stored pointer.
@@ -314,13 +314,13 @@ internal partial class Module1 {
             global::boost.xpressive.detail.bao* _this1 = (global::boost.xpressive.detail.bao*)global::Module1.@new(28U);
             bool flag = false;
             global::boost.xpressive.detail.bao* _this2;
-            // If iuh throws, flag stays false and the finally block frees the raw 28-byte block,
+            // If ConstructResultsExtras throws, flag stays false and the finally block frees the raw 28-byte block,
             // so a failed construction never leaks.
             try
             {
                 // The null check covers the case where @new returns null; the pointer is then
                 // stored as null.
-                _this2 = _this1 != null ? global::Module1.iuh(_this1) : (global::boost.xpressive.detail.bao*)null;
+                _this2 = _this1 != null ? global::Module1.ConstructResultsExtras(_this1) : (global::boost.xpressive.detail.bao*)null;
                 flag = true;
             }
             finally
@@ -330,27 +330,27 @@ internal partial class Module1 {
             }
             // The new object's ownership moves into the holder at offset 60 only after
             // construction has fully succeeded.
-            global::Module1.iup((global::boost.bad*)((byte*)a + 60), _this2);
+            global::Module1.ResetExtrasPointer((global::boost.bad*)((byte*)a + 60), _this2);
         }
         return (global::boost.xpressive.detail.bao*)*(int*)((byte*)a + 60);
     }
 
-    internal static unsafe global::boost.xpressive.detail.bae* iui(
+    internal static unsafe global::boost.xpressive.detail.bae* InitNestedResultsList(
       global::boost.xpressive.detail.bae* a)
     {
         *(int*)((byte*)a + 4) = *(int*)a = (int)a;
         return a;
     }
 
-    internal static unsafe void iuj(global::boost.xpressive.detail.bae* a)
+    internal static unsafe void DestroyNestedResultsList(global::boost.xpressive.detail.bae* a)
     {
         global::boost.xpressive.detail.bae* _Right1 = (global::boost.xpressive.detail.bae*)((byte*)a + 4);
-        // Same drain loop as itc, applied to a bae viewed through the fj layout.
+        // Same drain loop as ClearNestedResultsList, applied to a bae viewed through the fj layout.
         while (*(int*)_Right1 != (int)a)
             global::Module1.iuq((global::boost.xpressive.detail.fj*)a);
     }
 
-    internal static unsafe global::boost.xpressive.detail.baw* isx(
+    internal static unsafe global::boost.xpressive.detail.baw* SequenceStackPushSequence(
       global::boost.xpressive.detail.bab* a,
       uint count,
       global::boost.xpressive.detail.baw* t)
@@ -358,19 +358,19 @@ internal partial class Module1 {
         int elems = *(int*)((byte*)a + 8);
         // Unsigned compare of the bump pointer after count 24-byte slots against the limit at
         // offset 12. Example: elems 0x1000, count 3 gives 0x1048; with a limit of 0x1040 this
-        // takes the slow path through iwh.
+        // takes the slow path through SequenceStackGrow.
         if ((uint)*(int*)((byte*)a + 12) < (uint)(elems + (int)count * 24))
         {
             *(int*)((byte*)a + 8) = elems;
-            return global::Module1.iwh(a, count, t);
+            return global::Module1.SequenceStackGrow(a, count, t);
         }
         *(int*)((byte*)a + 8) = elems + (int)count * 24;
         return (global::boost.xpressive.detail.baw*)elems;
     }
 
-    internal static unsafe void iuk(global::boost.xpressive.detail.bab* a) => global::Module1.iwg(a);
+    internal static unsafe void DestroySequenceStack(global::boost.xpressive.detail.bab* a) => global::Module1.SequenceStackClear(a);
 
-    internal static unsafe global::boost.xpressive.detail.bab* iul(
+    internal static unsafe global::boost.xpressive.detail.bab* InitSequenceStack(
       global::boost.xpressive.detail.bab* a)
     {
         *(int*)a = 0;
@@ -438,7 +438,7 @@ internal partial class Module1 {
       uint _Count)
     {
         // Frees _Count 28-byte elements; the allocator argument a is not used.
-        global::Module1.gny((void*)_Ptr, _Count, 28U);
+        global::Module1.FreeNativeArray32((void*)_Ptr, _Count, 28U);
     }
 
     internal static unsafe global::boost.xpressive.detail.bbj** iux(global::std.baz* a) => (global::boost.xpressive.detail.bbj**)((byte*)a + 8);
@@ -456,7 +456,7 @@ internal partial class Module1 {
     {
     }
 
-    internal static unsafe void ivc(
+    internal static unsafe void DestroyNamedMarkRange(
       global::std.bap* a,
       global::boost.xpressive.detail.bbj* _First,
       global::boost.xpressive.detail.bbj* _Last)
@@ -475,7 +475,7 @@ internal partial class Module1 {
       uint _Count)
     {
         // Frees _Count 24-byte tree nodes.
-        global::Module1.gny((void*)_Ptr, _Count, 24U);
+        global::Module1.FreeNativeArray32((void*)_Ptr, _Count, 24U);
     }
 
     internal static unsafe global::std.bbd** lrn(global::std.bbc* a) => (global::std.bbd**)a;
@@ -509,10 +509,10 @@ internal partial class Module1 {
 
     internal static unsafe void ivu(global::std.bbe* a, global::std.bbm* _Pnode)
     {
-        global::Module1.gny((void*)_Pnode, 1U, 24U);
+        global::Module1.FreeNativeArray32((void*)_Pnode, 1U, 24U);
     }
 
-    internal static unsafe global::std.bbe* ivv(
+    internal static unsafe global::std.bbe* InitActionArgMap(
       global::std.bbe* a,
       global::boost.xpressive.detail.type_info_less* _Parg,
       global::std.bbf* _Al)
@@ -528,11 +528,11 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe void* iwa(global::boost.xpressive.detail.fj.node* a, uint A_0)
+    internal static unsafe void* DestroyNestedResultsNode(global::boost.xpressive.detail.fj.node* a, uint A_0)
     {
         // Destroys the embedded azx at offset 8. Only when bit 0 of A_0 is set is the 96-byte node
         // itself also freed.
-        global::Module1.irf((global::boost.xpressive.azx*)((byte*)a + 8));
+        global::Module1.DestroyMatchResults((global::boost.xpressive.azx*)((byte*)a + 8));
         if (((int)A_0 & 1) != 0)
             global::Module1.delete((void*)a, 96U);
         return (void*)a;
@@ -541,7 +541,7 @@ internal partial class Module1 {
     /// <summary>
     /// Only the embedded regex object is destroyed; the node's storage is left alone.
     /// </summary>
-    internal static unsafe void iwc(global::boost.xpressive.detail.fj.node* a) => global::Module1.irf((global::boost.xpressive.azx*)((byte*)a + 8));
+    internal static unsafe void DestroyNestedResultsNodeResults(global::boost.xpressive.detail.fj.node* a) => global::Module1.DestroyMatchResults((global::boost.xpressive.azx*)((byte*)a + 8));
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool iwf(global::std.bbr* a, void** _Left, void** _Right) => (uint)*(int*)_Left < (uint)*(int*)_Right;
 
@@ -579,7 +579,7 @@ internal partial class Module1 {
       global::boost.xpressive.detail.bbj* _Ptr,
       uint _Count)
     {
-        global::Module1.gny((void*)_Ptr, _Count, 28U);
+        global::Module1.FreeNativeArray32((void*)_Ptr, _Count, 28U);
     }
 
     internal static unsafe void iwp(global::boost.bbu* a)
@@ -587,7 +587,7 @@ internal partial class Module1 {
         uint num = (uint)*(int*)a;
         if (num == 0U)
             return;
-        // Same null-guarded release as isl, using jjj and the pointer plus 4.
+        // Same null-guarded release as DestroyTraitsPtr, using jjj and the pointer plus 4.
         global::Module1.jjj(num + 4U);
     }
 
@@ -602,7 +602,7 @@ internal partial class Module1 {
         uint num = (uint)*(int*)a;
         if (num == 0U)
             return;
-        // Same null-guarded release as isl, using jjh and the pointer plus 4.
+        // Same null-guarded release as DestroyTraitsPtr, using jjh and the pointer plus 4.
         global::Module1.jjh(num + 4U);
     }
 
@@ -630,7 +630,7 @@ internal partial class Module1 {
 
     internal static unsafe void ixd(global::std.bby* a, global::std.bbd* _Ptr, uint _Count)
     {
-        global::Module1.gny((void*)_Ptr, _Count, 24U);
+        global::Module1.FreeNativeArray32((void*)_Ptr, _Count, 24U);
     }
 
     internal static unsafe global::std.bbl* lrs(global::std.bbc* a) => (global::std.bbl*)a;
@@ -653,7 +653,7 @@ internal partial class Module1 {
       global::std.bbm* _Ptr,
       uint _Count)
     {
-        global::Module1.gny((void*)_Ptr, _Count, 24U);
+        global::Module1.FreeNativeArray32((void*)_Ptr, _Count, 24U);
     }
 
     internal static unsafe global::std.bbz* ixn(global::std.bbe* a) => (global::std.bbz*)a;
@@ -673,7 +673,7 @@ internal partial class Module1 {
 
     internal static unsafe global::std.bbm** ixt(global::std.fh* a) => (global::std.bbm**)*(int*)a;
 
-    internal static unsafe void* ixv(global::boost.xpressive.detail.bab.chunk* a, uint A_0)
+    internal static unsafe void* DestroySequenceStackChunk(global::boost.xpressive.detail.bab.chunk* a, uint A_0)
     {
         // Always frees the buffer the chunk points to. Only when bit 0 of A_0 is set is the
         // 20-byte chunk header also freed.
@@ -683,7 +683,7 @@ internal partial class Module1 {
         return (void*)a;
     }
 
-    internal static unsafe void ixw(global::boost.xpressive.detail.bcb* a)
+    internal static unsafe void DestroyWeakIterator(global::boost.xpressive.detail.bcb* a)
     {
         uint num = (uint)*(int*)((byte*)a + 4);
         if (num == 0U)
@@ -691,7 +691,7 @@ internal partial class Module1 {
         global::Module1.gyg(num);
     }
 
-    internal static unsafe global::boost.xpressive.detail.bcb* ixx(
+    internal static unsafe global::boost.xpressive.detail.bcb* IncrementWeakIterator(
       global::boost.iterators.detail.bcc* a)
     {
         // jed runs on the member at offset 8 before jaf finishes the base; the object is returned
@@ -709,11 +709,11 @@ internal partial class Module1 {
     /// Gives the chunk's capacity in 24-byte slots: the end pointer at offset 8 minus the start,
     /// divided by 24.
     /// </summary>
-    internal static unsafe uint iyb(global::boost.xpressive.detail.bab.chunk* a) => (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 24);
+    internal static unsafe uint SequenceStackChunkCapacity(global::boost.xpressive.detail.bab.chunk* a) => (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 24);
 
-    internal static unsafe void iyc(global::boost.xpressive.detail.bab.chunk* a) => global::Module1.delete((void*)*(int*)a);
+    internal static unsafe void FreeSequenceStackChunkBuffer(global::boost.xpressive.detail.bab.chunk* a) => global::Module1.delete((void*)*(int*)a);
 
-    internal static unsafe global::boost.xpressive.bbo* iye(
+    internal static unsafe global::boost.xpressive.bbo* OptionalSubMatchValue(
       global::boost.optional_detail.bax* a)
     {
         // The payload sits 4 bytes in, after the engaged flag and its padding; it is valid only
@@ -721,7 +721,7 @@ internal partial class Module1 {
         return (global::boost.xpressive.bbo*)((byte*)a + 4);
     }
 
-    internal static unsafe global::std.ay* iyf(global::boost.optional_detail.bay* a) => (global::std.ay*)((byte*)a + 4);
+    internal static unsafe global::std.ay* OptionalBaseIteratorValue(global::boost.optional_detail.bay* a) => (global::std.ay*)((byte*)a + 4);
 
     internal static unsafe global::std.bbt* iyg(global::std.bbs* a) => (global::std.bbt*)a;
 
@@ -744,15 +744,15 @@ internal partial class Module1 {
     /// <summary>
     /// Gives the element count in 28-byte units, measured from begin to end.
     /// </summary>
-    internal static unsafe uint iyj(global::std.bap* a) => (uint)((*(int*)((byte*)a + 4) - *(int*)a) / 28);
+    internal static unsafe uint NamedMarkVectorSize(global::std.bap* a) => (uint)((*(int*)((byte*)a + 4) - *(int*)a) / 28);
 
-    internal static unsafe global::std.du* iyk(global::std.bap* a, global::std.du* b)
+    internal static unsafe global::std.du* NamedMarkVectorEnd(global::std.bap* a, global::std.du* b)
     {
         *(int*)b = *(int*)((byte*)a + 4);
         return b;
     }
 
-    internal static unsafe global::std.du* iyl(global::std.bap* a, global::std.du* b)
+    internal static unsafe global::std.du* NamedMarkVectorBegin(global::std.bap* a, global::std.du* b)
     {
         *(int*)b = *(int*)a;
         return b;
@@ -767,7 +767,7 @@ internal partial class Module1 {
 
     internal static unsafe void iyn(global::std.bci* a)
     {
-        global::Module1.gny((void*)*(int*)a, 1U, 24U);
+        global::Module1.FreeNativeArray32((void*)*(int*)a, 1U, 24U);
     }
 
     internal static unsafe global::std.dv* iyp(global::std.bbv* a, global::std.dv* b)
@@ -782,15 +782,15 @@ internal partial class Module1 {
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool iyr(global::std.dx* a, global::std.dx* _Right) => *(int*)a != *(int*)_Right;
 
-    internal static unsafe global::std.dx* iys(global::std.dx* a)
+    internal static unsafe global::std.dx* IncrementReferenceSetIterator(global::std.dx* a)
     {
         global::Module1.jad((global::std.bcq*)a);
         return a;
     }
 
-    internal static unsafe global::boost.age* iyt(global::std.dx* a) => (global::boost.age*)(*(int*)a + 16);
+    internal static unsafe global::boost.age* ReferenceSetIteratorValue(global::std.dx* a) => (global::boost.age*)(*(int*)a + 16);
 
-    internal static unsafe void iyu(global::std.bbc* a) => global::Module1.gny((void*)*(int*)a, 1U, 24U);
+    internal static unsafe void iyu(global::std.bbc* a) => global::Module1.FreeNativeArray32((void*)*(int*)a, 1U, 24U);
 
     internal static unsafe global::std.dx* iyw(global::std.dz* a, global::std.dx* b)
     {
@@ -841,7 +841,7 @@ internal partial class Module1 {
 
     internal static unsafe void izk(global::std.bcl* a, global::std.bbm* _Ptr, uint _Count)
     {
-        global::Module1.gny((void*)_Ptr, _Count, 24U);
+        global::Module1.FreeNativeArray32((void*)_Ptr, _Count, 24U);
     }
 
     internal static unsafe uint* izl(global::std.bbe* a) => (uint*)((byte*)a + 4);
@@ -858,22 +858,22 @@ internal partial class Module1 {
 
     internal static unsafe global::std.bbm** izu(global::std.fh* a) => (global::std.bbm**)(*(int*)a + 8);
 
-    internal static unsafe void izw(global::std.fh* a, global::std.bbm* _Rootnode)
+    internal static unsafe void ActionArgMapErase(global::std.fh* a, global::std.bbm* _Rootnode)
     {
         global::std.bbm* _Right;
-        // Same erase pattern as itz, but these nodes hold no counted payload, so each one is only
+        // Same erase pattern as ReferenceSetErase, but these nodes hold no counted payload, so each one is only
         // freed.
         for (; *((sbyte*)_Rootnode + 13) == (sbyte)0; _Rootnode = _Right)
         {
-            global::Module1.izw(a, (global::std.bbm*)*(int*)((byte*)_Rootnode + 8));
+            global::Module1.ActionArgMapErase(a, (global::std.bbm*)*(int*)((byte*)_Rootnode + 8));
             // The link is read before the node is freed; reading it afterward would read released
             // memory.
             _Right = (global::std.bbm*)*(int*)_Rootnode;
-            global::Module1.gny((void*)_Rootnode, 1U, 24U);
+            global::Module1.FreeNativeArray32((void*)_Rootnode, 1U, 24U);
         }
     }
 
-    internal static unsafe void izz(global::boost.iterators.bcp* a)
+    internal static unsafe void ReleaseIteratorSharedCount(global::boost.iterators.bcp* a)
     {
         uint num = (uint)*(uint*)((byte*)a + 4);
         if (num == 0U)

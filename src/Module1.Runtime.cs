@@ -33,7 +33,7 @@ internal partial class Module1
 	/// <summary>
 	/// The "bad array new length" error: the requested byte count does not fit in 32 bits.
 	/// </summary>
-	internal static void lme()
+	internal static void ThrowBadArrayNewLength()
 	{
 		throw new OutOfMemoryException();
 	}
@@ -49,33 +49,33 @@ internal partial class Module1
 		if (_Built && 8u <= capacity)
 		{
 			char* text = (char*)(*(int*)a);
-			gnf((char*)a, text, _Newsize);
-			gny(text, capacity + 1u, 2u);
+			CharTraitsMove((char*)a, text, _Newsize);
+			FreeNativeArray32(text, capacity + 1u, 2u);
 		}
 		*(int*)(((int)a) + 20) = 7;
-		gom(a, _Newsize);
+		SetStringLength(a, _Newsize);
 	}
 
 	/// <summary>
 	/// Assigns _Count characters. A source inside this string is assigned from the string itself;
 	/// otherwise the string grows to a heap block when they do not fit.
 	/// </summary>
-	internal unsafe static std.pd* gju(std.pd* a, char* _Ptr, uint _Count)
+	internal unsafe static std.pd* StringAssign(std.pd* a, char* _Ptr, uint _Count)
 	{
-		if (gjt(a, _Ptr))
+		if (StringContainsPointer(a, _Ptr))
 		{
-			return gju(a, a, (uint)(_Ptr - StringText(a)), _Count);
+			return StringAssign(a, a, (uint)(_Ptr - StringText(a)), _Count);
 		}
 		StringReserve(a, _Count);
-		gnf(StringText(a), _Ptr, _Count);
-		gom(a, _Count);
+		CharTraitsMove(StringText(a), _Ptr, _Count);
+		SetStringLength(a, _Count);
 		return a;
 	}
 
 	/// <summary>
 	/// Assigns at most _Count characters of _Right from _Roff; uint.MaxValue means to its end.
 	/// </summary>
-	internal unsafe static std.pd* gju(std.pd* a, std.pd* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.pd* StringAssign(std.pd* a, std.pd* _Right, uint _Roff, uint _Count)
 	{
 		uint size = (uint)(*(int*)(((int)_Right) + 16));
 		if (size < _Roff)
@@ -90,33 +90,33 @@ internal partial class Module1
 		{
 			StringReserve(a, _Count);
 		}
-		gnf(StringText(a), StringText(_Right) + _Roff, _Count);
-		gom(a, _Count);
+		CharTraitsMove(StringText(a), StringText(_Right) + _Roff, _Count);
+		SetStringLength(a, _Count);
 		return a;
 	}
 
-	internal unsafe static std.nc* fok(std.nc* a, std.nc* _Right, uint _Roff, uint _Count) => (std.nc*)gju((std.pd*)a, (std.pd*)_Right, _Roff, _Count);
+	internal unsafe static std.nc* fok(std.nc* a, std.nc* _Right, uint _Roff, uint _Count) => (std.nc*)StringAssign((std.pd*)a, (std.pd*)_Right, _Roff, _Count);
 
-	internal unsafe static void gis(std.pd* _Left, std.pd* _Right) => gir((d.pr*)_Left, (d.pr*)_Right);
+	internal unsafe static void SwapStringInlineBuffers(std.pd* _Left, std.pd* _Right) => gir((d.pr*)_Left, (d.pr*)_Right);
 
-	internal unsafe static altatro.KString* foc(altatro.KString* a)
+	internal unsafe static altatro.KString* ConstructKString(altatro.KString* a)
 	{
-		gjd((std.pd*)a);
+		ConstructString((std.pd*)a);
 		*(int*)(((int)a) + 24) = 0;
 		return a;
 	}
 
-	internal unsafe static altatro.KString* foc(altatro.KString* a, char* src)
+	internal unsafe static altatro.KString* ConstructKString(altatro.KString* a, char* src)
 	{
-		gjd((std.pd*)a);
-		gju((std.pd*)a, src);
+		ConstructString((std.pd*)a);
+		StringAssign((std.pd*)a, src);
 		*(int*)(((int)a) + 24) = 0;
 		return a;
 	}
 
-	internal unsafe static altatro.KString* foc(altatro.KString* a, altatro.KString* value)
+	internal unsafe static altatro.KString* ConstructKString(altatro.KString* a, altatro.KString* value)
 	{
-		gjd((std.pd*)a, (std.pd*)value);
+		ConstructString((std.pd*)a, (std.pd*)value);
 		*(int*)(((int)a) + 24) = 0;
 		return a;
 	}
@@ -126,7 +126,7 @@ internal partial class Module1
 		uint buffer = (uint)(*(int*)(((int)a) + 24));
 		if (0u != buffer)
 		{
-			llp(buffer);
+			DeleteAtAddress(buffer);
 			*(int*)(((int)a) + 24) = 0;
 		}
 		goc((std.pd*)a, true, 0u);
@@ -134,18 +134,18 @@ internal partial class Module1
 
 	/// <summary>
 	/// Hands out a scratch buffer of at least nChars characters holding the whole current text, kept
-	/// at offset 24 until gjm copies it back into the string.
+	/// at offset 24 until ReleaseKStringBuffer copies it back into the string.
 	/// </summary>
-	internal unsafe static char* gjl(altatro.KString* a, uint nChars)
+	internal unsafe static char* GetKStringBuffer(altatro.KString* a, uint nChars)
 	{
 		uint old = (uint)(*(int*)(((int)a) + 24));
 		if (0u != old)
 		{
-			llp(old);
+			DeleteAtAddress(old);
 		}
 		uint length = (uint)(*(int*)(((int)a) + 16));
 		char* buffer = (char*)@new(Math.Max(nChars, length + 1u) * 2u);
-		gnf(buffer, StringText((std.pd*)a), length);
+		CharTraitsMove(buffer, StringText((std.pd*)a), length);
 		buffer[length] = '\0';
 		*(int*)(((int)a) + 24) = (int)buffer;
 		return buffer;
@@ -160,8 +160,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Makes room for _Newsize characters: a larger heap block (from gnn, capacity _Newsize | 7
-	/// where gnm allows) replaces the old one, whose text is not kept.
+	/// Makes room for _Newsize characters: a larger heap block (from AllocateNativeArray32, capacity _Newsize | 7
+	/// where StringMaxSize allows) replaces the old one, whose text is not kept.
 	/// </summary>
 	private unsafe static void StringReserve(std.pd* a, uint _Newsize)
 	{
@@ -171,14 +171,14 @@ internal partial class Module1
 			return;
 		}
 		uint newCapacity = _Newsize | 7u;
-		if (gnm(a) < newCapacity)
+		if (StringMaxSize(a) < newCapacity)
 		{
 			newCapacity = _Newsize;
 		}
-		char* block = (char*)gnn(newCapacity + 1u, 2u, true);
+		char* block = (char*)AllocateNativeArray32(newCapacity + 1u, 2u, true);
 		if (8u <= capacity)
 		{
-			gny((void*)(*(int*)a), capacity + 1u, 2u);
+			FreeNativeArray32((void*)(*(int*)a), capacity + 1u, 2u);
 		}
 		*(int*)a = (int)block;
 		*(int*)(((int)a) + 20) = (int)newCapacity;
@@ -187,7 +187,7 @@ internal partial class Module1
 	/// <summary>
 	/// Operator delete for a block known by its 32-bit address.
 	/// </summary>
-	internal unsafe static void llp(uint _Block)
+	internal unsafe static void DeleteAtAddress(uint _Block)
 	{
 		delete((void*)_Block);
 	}
@@ -243,9 +243,9 @@ internal partial class Module1
 	/// <summary>
 	/// Opens a TCP socket into offset 8 of the socket part (96 bytes before the client), resolves
 	/// szHost (dotted or a name; host names are ASCII, so each UTF-16 unit narrows to one byte for
-	/// gethostbyname) and connects to uPort. When either step fails the socket is closed again (fpw).
+	/// gethostbyname) and connects to uPort. When either step fails the socket is closed again (CloseClientSocket).
 	/// </summary>
-	internal unsafe static bool gie(altatro.KSocketClient* a, char* szHost, uint uPort)
+	internal unsafe static bool ConnectClientSocket(altatro.KSocketClient* a, char* szHost, uint uPort)
 	{
 		altatro.ml* socketPart = (altatro.ml*)(((int)a) - 96);
 		*(uint*)(((int)socketPart) + 8) = socket(2, 1, 6);
@@ -268,36 +268,36 @@ internal partial class Module1
 			*(ushort*)address = 2;
 			*(ushort*)(address + 2) = htons((ushort)uPort);
 			*(uint*)(address + 4) = *(uint*)(((byte***)host)[3][0]);
-			if (connect(ghz(socketPart), (sockaddr*)address, 16) == 0)
+			if (connect(SocketHandle(socketPart), (sockaddr*)address, 16) == 0)
 			{
 				return true;
 			}
 		}
-		fpw(socketPart);
+		CloseClientSocket(socketPart);
 		return false;
 	}
 
 	/// <summary>
 	/// A live socket is neither 0 nor INVALID_SOCKET.
 	/// </summary>
-	internal unsafe static bool ghw(altatro.ml* a)
+	internal unsafe static bool IsClientSocketOpen(altatro.ml* a)
 	{
-		uint handle = ghz(a);
-		return handle != 0u && handle != gia((altatro.KSocket*)(((int)a) + 16));
+		uint handle = SocketHandle(a);
+		return handle != 0u && handle != InvalidSocketHandle((altatro.KSocket*)(((int)a) + 16));
 	}
 
-	internal unsafe static void fpw(altatro.ml* a)
+	internal unsafe static void CloseClientSocket(altatro.ml* a)
 	{
-		if (ghw(a))
+		if (IsClientSocketOpen(a))
 		{
-			closesocket(ghz(a));
+			closesocket(SocketHandle(a));
 		}
-		*(uint*)(((int)a) + 8) = gia((altatro.KSocket*)(((int)a) + 16));
+		*(uint*)(((int)a) + 8) = InvalidSocketHandle((altatro.KSocket*)(((int)a) + 16));
 	}
 
-	internal unsafe static void fzm(altatro.mx* a, uint nSize)
+	internal unsafe static void ResizeReceiveBuffer(altatro.mx* a, uint nSize)
 	{
-		llp((uint)(*(int*)a));
+		DeleteAtAddress((uint)(*(int*)a));
 		*(int*)a = (int)@new(nSize);
 		*(int*)(((int)a) + 4) = (int)nSize;
 	}
@@ -306,7 +306,7 @@ internal partial class Module1
 	/// FD_READ (1) receives what is waiting, at most the buffer's size, into the receive buffer at
 	/// offset 92 under its lock at offset 100; FD_CLOSE (32) closes the socket.
 	/// </summary>
-	internal unsafe static void fpe(altatro.KSocketClient* a, ushort wEvent)
+	internal unsafe static void HandleSocketEvent(altatro.KSocketClient* a, ushort wEvent)
 	{
 		altatro.ml* socketPart = (altatro.ml*)(((int)a) - 96);
 		if (wEvent == 1)
@@ -314,24 +314,24 @@ internal partial class Module1
 			altatro.mx* buffer = (altatro.mx*)(((int)a) + 92);
 			_RTL_CRITICAL_SECTION* lockSection = (_RTL_CRITICAL_SECTION*)(((int)a) + 100);
 			EnterCriticalSection(lockSection);
-			recv(ghz(socketPart), fpd(buffer), (int)fpc(buffer), 0);
+			recv(SocketHandle(socketPart), ReceiveBufferData(buffer), (int)ReceiveBufferSize(buffer), 0);
 			LeaveCriticalSection(lockSection);
 		}
 		else if (wEvent == 32)
 		{
-			fpw(socketPart);
+			CloseClientSocket(socketPart);
 		}
 	}
 
 	/// <summary>
-	/// Stores the message at offset 28 and its parameters at 20 and 24, where fqa reads them.
+	/// Stores the message at offset 28 and its parameters at 20 and 24, where HookCallPreviousWindowProc reads them.
 	/// </summary>
-	internal unsafe static int fqb(altatro.KMessageHook* a, uint uMsg, uint wParam, int lParam)
+	internal unsafe static int HookDefWindowProc(altatro.KMessageHook* a, uint uMsg, uint wParam, int lParam)
 	{
 		*(uint*)(((int)a) + 28) = uMsg;
 		*(uint*)(((int)a) + 20) = wParam;
 		*(int*)(((int)a) + 24) = lParam;
-		return fqa(a);
+		return HookCallPreviousWindowProc(a);
 	}
 
 	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="EnterCriticalSection", SetLastError=true)]
@@ -351,21 +351,21 @@ internal partial class Module1
 	internal static extern int CallWindowProcW(int p0, int p1, uint p2, uint p3, int p4);
 
 	/// <summary>
-	/// Hands the notification to the application's KObject handler fzw, the sender given as its
+	/// Hands the notification to the application's KObject handler OnObjectNotifyStub, the sender given as its
 	/// 32-bit address; with no application it does nothing.
 	/// </summary>
-	internal unsafe static void kif(uint uSender, uint nParam, uint wParam, int lParam)
+	internal unsafe static void NotifyApplication(uint uSender, uint nParam, uint wParam, int lParam)
 	{
 		altatro.KApplication* app = GetApplication();
 		if (app != null)
 		{
-			fzw((altatro.KObject*)app, (altatro.KObject*)uSender, (int)nParam, wParam, lParam);
+			OnObjectNotifyStub((altatro.KObject*)app, (altatro.KObject*)uSender, (int)nParam, wParam, lParam);
 		}
 	}
 
-	internal unsafe static bool fwi(altatro.nu* a)
+	internal unsafe static bool CloseHandleObject(altatro.nu* a)
 	{
-		return fvw((altatro.KWinHandle*)a);
+		return CloseWinHandle((altatro.KWinHandle*)a);
 	}
 
 	[DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="CloseHandle", SetLastError=true)]
@@ -385,15 +385,15 @@ internal partial class Module1
 	internal static extern int AtlAxWinInit();
 
 	/// <summary>
-	/// The map's lower bound: the first node whose window handle is not below the key (fql's
+	/// The map's lower bound: the first node whose window handle is not below the key (WindowMapKeyLess's
 	/// order), or the head when there is none.
 	/// </summary>
-	internal unsafe static std.mv* fqm(std.mw* a, HWND__** _Keyval)
+	internal unsafe static std.mv* WindowMapLowerBound(std.mw* a, HWND__** _Keyval)
 	{
 		int where = *(int*)a;
 		for (int node = *(int*)(where + 4); *(sbyte*)(node + 13) == 0; )
 		{
-			if (fql(a, (HWND__**)(node + 16), _Keyval))
+			if (WindowMapKeyLess(a, (HWND__**)(node + 16), _Keyval))
 			{
 				node = *(int*)(node + 8);
 			}
@@ -409,10 +409,10 @@ internal partial class Module1
 	/// <summary>
 	/// A new red node holding the window handle the key tuple names and a zero value.
 	/// </summary>
-	internal unsafe static std.mv* frk(std.mu* a, std.piecewise_construct_t* pieceTag, std.nw* keyArgs, std.ny* valueArgs)
+	internal unsafe static std.mv* WindowMapBuyNode(std.mu* a, std.piecewise_construct_t* pieceTag, std.nw* keyArgs, std.ny* valueArgs)
 	{
-		int node = TreeNode((int)a, fqo((std.mo*)a, 1u));
-		*(int*)(node + 16) = *(int*)fqv(keyArgs);
+		int node = TreeNode((int)a, WindowMapAllocateNodes((std.mo*)a, 1u));
+		*(int*)(node + 16) = *(int*)WindowKeyTupleGet(keyArgs);
 		*(int*)(node + 20) = 0;
 		return (std.mv*)node;
 	}
@@ -421,12 +421,12 @@ internal partial class Module1
 	/// Inserts the new node, or frees it and names the node already holding its key. The hint
 	/// reaches this code as an empty struct, so the place is found from the root.
 	/// </summary>
-	internal unsafe static std.bs* fsm(std.mw* a, std.bs* result, std.bt _Where, std.nx* _Keyval, std.mv* _Newnode)
+	internal unsafe static std.bs* WindowMapInsertNode(std.mw* a, std.bs* result, std.bt _Where, std.nx* _Keyval, std.mv* _Newnode)
 	{
 		int node = TreeInsert((int)a, (int)_Newnode, 16, false);
 		if (node != (int)_Newnode)
 		{
-			fsj(a, _Newnode);
+			WindowMapFreeNode(a, _Newnode);
 		}
 		*(int*)result = node;
 		return result;
@@ -436,11 +436,11 @@ internal partial class Module1
 	/// Keys are unique, so the range is the lower bound and, when that node holds the key, the
 	/// node after it.
 	/// </summary>
-	internal unsafe static std.og* ftc(std.mw* a, std.og* result, HWND__** _Keyval)
+	internal unsafe static std.og* WindowMapEqualRange(std.mw* a, std.og* result, HWND__** _Keyval)
 	{
-		int first = (int)fqm(a, _Keyval);
+		int first = (int)WindowMapLowerBound(a, _Keyval);
 		int last = first;
-		if (*(sbyte*)(first + 13) == 0 && !fql(a, _Keyval, (HWND__**)(first + 16)))
+		if (*(sbyte*)(first + 13) == 0 && !WindowMapKeyLess(a, _Keyval, (HWND__**)(first + 16)))
 		{
 			last = TreeStep(first, 8);
 		}
@@ -449,13 +449,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.oa* frs(std.oa* a)
+	internal unsafe static std.oa* WindowMapIteratorNext(std.oa* a)
 	{
 		*(int*)a = TreeStep(*(int*)a, 8);
 		return a;
 	}
 
-	internal unsafe static std.oa* fuy(std.oa* a)
+	internal unsafe static std.oa* WindowMapIteratorPrev(std.oa* a)
 	{
 		*(int*)a = TreeStep(*(int*)a, 0);
 		return a;
@@ -463,7 +463,7 @@ internal partial class Module1
 
 	internal unsafe static int fxa(std.ln* a)
 	{
-		return TreeHead(fwu((std.lq*)a, 1u));
+		return TreeHead(SlotSetAllocateNodes((std.lq*)a, 1u));
 	}
 
 	internal unsafe static std.lk* fyu(std.lk* a)
@@ -474,17 +474,17 @@ internal partial class Module1
 
 	internal unsafe static bbm* izm(bbe* a)
 	{
-		return (bbm*)TreeHead(gnn(1u, 24u, true));
+		return (bbm*)TreeHead(AllocateNativeArray32(1u, 24u, true));
 	}
 
 	internal unsafe static bcs* jek(bci* a)
 	{
-		return (bcs*)TreeHead(gnn(1u, 24u, true));
+		return (bcs*)TreeHead(AllocateNativeArray32(1u, 24u, true));
 	}
 
 	internal unsafe static bbd* jep(bbc* a)
 	{
-		return (bbd*)TreeHead(gnn(1u, 24u, true));
+		return (bbd*)TreeHead(AllocateNativeArray32(1u, 24u, true));
 	}
 
 	internal unsafe static bcq* jad(bcq* a)
@@ -505,7 +505,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bcs* jsn(bci* a, boost.age* _Keyval)
 	{
-		int node = TreeNode((int)a, gnn(1u, 24u, true));
+		int node = TreeNode((int)a, AllocateNativeArray32(1u, 24u, true));
 		int count = *(int*)(((int)_Keyval) + 4);
 		*(int*)(node + 16) = *(int*)_Keyval;
 		*(int*)(node + 20) = count;
@@ -522,7 +522,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bbd* jsp(bbc* a, boost.age* _Keyval)
 	{
-		int node = TreeNode((int)a, gnn(1u, 24u, true));
+		int node = TreeNode((int)a, AllocateNativeArray32(1u, 24u, true));
 		int count = *(int*)(((int)_Keyval) + 4);
 		*(int*)(node + 16) = *(int*)_Keyval;
 		*(int*)(node + 20) = count;
@@ -535,7 +535,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Inserts the node jsn made (its value is _Val) and names it in result with true; when its
-	/// count block is already in the set, the value is destroyed (jnw), the node freed, and the
+	/// count block is already in the set, the value is destroyed (WeakPtrSetDestroyValue), the node freed, and the
 	/// old node named with false.
 	/// </summary>
 	internal unsafe static bcy* jso(bbv* a, bcy* result, bool _Leftish, boost.bcn* _Val, bcs* _Newnode)
@@ -543,8 +543,8 @@ internal partial class Module1
 		int node = TreeInsert((int)a, (int)_Newnode, 20, _Leftish);
 		if (node != (int)_Newnode)
 		{
-			jnw(null, _Val);
-			gny((void*)_Newnode, 1u, 24u);
+			WeakPtrSetDestroyValue(null, _Val);
+			FreeNativeArray32((void*)_Newnode, 1u, 24u);
 		}
 		*(int*)result = node;
 		*(bool*)(((int)result) + 4) = node == (int)_Newnode;
@@ -552,15 +552,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same as jso for the set of counted pointers; a duplicate's copy is released by jmr.
+	/// The same as jso for the set of counted pointers; a duplicate's copy is released by SharedPtrSetDestroyValue.
 	/// </summary>
 	internal unsafe static bcz* jsq(dz* a, bcz* result, bool _Leftish, boost.age* _Val, bbd* _Newnode)
 	{
 		int node = TreeInsert((int)a, (int)_Newnode, 20, _Leftish);
 		if (node != (int)_Newnode)
 		{
-			jmr(null, _Val);
-			gny((void*)_Newnode, 1u, 24u);
+			SharedPtrSetDestroyValue(null, _Val);
+			FreeNativeArray32((void*)_Newnode, 1u, 24u);
 		}
 		*(int*)result = node;
 		*(bool*)(((int)result) + 4) = node == (int)_Newnode;
@@ -569,7 +569,7 @@ internal partial class Module1
 
 	internal unsafe static bbm* kes(bbe* a, bcm* _Val)
 	{
-		int node = TreeNode((int)a, gnn(1u, 24u, true));
+		int node = TreeNode((int)a, AllocateNativeArray32(1u, 24u, true));
 		*(int*)(node + 16) = *(int*)_Val;
 		*(int*)(node + 20) = *(int*)(((int)_Val) + 4);
 		return (bbm*)node;
@@ -644,7 +644,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Finds where node goes by its key, the unsigned word at keyAt (as fql and jot compare),
+	/// Finds where node goes by its key, the unsigned word at keyAt (as WindowMapKeyLess and jot compare),
 	/// keeping to the left among equals when leftish; links it there and gives it, or gives the
 	/// node already holding the key and leaves node unlinked.
 	/// </summary>
@@ -762,9 +762,9 @@ internal partial class Module1
 	/// Allocates a 16-byte list node and sets its next and prev links. A next link of 0 makes the
 	/// node link to itself on both sides, as the head of an empty list does.
 	/// </summary>
-	internal unsafe static buk* kvf(btx* a, int _Next, int _Prev)
+	internal unsafe static buk* HashListBuyNode(btx* a, int _Next, int _Prev)
 	{
-		int node = (int)gnn(1u, 16u, true);
+		int node = (int)AllocateNativeArray32(1u, 16u, true);
 		if (0 == _Next)
 		{
 			_Next = node;
@@ -775,20 +775,20 @@ internal partial class Module1
 		return (buk*)node;
 	}
 
-	internal unsafe static bup* kvo(bub* a, int _Next, int _Prev)
+	internal unsafe static bup* HandleMapListBuyNode(bub* a, int _Next, int _Prev)
 	{
-		return (bup*)kvf((btx*)a, _Next, _Prev);
+		return (bup*)HashListBuyNode((btx*)a, _Next, _Prev);
 	}
 
 	internal unsafe static void* kvx(buf* a, int _Next, int _Prev)
 	{
-		return kvf((btx*)a, _Next, _Prev);
+		return HashListBuyNode((btx*)a, _Next, _Prev);
 	}
 
 	/// <summary>
 	/// Relinks the head to itself and zeroes the size, then frees every other node.
 	/// </summary>
-	internal unsafe static void knl(btb* a)
+	internal unsafe static void HashListClear(btb* a)
 	{
 		int head = *(int*)a;
 		int node = *(int*)head;
@@ -798,19 +798,19 @@ internal partial class Module1
 		while (node != head)
 		{
 			int next = *(int*)node;
-			knj((btx*)a, (buk*)node);
+			FreeIntMapListNode((btx*)a, (buk*)node);
 			node = next;
 		}
 	}
 
-	internal unsafe static void kol(bth* a)
+	internal unsafe static void HandleMapListClear(bth* a)
 	{
-		knl((btb*)a);
+		HashListClear((btb*)a);
 	}
 
 	internal unsafe static void kpl(btm* a)
 	{
-		knl((btb*)a);
+		HashListClear((btb*)a);
 	}
 
 	/// <summary>
@@ -818,10 +818,10 @@ internal partial class Module1
 	/// (its head node), then sets the mask at 24 to _Buckets - 1 and the max index at 28 to
 	/// _Buckets.
 	/// </summary>
-	internal unsafe static void kks(bsw* a, uint _Buckets)
+	internal unsafe static void HashMapInitBuckets(bsw* a, uint _Buckets)
 	{
-		kke((bsz*)(((int)a) + 12));
-		int first = (int)gnn(_Buckets * 2u, 4u, true);
+		FreeIntMapBuckets((bsz*)(((int)a) + 12));
+		int first = (int)AllocateNativeArray32(_Buckets * 2u, 4u, true);
 		int last = first + (int)(_Buckets * 8u);
 		for (int slot = first; slot != last; slot += 4)
 		{
@@ -834,51 +834,51 @@ internal partial class Module1
 		*(int*)(((int)a) + 28) = (int)_Buckets;
 	}
 
-	internal unsafe static void klo(bsx* a, uint _Buckets)
+	internal unsafe static void HandleMapInitBuckets(bsx* a, uint _Buckets)
 	{
-		kks((bsw*)a, _Buckets);
+		HashMapInitBuckets((bsw*)a, _Buckets);
 	}
 
 	internal unsafe static void kmk(bsy* a, uint _Buckets)
 	{
-		kks((bsw*)a, _Buckets);
+		HashMapInitBuckets((bsw*)a, _Buckets);
 	}
 
 	/// <summary>
 	/// Unlinks and frees the node _Where names, lowers the size, and stores the node after it in b.
 	/// </summary>
-	internal unsafe static rh* knn(btb* a, rh* b, ri _Where)
+	internal unsafe static rh* HashListErase(btb* a, rh* b, ri _Where)
 	{
 		int node = *(int*)&_Where;
 		int next = *(int*)node;
 		*(int*)(next + 4) = *(int*)(node + 4);
 		*(int*)(*(int*)(node + 4)) = next;
-		knj((btx*)a, (buk*)node);
+		FreeIntMapListNode((btx*)a, (buk*)node);
 		*(int*)(((int)a) + 4) -= 1;
 		*(int*)b = next;
 		return b;
 	}
 
-	internal unsafe static rl* kon(bth* a, rl* b, rm _Where)
+	internal unsafe static rl* HandleMapListErase(bth* a, rl* b, rm _Where)
 	{
-		return (rl*)knn((btb*)a, (rh*)b, *(ri*)&_Where);
+		return (rl*)HashListErase((btb*)a, (rh*)b, *(ri*)&_Where);
 	}
 
 	internal unsafe static rn* kpn(btm* a, rn* b, ro _Where)
 	{
-		return (rn*)knn((btb*)a, (rh*)b, *(ri*)&_Where);
+		return (rn*)HashListErase((btb*)a, (rh*)b, *(ri*)&_Where);
 	}
 
 	/// <summary>
 	/// Stores the head's next node in b: the first node, or the head itself when the list is empty.
 	/// </summary>
-	internal unsafe static rh* kno(btb* a, rh* b)
+	internal unsafe static rh* HashListBegin(btb* a, rh* b)
 	{
 		*(int*)b = *(int*)(*(int*)a);
 		return b;
 	}
 
-	internal unsafe static rl* koo(bth* a, rl* b)
+	internal unsafe static rl* HandleMapListBegin(bth* a, rl* b)
 	{
 		*(int*)b = *(int*)(*(int*)a);
 		return b;
@@ -894,28 +894,28 @@ internal partial class Module1
 	/// Destructor: releases the bucket vector at offset 12, then clears the list at offset 4 and
 	/// frees its head node.
 	/// </summary>
-	internal unsafe static void kil(bsw* a)
+	internal unsafe static void DestroyIntMapHash(bsw* a)
 	{
-		kiw((bsz*)(((int)a) + 12));
-		kko((btb*)(((int)a) + 4));
-		kkn((btx*)(((int)a) + 4));
+		DestroyIntMapBuckets((bsz*)(((int)a) + 12));
+		DestroyIntMapList((btb*)(((int)a) + 4));
+		FreeIntMapListHead((btx*)(((int)a) + 4));
 	}
 
-	internal unsafe static void kip(bsx* a)
+	internal unsafe static void DestroyHandleMapHash(bsx* a)
 	{
-		kjf((btf*)(((int)a) + 12));
-		klk((bth*)(((int)a) + 4));
-		klj((bub*)(((int)a) + 4));
+		DestroyHandleMapBuckets((btf*)(((int)a) + 12));
+		DestroyHandleMapList((bth*)(((int)a) + 4));
+		FreeHandleMapListHead((bub*)(((int)a) + 4));
 	}
 
 	internal unsafe static void kit(bsy* a)
 	{
-		kjo((btk*)(((int)a) + 12));
-		kmg((btm*)(((int)a) + 4));
-		kmf((buf*)(((int)a) + 4));
+		DestroySecondIntMapBuckets((btk*)(((int)a) + 12));
+		DestroySecondIntMapList((btm*)(((int)a) + 4));
+		FreeSecondIntMapListHead((buf*)(((int)a) + 4));
 	}
 
-	internal unsafe static baw* kek(baw* _First, baw* _Last, baw* _Dest)
+	internal unsafe static baw* CopySubMatches(baw* _First, baw* _Last, baw* _Dest)
 	{
 		for (; _First != _Last; _First = (baw*)(((int)_First) + 24), _Dest = (baw*)(((int)_Dest) + 24))
 		{
@@ -939,7 +939,7 @@ internal partial class Module1
 	{
 		for (; _Count > 0u; _Count--, _First = (baw*)(((int)_First) + 24))
 		{
-			kek(_Val, (baw*)(((int)_Val) + 24), _First);
+			CopySubMatches(_Val, (baw*)(((int)_Val) + 24), _First);
 		}
 	}
 
@@ -947,14 +947,14 @@ internal partial class Module1
 	/// Chunk header: begin 0, curr 4, end 8, back 12, next 16. The first chunk holds at least 256
 	/// slots, each later one at least half again the current one; every slot starts as a copy of t.
 	/// </summary>
-	internal unsafe static baw* iwh(bab* a, uint count, baw* t)
+	internal unsafe static baw* SequenceStackGrow(bab* a, uint count, baw* t)
 	{
 		int back = *(int*)a;
 		uint size = 256u;
 		if (back != 0)
 		{
 			*(int*)(back + 4) = *(int*)(((int)a) + 8);
-			size = iyb((bab.chunk*)back) * 3u / 2u;
+			size = SequenceStackChunkCapacity((bab.chunk*)back) * 3u / 2u;
 		}
 		if (size < count)
 		{
@@ -979,7 +979,7 @@ internal partial class Module1
 		return (baw*)begin;
 	}
 
-	internal unsafe static void iwg(bab* a)
+	internal unsafe static void SequenceStackClear(bab* a)
 	{
 		int chunk = *(int*)a;
 		if (chunk != 0)
@@ -992,7 +992,7 @@ internal partial class Module1
 			while (chunk != 0)
 			{
 				int next = *(int*)(chunk + 16);
-				ixv((bab.chunk*)chunk, 1u);
+				DestroySequenceStackChunk((bab.chunk*)chunk, 1u);
 				chunk = next;
 			}
 		}
@@ -1006,25 +1006,25 @@ internal partial class Module1
 	/// The 28-byte extras: its reference count at 0, the sub-match sequence stack at 4, the cache
 	/// of spare nested results (a list) at 20.
 	/// </summary>
-	internal unsafe static bao* iuh(bao* a)
+	internal unsafe static bao* ConstructResultsExtras(bao* a)
 	{
 		*(int*)a = 0;
-		iul((bab*)(((int)a) + 4));
-		iui((bae*)(((int)a) + 20));
+		InitSequenceStack((bab*)(((int)a) + 4));
+		InitNestedResultsList((bae*)(((int)a) + 20));
 		return a;
 	}
 
 	internal unsafe static void jpb(bao* a)
 	{
-		iuj((bae*)(((int)a) + 20));
-		iuk((bab*)(((int)a) + 4));
+		DestroyNestedResultsList((bae*)(((int)a) + 20));
+		DestroySequenceStack((bab*)(((int)a) + 4));
 	}
 
 	/// <summary>
 	/// The holder counts the object it holds: the new one's count is taken, then the older one's
-	/// released, freeing it through jos at zero.
+	/// released, freeing it through DeleteResultsExtras at zero.
 	/// </summary>
-	internal unsafe static void iup(boost.bad* a, bao* p)
+	internal unsafe static void ResetExtrasPointer(boost.bad* a, bao* p)
 	{
 		if (p != null)
 		{
@@ -1034,7 +1034,7 @@ internal partial class Module1
 		*(int*)a = (int)p;
 		if (old != 0 && --*(int*)old == 0)
 		{
-			jos((bao*)old);
+			DeleteResultsExtras((bao*)old);
 		}
 	}
 
@@ -1045,7 +1045,7 @@ internal partial class Module1
 		int next = *(int*)(node + 4);
 		*(int*)(((int)a) + 4) = next;
 		*(int*)next = (int)a;
-		iwa((fj.node*)node, 1u);
+		DestroyNestedResultsNode((fj.node*)node, 1u);
 	}
 
 	/// <summary>
@@ -1053,21 +1053,21 @@ internal partial class Module1
 	/// iterator 12 and prefix 20, suffix 36 (optionals), nested results list 52, counted extras 60,
 	/// counted traits 64, action-argument map 68 (head, size), named-mark vector 76.
 	/// </summary>
-	internal unsafe static void irf(azx* a)
+	internal unsafe static void DestroyMatchResults(azx* a)
 	{
-		isj((bap*)(((int)a) + 76));
-		izw((fh*)(((int)a) + 68), (bbm*)(*(int*)(*(int*)(((int)a) + 68) + 4)));
-		iue((bbe*)(((int)a) + 68));
-		isl((boost.baq*)(((int)a) + 64));
+		DestroyNamedMarkVector((bap*)(((int)a) + 76));
+		ActionArgMapErase((fh*)(((int)a) + 68), (bbm*)(*(int*)(*(int*)(((int)a) + 68) + 4)));
+		FreeActionArgMapHead((bbe*)(((int)a) + 68));
+		DestroyTraitsPtr((boost.baq*)(((int)a) + 64));
 		int extras = *(int*)(((int)a) + 60);
 		if (extras != 0 && --*(int*)extras == 0)
 		{
-			jos((bao*)extras);
+			DeleteResultsExtras((bao*)extras);
 		}
-		iuj((bae*)(((int)a) + 52));
-		itd((bax*)(((int)a) + 36));
-		itd((bax*)(((int)a) + 20));
-		itf((bay*)(((int)a) + 12));
+		DestroyNestedResultsList((bae*)(((int)a) + 52));
+		DestroyOptionalSubMatch((bax*)(((int)a) + 36));
+		DestroyOptionalSubMatch((bax*)(((int)a) + 20));
+		DestroyOptionalBaseIterator((bay*)(((int)a) + 12));
 	}
 
 	/// <summary>
@@ -1089,14 +1089,14 @@ internal partial class Module1
 		while (*(int*)(tmp + 16) != *(int*)deps)
 		{
 			dz* refs = (dz*)(*(int*)(tmp + 8));
-			jnl(refs, (bcz*)tmp, (boost.age*)(((int)a) + 16));
-			for (*(int*)(tmp + 24) = *(int*)*(int*)a; *(int*)(tmp + 24) != *(int*)a; iys((dx*)(tmp + 24)))
+			SharedPtrSetInsert(refs, (bcz*)tmp, (boost.age*)(((int)a) + 16));
+			for (*(int*)(tmp + 24) = *(int*)*(int*)a; *(int*)(tmp + 24) != *(int*)a; IncrementReferenceSetIterator((dx*)(tmp + 24)))
 			{
-				jnl(refs, (bcz*)tmp, iyt((dx*)(tmp + 24)));
+				SharedPtrSetInsert(refs, (bcz*)tmp, ReferenceSetIteratorValue((dx*)(tmp + 24)));
 			}
-			ixx((bcc*)(tmp + 8));
+			IncrementWeakIterator((bcc*)(tmp + 8));
 		}
-		ixw((bcb*)(tmp + 8));
+		DestroyWeakIterator((bcb*)(tmp + 8));
 		delete((void*)tmp);
 	}
 
@@ -1111,14 +1111,14 @@ internal partial class Module1
 		// (weak iterator 12, the object it skips 28, end weak iterator 32) at 12.
 		int tmp = (int)@new(48u);
 		int deps = ((int)a) + 8;
-		for (*(int*)(tmp + 8) = *(int*)*(int*)a; *(int*)(tmp + 8) != *(int*)a; iys((dx*)(tmp + 8)))
+		for (*(int*)(tmp + 8) = *(int*)*(int*)a; *(int*)(tmp + 8) != *(int*)a; IncrementReferenceSetIterator((dx*)(tmp + 8)))
 		{
-			int r = *(int*)iyt((dx*)(tmp + 8));
+			int r = *(int*)ReferenceSetIteratorValue((dx*)(tmp + 8));
 			if (r == (int)a)
 			{
 				continue;
 			}
-			jnk((bbv*)(r + 8), (bcy*)tmp, (boost.age*)(((int)a) + 16));
+			WeakPtrSetInsert((bbv*)(r + 8), (bcy*)tmp, (boost.age*)(((int)a) + 16));
 			int f = tmp + 12;
 			*(int*)f = 0;
 			*(int*)(f + 4) = 0;
@@ -1130,13 +1130,13 @@ internal partial class Module1
 			*(int*)(f + 24) = 0;
 			*(int*)(f + 28) = *(int*)deps;
 			*(int*)(f + 32) = deps;
-			jkk((bco*)f);
+			FilterIteratorSatisfyPredicate((bco*)f);
 			while (*(int*)(f + 8) != *(int*)(f + 28))
 			{
-				jnk((bbv*)(r + 8), (bcy*)tmp, (boost.age*)f);
-				jpf((bco*)f);
+				WeakPtrSetInsert((bbv*)(r + 8), (bcy*)tmp, (boost.age*)f);
+				FilterIteratorIncrement((bco*)f);
 			}
-			ixw((bcb*)f);
+			DestroyWeakIterator((bcb*)f);
 		}
 		delete((void*)tmp);
 	}
@@ -1226,7 +1226,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void jjl(uint p)
+	internal unsafe static void ReleaseCountedTraits(uint p)
 	{
 		if (--*(int*)p == 0)
 		{
@@ -1243,13 +1243,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void jpt(bgy* a, bgy* _Right)
+	internal unsafe static void AssignCountedPointerVector(bgy* a, bgy* _Right)
 	{
 		if (a == _Right)
 		{
 			return;
 		}
-		jqj(a, (beq*)(*(int*)a), (beq*)(*(int*)(((int)a) + 4)));
+		CountedPtrVectorDestroyRange(a, (beq*)(*(int*)a), (beq*)(*(int*)(((int)a) + 4)));
 		int first = *(int*)_Right;
 		int last = *(int*)(((int)_Right) + 4);
 		int dest = *(int*)a;
@@ -1259,9 +1259,9 @@ internal partial class Module1
 		{
 			if (dest != 0)
 			{
-				gny((void*)dest, capacity, 4u);
+				FreeNativeArray32((void*)dest, capacity, 4u);
 			}
-			dest = (int)jra(null, count);
+			dest = (int)CountedPtrVectorAllocate(null, count);
 			*(int*)a = dest;
 			*(int*)(((int)a) + 8) = dest + (int)count * 4;
 		}
@@ -1290,13 +1290,13 @@ internal partial class Module1
 		{
 			if (dest != 0)
 			{
-				gny((void*)dest, capacity, 2u);
+				FreeNativeArray32((void*)dest, capacity, 2u);
 			}
-			dest = (int)gnn(count, 2u, true);
+			dest = (int)AllocateNativeArray32(count, 2u, true);
 			*(int*)a = dest;
 			*(int*)(((int)a) + 8) = dest + (int)count * 2;
 		}
-		*(int*)(((int)a) + 4) = (int)kde((ushort*)(*(int*)_Right), (ushort*)(*(int*)(((int)_Right) + 4)), (ushort*)dest, null);
+		*(int*)(((int)a) + 4) = (int)CopyWideCharRange((ushort*)(*(int*)_Right), (ushort*)(*(int*)(((int)_Right) + 4)), (ushort*)dest, null);
 	}
 
 	internal unsafe static void kad(bks* a, bks* _Right)
@@ -1312,7 +1312,7 @@ internal partial class Module1
 		{
 			if (dest != 0)
 			{
-				gny((void*)dest, capacity, 4u);
+				FreeNativeArray32((void*)dest, capacity, 4u);
 			}
 			dest = (int)kax(null, count);
 			*(int*)a = dest;
@@ -1322,20 +1322,20 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copy-constructs a results object (layout at irf) into raw storage. The map and the named
+	/// Copy-constructs a results object (layout at DestroyMatchResults) into raw storage. The map and the named
 	/// marks are always copied; the matched state (sub-matches into this object's own extras,
 	/// base, prefix, suffix, nested results, traits) only when that holds a match.
 	/// </summary>
 	internal unsafe static void kbv(azx* a, azx* that)
 	{
 		*(int*)a = *(int*)that;
-		iru((bah*)(((int)a) + 4));
-		itg((bay*)(((int)a) + 12));
-		ite((bax*)(((int)a) + 20));
-		ite((bax*)(((int)a) + 36));
+		ConstructSubMatchVector((bah*)(((int)a) + 4));
+		InitOptionalBaseIterator((bay*)(((int)a) + 12));
+		InitOptionalSubMatch((bax*)(((int)a) + 20));
+		InitOptionalSubMatch((bax*)(((int)a) + 36));
 		*(int*)(((int)a) + 60) = 0;
 		*(int*)(((int)a) + 64) = 0;
-		ivv((bbe*)(((int)a) + 68), null, null);
+		InitActionArgMap((bbe*)(((int)a) + 68), null, null);
 		int head = *(int*)(((int)a) + 68);
 		int root = CopyMapNodes((fh*)(((int)a) + 68), *(int*)(*(int*)(((int)that) + 68) + 4), head);
 		if (root != head)
@@ -1355,16 +1355,16 @@ internal partial class Module1
 			*(int*)(head + 8) = max;
 			*(int*)(((int)a) + 72) = *(int*)(((int)that) + 72);
 		}
-		isk((bap*)(((int)a) + 76));
-		uint marks = iyj((bap*)(((int)that) + 76));
+		InitNamedMarkVector((bap*)(((int)a) + 76));
+		uint marks = NamedMarkVectorSize((bap*)(((int)that) + 76));
 		if (marks != 0u)
 		{
-			int dest = (int)gnn(marks, 28u, true);
+			int dest = (int)AllocateNativeArray32(marks, 28u, true);
 			*(int*)(((int)a) + 76) = dest;
 			*(int*)(((int)a) + 84) = dest + (int)marks * 28;
 			for (int src = *(int*)(((int)that) + 76); src != *(int*)(((int)that) + 80); src += 28, dest += 28)
 			{
-				gjd((pd*)dest, (pd*)src);
+				ConstructString((pd*)dest, (pd*)src);
 				*(int*)(dest + 24) = *(int*)(src + 24);
 			}
 			*(int*)(((int)a) + 80) = dest;
@@ -1372,7 +1372,7 @@ internal partial class Module1
 		uint size = (uint)*(int*)(((int)that) + 4);
 		if (size == 0u || *(sbyte*)(*(int*)(((int)that) + 8) + 8) == 0)
 		{
-			iui((bae*)(((int)a) + 52));
+			InitNestedResultsList((bae*)(((int)a) + 52));
 			return;
 		}
 		// Every slot starts as an empty sub-match at that's base, as the sequence stack fills it.
@@ -1384,10 +1384,10 @@ internal partial class Module1
 		*(int*)(empty + 12) = 0;
 		*(int*)(empty + 16) = base0;
 		*(int*)(empty + 20) = 0;
-		bao* extras = iug(a);
-		baw* subs = isx((bab*)(((int)extras) + 4), size, (baw*)empty, default(fill_t));
+		bao* extras = MatchResultsExtras(a);
+		baw* subs = SequenceStackPushSequence((bab*)(((int)extras) + 4), size, (baw*)empty, default(fill_t));
 		delete((void*)empty);
-		kcb((bah*)(((int)a) + 4), subs, size, (bah*)(((int)that) + 4));
+		InitSubMatchVector((bah*)(((int)a) + 4), subs, size, (bah*)(((int)that) + 4));
 		kcg((bay*)(((int)a) + 12), (bay*)(((int)that) + 12));
 		kcf((bax*)(((int)a) + 20), (bax*)(((int)that) + 20));
 		kcf((bax*)(((int)a) + 36), (bax*)(((int)that) + 36));
@@ -1419,7 +1419,7 @@ internal partial class Module1
 
 	internal unsafe static void kbx(fj* a, fj* that)
 	{
-		iui((bae*)a);
+		InitNestedResultsList((bae*)a);
 		for (int node = *(int*)(((int)that) + 4); node != (int)that; node = *(int*)(node + 4))
 		{
 			int copy = (int)@new(96u);
@@ -1457,32 +1457,32 @@ internal partial class Module1
 	/// std::basic_streambuf's part of the buffer keeps its areas as 32-bit addresses: the get area's
 	/// first, next and end at 4, 8 and 12, the put area's first, next and end at 16, 20 and 24.
 	/// </summary>
-	internal unsafe static char* llz(qy* a)
+	internal unsafe static char* StreamBufEback(qy* a)
 	{
 		return (char*)(*(int*)(((int)a) + 4));
 	}
 
-	internal unsafe static char* llt(qy* a)
+	internal unsafe static char* StreamBufGptr(qy* a)
 	{
 		return (char*)(*(int*)(((int)a) + 8));
 	}
 
-	internal unsafe static char* lly(qy* a)
+	internal unsafe static char* StreamBufEgptr(qy* a)
 	{
 		return (char*)(*(int*)(((int)a) + 12));
 	}
 
-	internal unsafe static char* llw(qy* a)
+	internal unsafe static char* StreamBufPptr(qy* a)
 	{
 		return (char*)(*(int*)(((int)a) + 20));
 	}
 
-	internal unsafe static char* llx(qy* a)
+	internal unsafe static char* StreamBufEpptr(qy* a)
 	{
 		return (char*)(*(int*)(((int)a) + 24));
 	}
 
-	internal unsafe static void lma(qy* a, char* _First, char* _Next, char* _Last)
+	internal unsafe static void StreamBufSetg(qy* a, char* _First, char* _Next, char* _Last)
 	{
 		*(int*)(((int)a) + 4) = (int)_First;
 		*(int*)(((int)a) + 8) = (int)_Next;
@@ -1492,14 +1492,14 @@ internal partial class Module1
 	/// <summary>
 	/// Sets the put area; its next position starts at its first.
 	/// </summary>
-	internal unsafe static void lmb(qy* a, char* _First, char* _Last)
+	internal unsafe static void StreamBufSetp(qy* a, char* _First, char* _Last)
 	{
 		*(int*)(((int)a) + 16) = (int)_First;
 		*(int*)(((int)a) + 20) = (int)_First;
 		*(int*)(((int)a) + 24) = (int)_Last;
 	}
 
-	internal unsafe static void lls(qy* a, int _Off)
+	internal unsafe static void StreamBufGbump(qy* a, int _Off)
 	{
 		*(int*)(((int)a) + 8) += _Off * 2;
 	}
@@ -1508,18 +1508,18 @@ internal partial class Module1
 	/// A locale holds its shared implementation block's address at 0; the block holds the count of
 	/// locales sharing it at 0 and is freed when the last one goes.
 	/// </summary>
-	internal unsafe static void gmg(locale* a)
+	internal unsafe static void ReleaseLocale(locale* a)
 	{
 		uint impl = (uint)(*(int*)a);
 		int count = *(int*)impl - 1;
 		*(int*)impl = count;
 		if (count == 0)
 		{
-			llp(impl);
+			DeleteAtAddress(impl);
 		}
 	}
 
-	internal unsafe static void jrq(rb* a, locale* val)
+	internal unsafe static void ConstructOptionalLocale(rb* a, locale* val)
 	{
 		uint impl = (uint)(*(int*)val);
 		*(int*)impl += 1;
@@ -1534,7 +1534,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void gjz(boost.io.detail.qd* a)
 	{
-		gjy((boost.io.detail.qc*)(((int)a) + 56));
+		DestroyFormatState((boost.io.detail.qc*)(((int)a) + 56));
 		goc((std.pd*)(((int)a) + 28), true, 0u);
 		goc((std.pd*)(((int)a) + 4), true, 0u);
 	}
@@ -1547,11 +1547,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void gms(boost.qa* a)
 	{
-		gmp((rb*)(((int)a) + 144));
-		gme((boost.io.qx*)(((int)a) + 72));
+		DestroyOptionalLocale((rb*)(((int)a) + 144));
+		AltStringBufClearBuffer((boost.io.qx*)(((int)a) + 72));
 		goc((std.pd*)(((int)a) + 44), true, 0u);
 		gli((std.qp*)(((int)a) + 12));
-		gks((std.qj*)a);
+		TidyFormatItemVector((std.qj*)a);
 	}
 
 	internal static unsafe HHOOK__* ekc;

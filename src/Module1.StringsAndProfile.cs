@@ -17,12 +17,12 @@ internal partial class Module1
 		return 0u;
 	}
 
-	internal unsafe static uint ghz(altatro.ml* self)
+	internal unsafe static uint SocketHandle(altatro.ml* self)
 	{
 		return *(uint*)((IntPtr)((void*)self) + 8);
 	}
 
-	internal unsafe static uint gia(altatro.KSocket* self)
+	internal unsafe static uint InvalidSocketHandle(altatro.KSocket* self)
 	{
 		return uint.MaxValue;
 	}
@@ -32,9 +32,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gif(kltp.KKLTPClient* self, char* szHost, uint uPort)
+	internal unsafe static bool ConnectKltpClient(kltp.KKLTPClient* self, char* szHost, uint uPort)
 	{
-		return gie((altatro.KSocketClient*)self, szHost, uPort);
+		return ConnectClientSocket((altatro.KSocketClient*)self, szHost, uPort);
 	}
 
 	internal unsafe static uint GetPrivateProfileInt(char* lpAppName, char* lpKeyName, int nDefault, char* lpFileName)
@@ -42,7 +42,7 @@ internal partial class Module1
 		return GetPrivateProfileIntW(lpAppName, lpKeyName, nDefault, lpFileName);
 	}
 
-	internal unsafe static int gig(altatro.KPrivateProfile* self, char* szSection, char* szKey, int nDefault)
+	internal unsafe static int ReadProfileInt(altatro.KPrivateProfile* self, char* szSection, char* szKey, int nDefault)
 	{
 		char* lpFileName;
 		// The string stores up to 7 characters inline; once the capacity at offset 20 reaches 8,
@@ -204,24 +204,24 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.pd* gjd(std.pd* self, std.pd* _Right)
+	internal unsafe static std.pd* ConstructString(std.pd* self, std.pd* _Right)
 	{
 		*(int*)((IntPtr)((void*)self) + 16) = 0;
 		*(int*)((IntPtr)((void*)self) + 20) = 0;
 		goc(self, false, 0u);
-		gju(self, _Right, 0u, uint.MaxValue);
+		StringAssign(self, _Right, 0u, uint.MaxValue);
 		return self;
 	}
 
 	/// <summary>
-	/// Swaps two strings: the buffers first through gis, then the length at offset 16 and the
+	/// Swaps two strings: the buffers first through SwapStringInlineBuffers, then the length at offset 16 and the
 	/// capacity at offset 20.
 	/// </summary>
-	internal unsafe static void gje(std.pd* self, std.pd* _Right)
+	internal unsafe static void SwapStrings(std.pd* self, std.pd* _Right)
 	{
 		if (self != _Right)
 		{
-			gis(self, _Right);
+			SwapStringInlineBuffers(self, _Right);
 			uint size = *(uint*)((IntPtr)((void*)self) + 16);
 			*(int*)((IntPtr)((void*)self) + 16) = *(int*)((IntPtr)((void*)_Right) + 16);
 			*(int*)((IntPtr)((void*)_Right) + 16) = (int)size;
@@ -235,7 +235,7 @@ internal partial class Module1
 	/// Copies the string into lpBuffer of cchBuffer characters and returns the number of characters
 	/// copied.
 	/// </summary>
-	internal unsafe static int gjh(altatro.KString* self, char* lpBuffer, int cchBuffer, int nLength)
+	internal unsafe static int CopyKStringToBuffer(altatro.KString* self, char* lpBuffer, int cchBuffer, int nLength)
 	{
 		// A negative nLength copies the whole string; otherwise at most cchBuffer - 1 characters
 		// are taken so the terminator always fits, e.g. nLength 10 with cchBuffer 8 copies 7.
@@ -284,14 +284,14 @@ internal partial class Module1
 		return (int)(end - lpBuffer);
 	}
 
-	internal unsafe static void gji(altatro.KPrivateProfile* self)
+	internal unsafe static void DestroyPrivateProfile(altatro.KPrivateProfile* self)
 	{
 		gmu((altatro.KString*)((void*)self));
 	}
 
-	internal unsafe static altatro.KFilePath* gjj(altatro.KFilePath* self)
+	internal unsafe static altatro.KFilePath* ConstructFilePath(altatro.KFilePath* self)
 	{
-		foc((altatro.KString*)((void*)self));
+		ConstructKString((altatro.KString*)((void*)self));
 		return self;
 	}
 
@@ -299,7 +299,7 @@ internal partial class Module1
 	/// Takes text written into the scratch buffer at offset 24, copies it back into the string,
 	/// then frees the buffer and clears the field so this runs at most once per buffer.
 	/// </summary>
-	internal unsafe static void gjm(altatro.KString* self)
+	internal unsafe static void ReleaseKStringBuffer(altatro.KString* self)
 	{
 		uint buffer = *(uint*)((IntPtr)((void*)self) + 24);
 		if (buffer != 0u)
@@ -320,8 +320,8 @@ internal partial class Module1
 				while (*end != '\0');
 				length = (uint)(end - text);
 			}
-			gju((std.pd*)((void*)self), text, length);
-			llp(*(uint*)((IntPtr)((void*)self) + 24));
+			StringAssign((std.pd*)((void*)self), text, length);
+			DeleteAtAddress(*(uint*)((IntPtr)((void*)self) + 24));
 			*(int*)((IntPtr)((void*)self) + 24) = 0;
 		}
 	}
@@ -330,10 +330,10 @@ internal partial class Module1
 	/// Renames the path extension in place in a buffer of MAX_PATH (260) characters, then copies
 	/// the result back into the string; the two calls must stay in this order.
 	/// </summary>
-	internal unsafe static altatro.KFilePath* gjn(altatro.KFilePath* self, char* szExt)
+	internal unsafe static altatro.KFilePath* RenameFilePathExtension(altatro.KFilePath* self, char* szExt)
 	{
-		PathRenameExtensionW(gjl((altatro.KString*)((void*)self), 260u), szExt);
-		gjm((altatro.KString*)((void*)self));
+		PathRenameExtensionW(GetKStringBuffer((altatro.KString*)((void*)self), 260u), szExt);
+		ReleaseKStringBuffer((altatro.KString*)((void*)self));
 		return self;
 	}
 
@@ -379,7 +379,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.pd* gjd(std.pd* self)
+	internal unsafe static std.pd* ConstructString(std.pd* self)
 	{
 		*(int*)((IntPtr)((void*)self) + 16) = 0;
 		*(int*)((IntPtr)((void*)self) + 20) = 0;
@@ -388,7 +388,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gjt(std.pd* self, char* _Ptr)
+	internal unsafe static bool StringContainsPointer(std.pd* self, char* _Ptr)
 	{
 		if (_Ptr != null)
 		{
@@ -422,7 +422,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static uint gjv(char* _First)
+	internal unsafe static uint CharTraitsLength(char* _First)
 	{
 		char* end;
 		uint length;
@@ -443,7 +443,7 @@ internal partial class Module1
 		return length;
 	}
 
-	internal unsafe static std.pd* gju(std.pd* self, char* _Ptr)
+	internal unsafe static std.pd* StringAssign(std.pd* self, char* _Ptr)
 	{
 		char* end;
 		uint length;
@@ -461,10 +461,10 @@ internal partial class Module1
 			while (*end != '\0');
 			length = (uint)(end - _Ptr);
 		}
-		return gju(self, _Ptr, length);
+		return StringAssign(self, _Ptr, length);
 	}
 
-	internal unsafe static std.pd* gjw(std.pd* self, char* _Ptr)
+	internal unsafe static std.pd* StringAssignOperator(std.pd* self, char* _Ptr)
 	{
 		char* end;
 		uint length;
@@ -482,12 +482,12 @@ internal partial class Module1
 			while (*end != '\0');
 			length = (uint)(end - _Ptr);
 		}
-		return gju(self, _Ptr, length);
+		return StringAssign(self, _Ptr, length);
 	}
 
-	internal unsafe static altatro.KFilePath* gjj(altatro.KFilePath* self, char* src)
+	internal unsafe static altatro.KFilePath* ConstructFilePath(altatro.KFilePath* self, char* src)
 	{
-		foc((altatro.KString*)((void*)self), src);
+		ConstructKString((altatro.KString*)((void*)self), src);
 		return self;
 	}
 
@@ -495,17 +495,17 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void gjy(boost.io.detail.qc* self)
+	internal unsafe static void DestroyFormatState(boost.io.detail.qc* self)
 	{
 		boost.rf* optional = (boost.rf*)((IntPtr)((void*)self) + 32);
-		gmp((boost.optional_detail.rb*)((void*)optional));
+		DestroyOptionalLocale((boost.optional_detail.rb*)((void*)optional));
 	}
 
 	/// <summary>
 	/// Runs the destructor and frees the 120-byte object only when bit 0 of flags is set, the usual
 	/// deleting-destructor convention.
 	/// </summary>
-	internal unsafe static void* gka(boost.io.detail.qd* self, uint flags)
+	internal unsafe static void* FormatItemDeletingDestructor(boost.io.detail.qd* self, uint flags)
 	{
 		gjz(self);
 		if ((flags & 1u) != 0u)
@@ -540,7 +540,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void gkg(boost.io.detail.qd* _First, boost.io.detail.qd* _Last, std.qg* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyFormatItemRange(boost.io.detail.qd* _First, boost.io.detail.qd* _Last, std.qg* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		while (_First != _Last)
 		{
@@ -554,7 +554,7 @@ internal partial class Module1
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void gkg(boost.io.detail.qd* _First, boost.io.detail.qd* _Last, std.qg* _Al)
+	internal unsafe static void DestroyFormatItemRange(boost.io.detail.qd* _First, boost.io.detail.qd* _Last, std.qg* _Al)
 	{
 		boost.io.detail.qd* current = _First;
 		while (current != _Last)
@@ -576,12 +576,12 @@ internal partial class Module1
 
 	internal unsafe static void gkj(std.qe* self, boost.io.detail.qd* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 120u);
+		FreeNativeArray32((void*)_Ptr, _Count, 120u);
 	}
 
 	internal unsafe static void gkk(std.qg* self, boost.io.detail.qd* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 120u);
+		FreeNativeArray32((void*)_Ptr, _Count, 120u);
 	}
 
 	internal unsafe static std.qg* gkl(std.qk* self)
@@ -623,7 +623,7 @@ internal partial class Module1
 	/// Runs gjz on each 120-byte element from first to last, frees the storage sized by the
 	/// capacity end at offset 8, and then nulls all three pointers so a repeated call does nothing.
 	/// </summary>
-	internal unsafe static void gks(std.qj* self)
+	internal unsafe static void TidyFormatItemVector(std.qj* self)
 	{
 		uint first = *(uint*)self;
 		if (first != 0u)
@@ -640,16 +640,16 @@ internal partial class Module1
 				while (current != last);
 			}
 			first = *(uint*)self;
-			gny((void*)first, (uint)((*(int*)((IntPtr)((void*)self) + 8) - (int)first) / 120), 120u);
+			FreeNativeArray32((void*)first, (uint)((*(int*)((IntPtr)((void*)self) + 8) - (int)first) / 120), 120u);
 			*(int*)self = 0;
 			*(int*)((IntPtr)((void*)self) + 4) = 0;
 			*(int*)((IntPtr)((void*)self) + 8) = 0;
 		}
 	}
 
-	internal unsafe static void gkt(std.qj* self)
+	internal unsafe static void DestroyFormatItemVector(std.qj* self)
 	{
-		gks(self);
+		TidyFormatItemVector(self);
 	}
 
 	internal unsafe static void gku(std._Container_base0* self)
@@ -679,12 +679,12 @@ internal partial class Module1
 
 	internal unsafe static void gkz(std.qq* self, uint* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 4u);
+		FreeNativeArray32((void*)_Ptr, _Count, 4u);
 	}
 
 	internal unsafe static void gla(std.qn* self, uint* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 4u);
+		FreeNativeArray32((void*)_Ptr, _Count, 4u);
 	}
 
 	internal unsafe static std.qn* glb(std.qr* self)
@@ -731,7 +731,7 @@ internal partial class Module1
 		uint first = *(uint*)self;
 		if (first != 0u)
 		{
-			gny((void*)first, (uint)((int)(*(uint*)((IntPtr)((void*)self) + 8) - first) >> 2), 4u);
+			FreeNativeArray32((void*)first, (uint)((int)(*(uint*)((IntPtr)((void*)self) + 8) - first) >> 2), 4u);
 			*(int*)self = 0;
 			*(int*)((IntPtr)((void*)self) + 4) = 0;
 			*(int*)((IntPtr)((void*)self) + 8) = 0;
@@ -757,7 +757,7 @@ internal partial class Module1
 		gli((std.qp*)((void*)self));
 	}
 
-	internal unsafe static void gln(std.pd* self)
+	internal unsafe static void DestroyString(std.pd* self)
 	{
 		goc(self, true, 0u);
 	}
@@ -769,11 +769,11 @@ internal partial class Module1
 
 	internal unsafe static char* glq(std.pu* self, uint _Count, void* hint)
 	{
-		return (char*)gnn(_Count, 2u, true);
+		return (char*)AllocateNativeArray32(_Count, 2u, true);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gls(char* _Left, char* _Right)
+	internal unsafe static bool CharTraitsEq(char* _Left, char* _Right)
 	{
 		return *(ushort*)_Left == *(ushort*)_Right;
 	}
@@ -781,7 +781,7 @@ internal partial class Module1
 	/// <summary>
 	/// Maps the end value 65535 to 0 and returns every other value unchanged.
 	/// </summary>
-	internal unsafe static ushort glt(ushort* _Meta)
+	internal unsafe static ushort CharTraitsNotEof(ushort* _Meta)
 	{
 		ushort value = *_Meta;
 		int result;
@@ -801,25 +801,25 @@ internal partial class Module1
 	/// or the stream is not in the mode set by flag 2 and the character differs from the previous
 	/// one, it returns the end value 65535.
 	/// </summary>
-	internal unsafe static ushort glu(boost.io.qx* self, ushort meta)
+	internal unsafe static ushort AltStringBufPbackfail(boost.io.qx* self, ushort meta)
 	{
 		std.qy* stream = (std.qy*)((void*)self);
-		if (llt(stream) != null && llz(stream) < llt(stream))
+		if (StreamBufGptr(stream) != null && StreamBufEback(stream) < StreamBufGptr(stream))
 		{
 			if ((*(int*)((IntPtr)((void*)self) + 64) & 2) == 0 && meta != 65535)
 			{
-				char* previous = llt(stream) - 1;
+				char* previous = StreamBufGptr(stream) - 1;
 				if (meta != *(ushort*)previous)
 				{
 					return ushort.MaxValue;
 				}
 			}
-			lls(stream, -1);
+			StreamBufGbump(stream, -1);
 			// 65535 is the end marker, so it is never stored back into the buffer, and the
 			// function returns 0 in its place.
 			if (meta != 65535)
 			{
-				*(ushort*)llt(stream) = meta;
+				*(ushort*)StreamBufGptr(stream) = meta;
 			}
 			int result;
 			if (meta != 65535)
@@ -840,30 +840,30 @@ internal partial class Module1
 	/// set, the get area is extended up to the furthest write position seen, which is kept at
 	/// offset 56.
 	/// </summary>
-	internal unsafe static ushort glv(boost.io.qx* self)
+	internal unsafe static ushort AltStringBufUnderflow(boost.io.qx* self)
 	{
 		std.qy* stream = (std.qy*)((void*)self);
-		if (llt(stream) == null)
+		if (StreamBufGptr(stream) == null)
 		{
 			return ushort.MaxValue;
 		}
-		if (llt(stream) < lly(stream))
+		if (StreamBufGptr(stream) < StreamBufEgptr(stream))
 		{
-			return *(ushort*)llt(stream);
+			return *(ushort*)StreamBufGptr(stream);
 		}
 		uint* seekHigh = (uint*)((IntPtr)((void*)self) + 56);
-		if ((*(int*)((IntPtr)((void*)self) + 64) & 1) != 0 && llw(stream) != null)
+		if ((*(int*)((IntPtr)((void*)self) + 64) & 1) != 0 && StreamBufPptr(stream) != null)
 		{
-			if (llt(stream) < llw(stream) || (uint)llt(stream) < *seekHigh)
+			if (StreamBufGptr(stream) < StreamBufPptr(stream) || (uint)StreamBufGptr(stream) < *seekHigh)
 			{
 				// The high-water mark only ever moves forward, so the data already written stays
 				// readable.
-				if (*seekHigh < (uint)llw(stream))
+				if (*seekHigh < (uint)StreamBufPptr(stream))
 				{
-					*seekHigh = (uint)llw(stream);
+					*seekHigh = (uint)StreamBufPptr(stream);
 				}
-				lma(stream, llz(stream), llt(stream), (char*)(*seekHigh));
-				return *(ushort*)llt(stream);
+				StreamBufSetg(stream, StreamBufEback(stream), StreamBufGptr(stream), (char*)(*seekHigh));
+				return *(ushort*)StreamBufGptr(stream);
 			}
 		}
 		return ushort.MaxValue;
@@ -881,12 +881,12 @@ internal partial class Module1
 		return *_Left == *_Right;
 	}
 
-	internal unsafe static ushort gly(char* _Ch)
+	internal unsafe static ushort CharTraitsToIntType(char* _Ch)
 	{
 		return *(ushort*)_Ch;
 	}
 
-	internal static ushort glz()
+	internal static ushort CharTraitsEof()
 	{
 		return ushort.MaxValue;
 	}
@@ -904,32 +904,32 @@ internal partial class Module1
 	/// area end if there is one, otherwise the get area end. After that all pointers and the
 	/// high-water mark are reset.
 	/// </summary>
-	internal unsafe static void gme(boost.io.qx* self)
+	internal unsafe static void AltStringBufClearBuffer(boost.io.qx* self)
 	{
 		std.qy* stream = (std.qy*)((void*)self);
 		if (*(sbyte*)((IntPtr)((void*)self) + 60) != 0)
 		{
 			char* end;
-			if (llw(stream) != null)
+			if (StreamBufPptr(stream) != null)
 			{
-				end = llx(stream);
+				end = StreamBufEpptr(stream);
 			}
 			else
 			{
-				end = lly(stream);
+				end = StreamBufEgptr(stream);
 			}
-			uint count = (uint)(end - llz(stream));
-			gny((void*)llz(stream), count, 2u);
+			uint count = (uint)(end - StreamBufEback(stream));
+			FreeNativeArray32((void*)StreamBufEback(stream), count, 2u);
 		}
 		*(sbyte*)((IntPtr)((void*)self) + 60) = 0;
-		lma(stream, null, null, null);
-		lmb(stream, null, null);
+		StreamBufSetg(stream, null, null, null);
+		StreamBufSetp(stream, null, null);
 		*(int*)((IntPtr)((void*)self) + 56) = 0;
 	}
 
-	internal unsafe static void* gmh(std.locale* self, uint flags)
+	internal unsafe static void* LocaleDeletingDestructor(std.locale* self, uint flags)
 	{
-		gmg(self);
+		ReleaseLocale(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self, 8u);
@@ -959,7 +959,7 @@ internal partial class Module1
 
 	internal unsafe static void gmm(boost.optional_detail.rb* self, boost.mpl.cw tag)
 	{
-		gmg((std.locale*)((void*)((IntPtr)((void*)self) + 4)));
+		ReleaseLocale((std.locale*)((void*)((IntPtr)((void*)self) + 4)));
 		*(sbyte*)self = 0;
 	}
 
@@ -972,26 +972,26 @@ internal partial class Module1
 	/// The optional locale is destroyed only while the flag in the first byte shows it holds a
 	/// value, and the flag is then cleared so it is never destroyed twice.
 	/// </summary>
-	internal unsafe static void gmp(boost.optional_detail.rb* self)
+	internal unsafe static void DestroyOptionalLocale(boost.optional_detail.rb* self)
 	{
 		if (*(byte*)self != 0)
 		{
-			gmg((std.locale*)((void*)((IntPtr)((void*)self) + 4)));
+			ReleaseLocale((std.locale*)((void*)((IntPtr)((void*)self) + 4)));
 			*(sbyte*)self = 0;
 		}
 	}
 
 	internal unsafe static void gmq(boost.optional_detail.rb* self)
 	{
-		gmp(self);
+		DestroyOptionalLocale(self);
 	}
 
 	internal unsafe static void gmr(boost.rf* self)
 	{
-		gmp((boost.optional_detail.rb*)((void*)self));
+		DestroyOptionalLocale((boost.optional_detail.rb*)((void*)self));
 	}
 
-	internal unsafe static void* gmt(boost.qa* self, uint flags)
+	internal unsafe static void* FormatDeletingDestructor(boost.qa* self, uint flags)
 	{
 		gms(self);
 		if ((flags & 1u) != 0u)
@@ -1001,7 +1001,7 @@ internal partial class Module1
 		return (void*)self;
 	}
 
-	internal unsafe static void gmv(altatro.KFilePath* self)
+	internal unsafe static void DestroyFilePath(altatro.KFilePath* self)
 	{
 		gmu((altatro.KString*)((void*)self));
 	}
@@ -1041,7 +1041,7 @@ internal partial class Module1
 		return (uint*)((void*)((IntPtr)((void*)self) + 16));
 	}
 
-	internal unsafe static uint gnc(std.pd* self)
+	internal unsafe static uint StringSize(std.pd* self)
 	{
 		return *(uint*)((IntPtr)((void*)self) + 16);
 	}
@@ -1055,7 +1055,7 @@ internal partial class Module1
 	/// The count is in characters and is doubled to get bytes; a count of zero skips memmove and
 	/// returns the destination as it is.
 	/// </summary>
-	internal unsafe static char* gnf(char* _First1, char* _First2, uint _Count)
+	internal unsafe static char* CharTraitsMove(char* _First1, char* _First2, uint _Count)
 	{
 		char* result;
 		if (_Count == 0u)
@@ -1097,7 +1097,7 @@ internal partial class Module1
 	/// <summary>
 	/// The largest length leaves one slot free for the terminator.
 	/// </summary>
-	internal unsafe static uint gnm(std.pd* self)
+	internal unsafe static uint StringMaxSize(std.pd* self)
 	{
 		return 2147483646u;
 	}
@@ -1106,7 +1106,7 @@ internal partial class Module1
 	/// Allocates _Count elements of _Sz bytes each; zero elements gives null without allocating,
 	/// and a product that would overflow 32 bits is rejected before multiplying.
 	/// </summary>
-	internal unsafe static void* gnn(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
+	internal unsafe static void* AllocateNativeArray32(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
 	{
 		if (_Count == 0u)
 		{
@@ -1114,7 +1114,7 @@ internal partial class Module1
 		}
 		if (uint.MaxValue / _Sz < _Count)
 		{
-			lme();
+			ThrowBadArrayNewLength();
 		}
 		void* result;
 		uint size = _Count * _Sz;
@@ -1125,7 +1125,7 @@ internal partial class Module1
 			uint blockSize = size + 35u;
 			if (blockSize <= size)
 			{
-				lme();
+				ThrowBadArrayNewLength();
 			}
 			uint block = (uint)@new(blockSize);
 			if (block == 0u)
@@ -1151,12 +1151,12 @@ internal partial class Module1
 
 	internal unsafe static char* glq(std.pu* self, uint _Count)
 	{
-		return (char*)gnn(_Count, 2u, true);
+		return (char*)AllocateNativeArray32(_Count, 2u, true);
 	}
 
 	internal unsafe static char* gno(std.po* self, uint _Count)
 	{
-		return (char*)gnn(_Count, 2u, true);
+		return (char*)AllocateNativeArray32(_Count, 2u, true);
 	}
 
 	internal unsafe static void* @new(uint _Size, void* _Where)
@@ -1211,17 +1211,17 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Releases memory from gnn; _Count and _Sz must match the allocation so the same 4096-byte
+	/// Releases memory from AllocateNativeArray32; _Count and _Sz must match the allocation so the same 4096-byte
 	/// threshold decides whether the pointer is aligned.
 	/// </summary>
-	internal unsafe static void gny(void* _Ptr, uint _Count, uint _Sz)
+	internal unsafe static void FreeNativeArray32(void* _Ptr, uint _Count, uint _Sz)
 	{
 		if (_Count > uint.MaxValue / _Sz)
 		{
 			_invalid_parameter_noinfo_noreturn();
 		}
 		// For large blocks the raw address is read back from just below the pointer and checked
-		// against the layout gnn writes: 32-byte aligned, below the pointer, and 4 to 35 bytes
+		// against the layout AllocateNativeArray32 writes: 32-byte aligned, below the pointer, and 4 to 35 bytes
 		// away.
 		if (4096u <= _Count * _Sz)
 		{
@@ -1251,12 +1251,12 @@ internal partial class Module1
 
 	internal unsafe static void gnz(std.pu* self, char* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 2u);
+		FreeNativeArray32((void*)_Ptr, _Count, 2u);
 	}
 
 	internal unsafe static void goa(std.po* self, char* _Ptr, uint _Count)
 	{
-		gny((void*)_Ptr, _Count, 2u);
+		FreeNativeArray32((void*)_Ptr, _Count, 2u);
 	}
 
 	internal unsafe static std.po* lqk(std.pw* self)
@@ -1318,7 +1318,7 @@ internal partial class Module1
 	/// Sets the length and writes the terminator at that position; _Newsize must not exceed the
 	/// capacity.
 	/// </summary>
-	internal unsafe static void gom(std.pd* self, uint _Newsize)
+	internal unsafe static void SetStringLength(std.pd* self, uint _Newsize)
 	{
 		*(int*)((IntPtr)((void*)self) + 16) = (int)_Newsize;
 		char* data;
@@ -1334,23 +1334,23 @@ internal partial class Module1
 		data[_Newsize] = '\0';
 	}
 
-	internal unsafe static std.pd* gju(std.pd* self, std.pd* _Right)
+	internal unsafe static std.pd* StringAssign(std.pd* self, std.pd* _Right)
 	{
-		return gju(self, _Right, 0u, uint.MaxValue);
+		return StringAssign(self, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.pd* gjw(std.pd* self, std.pd* _Right)
+	internal unsafe static std.pd* StringAssignOperator(std.pd* self, std.pd* _Right)
 	{
 		if (self != _Right)
 		{
-			gju(self, _Right, 0u, uint.MaxValue);
+			StringAssign(self, _Right, 0u, uint.MaxValue);
 		}
 		return self;
 	}
 
-	internal unsafe static altatro.KFilePath* gon(altatro.KFilePath* self, altatro.KFilePath* src)
+	internal unsafe static altatro.KFilePath* AssignFilePath(altatro.KFilePath* self, altatro.KFilePath* src)
 	{
-		gjw((std.pd*)((void*)self), (std.pd*)((void*)src));
+		StringAssignOperator((std.pd*)((void*)self), (std.pd*)((void*)src));
 		return self;
 	}
 

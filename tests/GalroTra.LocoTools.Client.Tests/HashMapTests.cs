@@ -9,7 +9,7 @@ public unsafe class HashMapTests
     {
         void* map = Module1.@new(32u);
         new Span<byte>(map, 32).Clear();
-        Module1.kjw((btd*)map, default, default);
+        Module1.InitIntHashTraits((btd*)map, default, default);
         return map;
     }
 
@@ -32,9 +32,9 @@ public unsafe class HashMapTests
     {
         bsw* map = (bsw*)NewMap();
         int list = (int)map + 4;
-        Module1.kkq((btb*)list, null);
-        Module1.kkf((bsz*)((int)map + 12), null);
-        Module1.kkw(map);
+        Module1.InitIntMapList((btb*)list, null);
+        Module1.InitIntMapBuckets((bsz*)((int)map + 12), null);
+        Module1.ClearIntMap(map);
         int head = *(int*)list;
         Assert.Equal(7, *(int*)((int)map + 24));
         Assert.Equal(8, *(int*)((int)map + 28));
@@ -44,19 +44,19 @@ public unsafe class HashMapTests
             Assert.Equal(head, *(int*)(buckets + 4 * i));
 
         int[] nodes = { Link(list, 42), Link(list, 43), Link(list, 44), head };
-        Assert.Equal(7u, Module1.kkt(map, (int*)(nodes[0] + 8)));
+        Assert.Equal(7u, Module1.IntMapBucketIndex(map, (int*)(nodes[0] + 8)));
         rh* it = (rh*)Module1.@new(4u);
         for (int i = 0; i < 3; i++)
         {
-            Module1.kky(map, it);
+            Module1.IntMapBegin(map, it);
             Assert.Equal(nodes[i], *(int*)it);
-            Module1.kkx(map, it, *(ri*)it);
+            Module1.EraseIntMapNode(map, it, *(ri*)it);
             Assert.Equal(nodes[i + 1], *(int*)it);
             Assert.Equal(2 - i, *(int*)(list + 4));
         }
-        Module1.kky(map, it);
+        Module1.IntMapBegin(map, it);
         Assert.Equal(head, *(int*)it);
-        Module1.khv((bsv*)map);
+        Module1.DestroyIntMap((bsv*)map);
         Module1.delete(it);
         Module1.delete(map);
     }
@@ -66,22 +66,22 @@ public unsafe class HashMapTests
     {
         bsx* map = (bsx*)NewMap();
         int list = (int)map + 4;
-        Module1.klm((bth*)list, null);
-        Module1.klb((btf*)((int)map + 12), null);
-        Module1.kls(map);
+        Module1.InitHandleMapList((bth*)list, null);
+        Module1.InitHandleMapBuckets((btf*)((int)map + 12), null);
+        Module1.ClearHandleMap(map);
         int head = *(int*)list;
         int node = Link(list, 0x1234);
-        Assert.Equal(3u, Module1.klp(map, (HWND__**)(node + 8)));
+        Assert.Equal(3u, Module1.HandleMapBucketIndex(map, (HWND__**)(node + 8)));
 
         rl* it = (rl*)Module1.@new(4u);
-        Module1.klu(map, it);
+        Module1.HandleMapBegin(map, it);
         Assert.Equal(node, *(int*)it);
-        Module1.klt(map, it, *(rm*)it);
+        Module1.EraseHandleMapNode(map, it, *(rm*)it);
         Assert.Equal(head, *(int*)it);
         Assert.Equal(0, *(int*)(list + 4));
         Assert.Equal(head, *(int*)head);
         Assert.Equal(head, *(int*)(head + 4));
-        Module1.khq((bsu*)map);
+        Module1.DestroyHandleMap((bsu*)map);
         Module1.delete(it);
         Module1.delete(map);
     }

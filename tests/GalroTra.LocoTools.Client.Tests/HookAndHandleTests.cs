@@ -23,17 +23,17 @@ public unsafe class HookAndHandleTests
         var holder = (altatro.KWinHandle*)Module1.@new(16u);
 
         int fd = OpenInto(holder, path);
-        Module1.fvt((altatro.nu*)holder, false);
-        Assert.True(Module1.fvw(holder));
+        Module1.SetWinHandleAutoClose((altatro.nu*)holder, false);
+        Assert.True(Module1.CloseWinHandle(holder));
         Assert.Equal(path, Target(fd));
 
-        Module1.fvt((altatro.nu*)holder, true);
-        Assert.True(Module1.fvw(holder));
+        Module1.SetWinHandleAutoClose((altatro.nu*)holder, true);
+        Assert.True(Module1.CloseWinHandle(holder));
         Assert.NotEqual(path, Target(fd));
         Assert.Equal(-1, *(int*)((byte*)holder + 8));
 
         fd = OpenInto(holder, path);
-        Module1.fwj(holder);
+        Module1.DestroyWinHandle(holder);
         Assert.NotEqual(path, Target(fd));
 
         Module1.delete(holder);
@@ -50,8 +50,8 @@ public unsafe class HookAndHandleTests
     public void HookCodeThreeNotifiesUnhooksAndReturnsZero()
     {
         Module1.application = (altatro.KApplication*)Module1.@new(16u);
-        Assert.Equal(0, Module1.kij(3, 0x1234u, 0));
-        Assert.Equal(0, Module1.kij(5, 0x1234u, 0));
+        Assert.Equal(0, Module1.NotifyOnceHookProc(3, 0x1234u, 0));
+        Assert.Equal(0, Module1.NotifyOnceHookProc(5, 0x1234u, 0));
         Module1.delete(Module1.application);
         Module1.application = null;
     }

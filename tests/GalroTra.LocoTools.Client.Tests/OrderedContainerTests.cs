@@ -3,11 +3,11 @@ using Xunit;
 public unsafe class OrderedContainerTests
 {
     // No code builds the window map's head, so it is built here as fxa builds the slot set's:
-    // a node from fqo linking to itself, black, head flag set.
+    // a node from WindowMapAllocateNodes linking to itself, black, head flag set.
     static std.mw* NewMap()
     {
         int* map = (int*)Module1.@new(8u);
-        int head = (int)Module1.fqo(null, 1u);
+        int head = (int)Module1.WindowMapAllocateNodes(null, 1u);
         *(int*)head = *(int*)(head + 4) = *(int*)(head + 8) = head;
         *(byte*)(head + 12) = *(byte*)(head + 13) = 1;
         map[0] = head;
@@ -20,15 +20,15 @@ public unsafe class OrderedContainerTests
     {
         cells[0] = (int)handle;
         cells[1] = (int)cells;
-        Module1.fsn(map, (std.bs*)(cells + 2), default, null, (std.nw*)(cells + 1), null);
+        Module1.WindowMapEmplaceHint(map, (std.bs*)(cells + 2), default, null, (std.nw*)(cells + 1), null);
         return cells[2];
     }
 
     static void FreeMap(std.mw* map, int* cells)
     {
         int head = *(int*)map;
-        Module1.ftl(map, (std.mv*)*(int*)(head + 4));
-        Module1.fsj(map, (std.mv*)head);
+        Module1.FreeWindowTreeNodes(map, (std.mv*)*(int*)(head + 4));
+        Module1.WindowMapFreeNode(map, (std.mv*)head);
         Module1.delete(map);
         Module1.delete(cells);
     }
@@ -43,25 +43,25 @@ public unsafe class OrderedContainerTests
         int head = *(int*)map;
         foreach (uint handle in new uint[] { 0x30, 0x10, 0x20, 0x10 })
             Insert(map, cells, handle);
-        Assert.Equal(3u, Module1.frr(map));
+        Assert.Equal(3u, Module1.WindowMapSize(map));
 
         cells[0] = 0x20;
-        int found = *(int*)Module1.fqn(map, (std.bs*)(cells + 2), (HWND__**)cells);
+        int found = *(int*)Module1.WindowMapLowerBoundIterator(map, (std.bs*)(cells + 2), (HWND__**)cells);
         Assert.Equal(0x20u, Key(found));
         Assert.Equal(0, *(int*)(found + 20));
         cells[0] = 0x40;
-        Assert.Equal(head, *(int*)Module1.fqn(map, (std.bs*)(cells + 2), (HWND__**)cells));
+        Assert.Equal(head, *(int*)Module1.WindowMapLowerBoundIterator(map, (std.bs*)(cells + 2), (HWND__**)cells));
 
         cells[2] = *(int*)head;
         var seen = new System.Collections.Generic.List<uint>();
-        for (; cells[2] != head; Module1.frt((std.bt*)(cells + 2)))
+        for (; cells[2] != head; Module1.WindowMapConstIteratorNext((std.bt*)(cells + 2)))
             seen.Add(Key(cells[2]));
         Assert.Equal(new uint[] { 0x10, 0x20, 0x30 }, seen);
-        Module1.ftg((std.bs*)(cells + 2));
+        Module1.WindowMapMutableIteratorPrev((std.bs*)(cells + 2));
         Assert.Equal(0x30u, Key(cells[2]));
 
         cells[0] = 0x20;
-        Module1.ftf(map, (std.og*)(cells + 2), (HWND__**)cells);
+        Module1.WindowMapEqualRangeIterators(map, (std.og*)(cells + 2), (HWND__**)cells);
         Assert.Equal(found, cells[2]);
         Assert.Equal(0x30u, Key(cells[3]));
         FreeMap(map, cells);
@@ -75,7 +75,7 @@ public unsafe class OrderedContainerTests
         int first = Insert(map, cells, 0x10);
         *(int*)(first + 20) = 7;
         Assert.Equal(first, Insert(map, cells, 0x10));
-        Assert.Equal(1u, Module1.frr(map));
+        Assert.Equal(1u, Module1.WindowMapSize(map));
         Assert.Equal(7, *(int*)(first + 20));
         int head = *(int*)map;
         Assert.True(*(int*)head == first && *(int*)(head + 8) == first && *(int*)(first + 8) == head);
@@ -105,7 +105,7 @@ public unsafe class OrderedContainerTests
         int head = *(int*)map;
         for (uint handle = 1; handle <= 64; handle++)
             Insert(map, cells, handle);
-        Assert.Equal(64u, Module1.frr(map));
+        Assert.Equal(64u, Module1.WindowMapSize(map));
         int root = *(int*)(head + 4);
         Assert.Equal(1, *(byte*)(root + 12));
         Assert.InRange(BlackHeight(root, head), 2, 7);

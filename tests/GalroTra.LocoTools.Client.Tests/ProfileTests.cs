@@ -15,7 +15,7 @@ public unsafe class ProfileTests
     {
         var profile = (altatro.KPrivateProfile*)Module1.@new(32u);
         fixed (char* path = file)
-            Module1.foc((altatro.KString*)profile, path);
+            Module1.ConstructKString((altatro.KString*)profile, path);
         return profile;
     }
 
@@ -23,7 +23,7 @@ public unsafe class ProfileTests
     {
         fixed (char* section = "KLTP")
         fixed (char* name = key)
-            return Module1.gig(profile, section, name, nDefault);
+            return Module1.ReadProfileInt(profile, section, name, nDefault);
     }
 
     static string ReadString(string file, string key)
@@ -48,7 +48,7 @@ public unsafe class ProfileTests
         Assert.Equal(30, ReadInt(profile, "Timeout", 30));
         Assert.Equal("localhost", ReadString(file, "Host"));
         Assert.Equal("none", ReadString(file, "Mode"));
-        Module1.gji(profile);
+        Module1.DestroyPrivateProfile(profile);
         Module1.delete(profile);
         File.Delete(file);
     }
@@ -63,7 +63,7 @@ public unsafe class ProfileTests
         string file = WriteSettings("; settings\n[kltp]\nPort=abc\n");
         altatro.KPrivateProfile* profile = NewProfile(file.Replace('/', '\\'));
         Assert.Equal(0, ReadInt(profile, "port", 7));
-        Module1.gji(profile);
+        Module1.DestroyPrivateProfile(profile);
         Module1.delete(profile);
         File.Delete(file);
     }

@@ -19,15 +19,15 @@ public unsafe class SocketClientTests
 
     static void Free(byte* client)
     {
-        Module1.fvd((altatro.mx*)(client + 92));
-        Module1.fvo((altatro.KCriticalSection*)(client + 100));
+        Module1.FreeReceiveBuffer((altatro.mx*)(client + 92));
+        Module1.DestroyCriticalSection((altatro.KCriticalSection*)(client + 100));
         Module1.delete(client - 96);
     }
 
     static bool Connect(byte* client, int port)
     {
         fixed (char* host = "127.0.0.1")
-            return Module1.gif((kltp.KKLTPClient*)client, host, (uint)port);
+            return Module1.ConnectKltpClient((kltp.KKLTPClient*)client, host, (uint)port);
     }
 
     static int Port(TcpListener listener) => ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -42,20 +42,20 @@ public unsafe class SocketClientTests
         var hook = (altatro.KSocketClient*)(client + 60);
 
         Assert.True(Connect(client, Port(listener)));
-        Assert.True(Module1.fvl(socketClient));
-        Assert.True(Module1.fzn(socketClient, 64));
+        Assert.True(Module1.IsSocketClientOpen(socketClient));
+        Assert.True(Module1.ResizeReceiveBufferLocked(socketClient, 64));
         using (Socket peer = listener.AcceptSocket())
         {
             peer.Send(new byte[] { 0xB0, 0x05, 0x30 });
-            Assert.Equal(0, Module1.fpf(hook, SocketMessage, 0u, 1));
-            byte* data = Module1.fpd((altatro.mx*)(client + 92));
+            Assert.Equal(0, Module1.RouteSocketClientMessage(hook, SocketMessage, 0u, 1));
+            byte* data = Module1.ReceiveBufferData((altatro.mx*)(client + 92));
             Assert.Equal(new byte[] { 0xB0, 0x05, 0x30 }, new System.Span<byte>(data, 3).ToArray());
 
-            Assert.Equal(0, Module1.fpf(hook, 0x0100u, 7u, 9));
+            Assert.Equal(0, Module1.RouteSocketClientMessage(hook, 0x0100u, 7u, 9));
             Assert.Equal(0x0100u, *(uint*)(client + 60 + 28));
 
-            Module1.fpx((altatro.KSocket*)(client - 80));
-            Assert.False(Module1.fvl(socketClient));
+            Module1.CloseKSocket((altatro.KSocket*)(client - 80));
+            Assert.False(Module1.IsSocketClientOpen(socketClient));
         }
         Free(client);
         listener.Stop();
@@ -70,13 +70,13 @@ public unsafe class SocketClientTests
         var socketClient = (altatro.KSocketClient*)client;
 
         Assert.True(Connect(client, Port(listener)));
-        Module1.fpf((altatro.KSocketClient*)(client + 60), SocketMessage, 0u, 32);
-        Assert.False(Module1.fvl(socketClient));
+        Module1.RouteSocketClientMessage((altatro.KSocketClient*)(client + 60), SocketMessage, 0u, 32);
+        Assert.False(Module1.IsSocketClientOpen(socketClient));
 
         int port = Port(listener);
         listener.Stop();
         Assert.False(Connect(client, port));
-        Assert.False(Module1.fvl(socketClient));
+        Assert.False(Module1.IsSocketClientOpen(socketClient));
         Free(client);
     }
 }

@@ -14,15 +14,15 @@ public unsafe class StringTests
     {
         var path = (altatro.KFilePath*)Module1.@new(32u);
         fixed (char* p = text)
-            Module1.gjj(path, p);
+            Module1.ConstructFilePath(path, p);
         return path;
     }
 
     static std.pd* NewString(string text)
     {
-        var s = Module1.gjd((std.pd*)Module1.@new(24u));
+        var s = Module1.ConstructString((std.pd*)Module1.@new(24u));
         fixed (char* p = text)
-            Module1.gju(s, p);
+            Module1.StringAssign(s, p);
         return s;
     }
 
@@ -32,36 +32,36 @@ public unsafe class StringTests
         const string renamed = @"C:\Loco\layout.ini";
         altatro.KFilePath* path = NewPath(@"C:\Loco\layout.txt");
         fixed (char* ext = ".ini")
-            Module1.gjn(path, ext);
+            Module1.RenameFilePathExtension(path, ext);
         Assert.Equal(renamed, Text(path));
 
         char* whole = (char*)Module1.@new(128u);
-        Assert.Equal(18, Module1.gjh((altatro.KString*)path, whole, 64, -1));
+        Assert.Equal(18, Module1.CopyKStringToBuffer((altatro.KString*)path, whole, 64, -1));
         Assert.Equal(renamed, new string(whole));
         char* part = (char*)Module1.@new(16u);
-        Assert.Equal(7, Module1.gjh((altatro.KString*)path, part, 8, 18));
+        Assert.Equal(7, Module1.CopyKStringToBuffer((altatro.KString*)path, part, 8, 18));
         Assert.Equal(renamed[..7], new string(part));
 
-        altatro.KFilePath* second = Module1.gjj((altatro.KFilePath*)Module1.@new(32u));
-        Module1.gon(second, path);
+        altatro.KFilePath* second = Module1.ConstructFilePath((altatro.KFilePath*)Module1.@new(32u));
+        Module1.AssignFilePath(second, path);
         Assert.Equal(renamed, Text(second));
 
         std.pd* shortText = NewString("ab");
         std.pd* longText = NewString(renamed);
-        Module1.gje(shortText, longText);
+        Module1.SwapStrings(shortText, longText);
         Assert.Equal((renamed, "ab"), (Text(shortText), Text(longText)));
-        Module1.gje(shortText, longText);
+        Module1.SwapStrings(shortText, longText);
         Assert.Equal(("ab", renamed), (Text(shortText), Text(longText)));
 
-        std.pd* copy = Module1.gjd((std.pd*)Module1.@new(24u), longText);
+        std.pd* copy = Module1.ConstructString((std.pd*)Module1.@new(24u), longText);
         Assert.Equal(renamed, Text(copy));
         Assert.NotEqual(*(uint*)copy, *(uint*)longText);
 
-        Module1.gmv(path);
-        Module1.gmv(second);
-        Module1.gln(shortText);
-        Module1.gln(longText);
-        Module1.gln(copy);
+        Module1.DestroyFilePath(path);
+        Module1.DestroyFilePath(second);
+        Module1.DestroyString(shortText);
+        Module1.DestroyString(longText);
+        Module1.DestroyString(copy);
         foreach (void* block in new[] { (nint)path, (nint)second, (nint)shortText, (nint)longText, (nint)copy, (nint)whole, (nint)part })
             Module1.delete(block);
     }
@@ -70,10 +70,10 @@ public unsafe class StringTests
     public void AssignmentFromAPositionTakesThePartOrThrowsPastTheEnd()
     {
         std.pd* s = NewString("locomotive");
-        Module1.gju(s, s, 4u, 4u);
+        Module1.StringAssign(s, s, 4u, 4u);
         Assert.Equal("moti", Text(s));
-        Assert.Throws<ArgumentOutOfRangeException>(() => { Module1.gju(s, s, 5u, uint.MaxValue); });
-        Module1.gln(s);
+        Assert.Throws<ArgumentOutOfRangeException>(() => { Module1.StringAssign(s, s, 5u, uint.MaxValue); });
+        Module1.DestroyString(s);
         Module1.delete(s);
     }
 
@@ -83,9 +83,9 @@ public unsafe class StringTests
         string name = @"C:\" + new string('a', 270);
         altatro.KFilePath* path = NewPath(name);
         fixed (char* ext = ".extension")
-            Module1.gjn(path, ext);
+            Module1.RenameFilePathExtension(path, ext);
         Assert.Equal(name, Text(path));
-        Module1.gmv(path);
+        Module1.DestroyFilePath(path);
         Module1.delete(path);
     }
 }
