@@ -16,8 +16,8 @@ partial class Module1 {
     /// Copies the whole right-hand value, from position 0 with the largest unsigned count standing
     /// for "to the end".
     /// </summary>
-    internal static unsafe std.nc* fok(std.nc* self, std.nc* _Right) {
-        return fok(self, _Right, 0u, uint.MaxValue);
+    internal static unsafe std.nc* StringAssign(std.nc* self, std.nc* _Right) {
+        return StringAssign(self, _Right, 0u, uint.MaxValue);
     }
     /// <summary>
     /// Skips the copy when the source and target are the same object, so self-assignment does not
@@ -25,7 +25,7 @@ partial class Module1 {
     /// </summary>
     internal static unsafe std.nc* StringCopyAssign(std.nc* self, std.nc* _Right) {
         if ((nint)self != (nint)_Right) {
-            fok(self, _Right, 0u, uint.MaxValue);
+            StringAssign(self, _Right, 0u, uint.MaxValue);
         }
         return self;
     }

@@ -477,17 +477,17 @@ internal partial class Module1
 	internal static bool khfcAxInit()
 	{
 		khfcAtlInit();
-		if (ejw)
+		if (axWinInitDone)
 		{
 			return true;
 		}
-		ejw = true;
+		axWinInitDone = true;
 		return 0 != AtlAxWinInit();
 	}
 
 	internal unsafe static void DestroySecondIntMap(bst* a)
 	{
-		kit((bsy*)a);
+		DestroySecondIntMapHash((bsy*)a);
 	}
 
 	internal unsafe static void DestroyHandleMap(bsu* a)
@@ -502,7 +502,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Hook callback. When nCode is 3, it notifies the application with wParam and then unhooks
-	/// using the stored handle in ekc. It returns 0 without passing the event on, so the hook fires
+	/// using the stored handle in notifyHook. It returns 0 without passing the event on, so the hook fires
 	/// for that code only once.
 	/// </summary>
 	internal unsafe static int NotifyOnceHookProc(int nCode, uint wParam, int lParam)
@@ -512,10 +512,10 @@ internal partial class Module1
 			NotifyApplication(wParam, 0u, 0u, 0);
 			// Unhooking happens after the notification. Any other code falls through to
 			// CallNextHookEx so the rest of the hook chain keeps working.
-			UnhookWindowsHookEx(ekc);
+			UnhookWindowsHookEx(notifyHook);
 			return 0;
 		}
-		return CallNextHookEx(ekc, nCode, wParam, lParam);
+		return CallNextHookEx(notifyHook, nCode, wParam, lParam);
 	}
 
 	internal unsafe static void DestroyIntMapBuckets(bsz* a)

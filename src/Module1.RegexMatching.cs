@@ -19,7 +19,7 @@ using std;
         /// <summary>
         /// Advances the iterator at a while its position word (offset 8) differs from the end word
         /// (offset 28). The loop stops early as soon as the words at offsets 16 and 0 differ. Each
-        /// round first runs jed on the position, then jaf on the whole object, in that order.
+        /// round first runs IncrementWeakPtrSetIterator on the position, then WeakIteratorSatisfy on the whole object, in that order.
         /// </summary>
         internal static unsafe void FilterIteratorSatisfyPredicate(boost.iterators.bco* a)
         {
@@ -44,8 +44,8 @@ using std;
                 {
                     break;
                 }
-                jed((bdb*)current);
-                jaf((boost.xpressive.detail.bcb*)a);
+                IncrementWeakPtrSetIterator((bdb*)current);
+                WeakIteratorSatisfy((boost.xpressive.detail.bcb*)a);
             }
         }
         internal static unsafe bcu* jkp(bde* a)
@@ -208,7 +208,7 @@ using std;
         }
         internal static unsafe void KStringAllocatorDestroy(ajh* a, altatro.KString* _Ptr)
         {
-            gmu(_Ptr);
+            DestroyKString(_Ptr);
         }
         internal static unsafe altatro.KString* jlx(altatro.KString* _Arg)
         {
@@ -328,7 +328,7 @@ using std;
             return _Val;
         }
         /// <summary>
-        /// Passes the word at offset 4 to gyg only when it is non-zero, so a null handle is
+        /// Passes the word at offset 4 to ReleaseSharedCount only when it is non-zero, so a null handle is
         /// skipped.
         /// </summary>
         internal static unsafe void SharedPtrSetDestroyValue(bby* allocator, boost.age* _Ptr)
@@ -337,7 +337,7 @@ using std;
             counter = (uint)*(int*)((byte*)_Ptr + 4);
             if (counter != 0)
             {
-                gyg(counter);
+                ReleaseSharedCount(counter);
             }
         }
         internal static unsafe boost.xpressive.detail.azy** jms(boost.xpressive.detail.azy** _Arg)
@@ -350,7 +350,7 @@ using std;
             return tag;
         }
         /// <summary>
-        /// Walks records of 28 bytes each from _First up to _Last, calling goc on each. _Last must
+        /// Walks records of 28 bytes each from _First up to _Last, calling TidyString on each. _Last must
         /// be reachable in 28-byte steps, or the loop never meets it. An empty range does nothing.
         /// </summary>
         internal static unsafe void DestroyNamedMarkRange(boost.xpressive.detail.bbj* _First, boost.xpressive.detail.bbj* _Last, bbh* _Al, _Nonscalar_ptr_iterator_tag tag)
@@ -359,7 +359,7 @@ using std;
             {
                 do
                 {
-                    goc((pd*)_First, true, 0);
+                    TidyString((pd*)_First, true, 0);
                     _First = (boost.xpressive.detail.bbj*)((byte*)_First + 28);
                 }
                 while (_First != _Last);
@@ -547,14 +547,14 @@ using std;
             }
         }
         /// <summary>
-        /// Steps once unconditionally, with the same jed-then-jaf order as the loop body, then lets
+        /// Steps once unconditionally, with the same IncrementWeakPtrSetIterator-then-WeakIteratorSatisfy order as the loop body, then lets
         /// FilterIteratorSatisfyPredicate keep stepping under its own stop rules. This means at least one step always happens,
         /// even if the start already looks done.
         /// </summary>
         internal static unsafe void jon(boost.iterators.bco* f)
         {
-            jed((bdb*)((byte*)f + 8));
-            jaf((boost.xpressive.detail.bcb*)f);
+            IncrementWeakPtrSetIterator((bdb*)((byte*)f + 8));
+            WeakIteratorSatisfy((boost.xpressive.detail.bcb*)f);
             FilterIteratorSatisfyPredicate(f);
         }
         internal static unsafe boost.age* FilterIteratorDereference(boost.iterators.bco* f)
@@ -562,14 +562,14 @@ using std;
             return (boost.age*)f;
         }
         /// <summary>
-        /// A null x is ignored. Otherwise x is torn down by jpb, then its 28 bytes are released.
+        /// A null x is ignored. Otherwise x is torn down by DestroyResultsExtras, then its 28 bytes are released.
         /// The size passed must match the size of the object being freed.
         /// </summary>
         internal static unsafe void DeleteResultsExtras(boost.xpressive.detail.bao* x)
         {
             if (x != null)
             {
-                jpb(x);
+                DestroyResultsExtras(x);
                 delete((void*)x, 28);
             }
         }
@@ -590,13 +590,13 @@ using std;
             return p;
         }
         /// <summary>
-        /// Destructor entry taking flags. gmu always runs. Bit 0 of flags decides whether the 32
+        /// Destructor entry taking flags. DestroyKString always runs. Bit 0 of flags decides whether the 32
         /// bytes are also released, so passing 0 destroys the object in place and keeps its
         /// storage.
         /// </summary>
         internal static unsafe void* KStringDeletingDestructor(altatro.KString* a, uint flags)
         {
-            gmu(a);
+            DestroyKString(a);
             if ((flags & 1) != 0)
             {
                 delete((void*)a, 32);
@@ -608,12 +608,12 @@ using std;
             CountedPtrVectorTidy((bgy*)a);
         }
         /// <summary>
-        /// Same flag rule as KStringDeletingDestructor: jpb always runs, and 28 bytes are released only when bit 0 is
+        /// Same flag rule as KStringDeletingDestructor: DestroyResultsExtras always runs, and 28 bytes are released only when bit 0 is
         /// set.
         /// </summary>
         internal static unsafe void* ResultsExtrasDeletingDestructor(boost.xpressive.detail.bao* a, uint flags)
         {
-            jpb(a);
+            DestroyResultsExtras(a);
             if ((flags & 1) != 0)
             {
                 delete((void*)a, 28);
@@ -633,8 +633,8 @@ using std;
         /// </summary>
         internal static unsafe void FilterIteratorIncrement(boost.iterators.bco* a)
         {
-            jed((bdb*)((byte*)a + 8));
-            jaf((boost.xpressive.detail.bcb*)a);
+            IncrementWeakPtrSetIterator((bdb*)((byte*)a + 8));
+            WeakIteratorSatisfy((boost.xpressive.detail.bcb*)a);
             FilterIteratorSatisfyPredicate(a);
         }
         [return: MarshalAs(UnmanagedType.U1)]
@@ -1150,7 +1150,7 @@ using std;
             counter = (uint)*(int*)((byte*)_Ptr + 4);
             if (counter != 0)
             {
-                gyg(counter);
+                ReleaseSharedCount(counter);
             }
         }
         internal static unsafe boost.detail.sp_any_pointer* jsb(boost.detail.sp_any_pointer* a, boost.age* other)

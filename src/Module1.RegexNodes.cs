@@ -239,7 +239,7 @@ internal partial class Module1 {
             // Elements are 28 bytes apart. The walk stops on exact equality with the end pointer
             // at offset 4, so begin and end must differ by a multiple of 28.
             for (uint index = num1; index != num2; index += 28U)
-                global::Module1.goc((global::std.pd*)index, true, 0U);
+                global::Module1.TidyString((global::std.pd*)index, true, 0U);
             // Frees the whole capacity, counted from begin to the capacity pointer at offset 8,
             // not from begin to end. Example: begin 0x2000, capacity 0x2070 gives 112 / 28 = 4
             // slots.
@@ -278,7 +278,7 @@ internal partial class Module1 {
             // A nonzero count pointer in the node's payload at offset 20 is released before the
             // 24-byte node itself is freed.
             if (c != 0U)
-                global::Module1.gyg(c);
+                global::Module1.ReleaseSharedCount(c);
             // Each node is exactly 24 bytes; the size given here must match the size used at
             // allocation.
             global::Module1.FreeNativeArray32((void*)_Rootnode, 1U, 24U);
@@ -464,7 +464,7 @@ internal partial class Module1 {
         // Destroys every 28-byte element in the range [_First, _Last) but frees no storage.
         while ((global::boost.xpressive.detail.bbj*)_First != _Last)
         {
-            global::Module1.goc((global::std.pd*)_First, true, 0U);
+            global::Module1.TidyString((global::std.pd*)_First, true, 0U);
             _First = (global::boost.xpressive.detail.bbj*)((byte*)_First + 28);
         }
     }
@@ -688,16 +688,16 @@ internal partial class Module1 {
         uint num = (uint)*(int*)((byte*)a + 4);
         if (num == 0U)
             return;
-        global::Module1.gyg(num);
+        global::Module1.ReleaseSharedCount(num);
     }
 
     internal static unsafe global::boost.xpressive.detail.bcb* IncrementWeakIterator(
       global::boost.iterators.detail.bcc* a)
     {
-        // jed runs on the member at offset 8 before jaf finishes the base; the object is returned
+        // IncrementWeakPtrSetIterator runs on the member at offset 8 before WeakIteratorSatisfy finishes the base; the object is returned
         // viewed as bcb.
-        global::Module1.jed((global::std.bdb*)((byte*)a + 8));
-        global::Module1.jaf((global::boost.xpressive.detail.bcb*)a);
+        global::Module1.IncrementWeakPtrSetIterator((global::std.bdb*)((byte*)a + 8));
+        global::Module1.WeakIteratorSatisfy((global::boost.xpressive.detail.bcb*)a);
         return (global::boost.xpressive.detail.bcb*)a;
     }
 
@@ -878,7 +878,7 @@ internal partial class Module1 {
         uint num = (uint)*(uint*)((byte*)a + 4);
         if (num == 0U)
             return;
-        global::Module1.gyg(num);
+        global::Module1.ReleaseSharedCount(num);
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]

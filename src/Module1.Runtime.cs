@@ -43,7 +43,7 @@ internal partial class Module1
 	/// characters move back into the inline buffer and the heap block is freed; the string is then
 	/// inline (capacity 7) with _Newsize characters.
 	/// </summary>
-	internal unsafe static void goc(std.pd* a, bool _Built, uint _Newsize)
+	internal unsafe static void TidyString(std.pd* a, bool _Built, uint _Newsize)
 	{
 		uint capacity = (uint)(*(int*)(((int)a) + 20));
 		if (_Built && 8u <= capacity)
@@ -95,9 +95,9 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.nc* fok(std.nc* a, std.nc* _Right, uint _Roff, uint _Count) => (std.nc*)StringAssign((std.pd*)a, (std.pd*)_Right, _Roff, _Count);
+	internal unsafe static std.nc* StringAssign(std.nc* a, std.nc* _Right, uint _Roff, uint _Count) => (std.nc*)StringAssign((std.pd*)a, (std.pd*)_Right, _Roff, _Count);
 
-	internal unsafe static void SwapStringInlineBuffers(std.pd* _Left, std.pd* _Right) => gir((d.pr*)_Left, (d.pr*)_Right);
+	internal unsafe static void SwapStringInlineBuffers(std.pd* _Left, std.pd* _Right) => SwapStringInlineBuffers((d.pr*)_Left, (d.pr*)_Right);
 
 	internal unsafe static altatro.KString* ConstructKString(altatro.KString* a)
 	{
@@ -121,7 +121,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void gmu(altatro.KString* a)
+	internal unsafe static void DestroyKString(altatro.KString* a)
 	{
 		uint buffer = (uint)(*(int*)(((int)a) + 24));
 		if (0u != buffer)
@@ -129,7 +129,7 @@ internal partial class Module1
 			DeleteAtAddress(buffer);
 			*(int*)(((int)a) + 24) = 0;
 		}
-		goc((std.pd*)a, true, 0u);
+		TidyString((std.pd*)a, true, 0u);
 	}
 
 	/// <summary>
@@ -908,7 +908,7 @@ internal partial class Module1
 		FreeHandleMapListHead((bub*)(((int)a) + 4));
 	}
 
-	internal unsafe static void kit(bsy* a)
+	internal unsafe static void DestroySecondIntMapHash(bsy* a)
 	{
 		DestroySecondIntMapBuckets((btk*)(((int)a) + 12));
 		DestroySecondIntMapList((btm*)(((int)a) + 4));
@@ -1014,7 +1014,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void jpb(bao* a)
+	internal unsafe static void DestroyResultsExtras(bao* a)
 	{
 		DestroyNestedResultsList((bae*)(((int)a) + 20));
 		DestroySequenceStack((bab*)(((int)a) + 4));
@@ -1085,7 +1085,7 @@ internal partial class Module1
 		*(int*)(tmp + 12) = 0;
 		*(int*)(tmp + 16) = *(int*)*(int*)deps;
 		*(int*)(tmp + 20) = deps;
-		jaf((bcb*)(tmp + 8));
+		WeakIteratorSatisfy((bcb*)(tmp + 8));
 		while (*(int*)(tmp + 16) != *(int*)deps)
 		{
 			dz* refs = (dz*)(*(int*)(tmp + 8));
@@ -1124,7 +1124,7 @@ internal partial class Module1
 			*(int*)(f + 4) = 0;
 			*(int*)(f + 8) = *(int*)*(int*)deps;
 			*(int*)(f + 12) = deps;
-			jaf((bcb*)f);
+			WeakIteratorSatisfy((bcb*)f);
 			*(int*)(f + 16) = r;
 			*(int*)(f + 20) = 0;
 			*(int*)(f + 24) = 0;
@@ -1141,7 +1141,7 @@ internal partial class Module1
 		delete((void*)tmp);
 	}
 
-	internal unsafe static void jed(bdb* a)
+	internal unsafe static void IncrementWeakPtrSetIterator(bdb* a)
 	{
 		*(int*)a = TreeStep(*(int*)a, 8);
 	}
@@ -1151,7 +1151,7 @@ internal partial class Module1
 	/// set 8, the set 12. Entries whose use count is gone are stepped over (they stay in the set).
 	/// At the end the current pointer is empty.
 	/// </summary>
-	internal unsafe static void jaf(bcb* a)
+	internal unsafe static void WeakIteratorSatisfy(bcb* a)
 	{
 		int previous = *(int*)(((int)a) + 4);
 		*(int*)a = 0;
@@ -1167,11 +1167,11 @@ internal partial class Module1
 				*(int*)(((int)a) + 4) = count;
 				break;
 			}
-			jed((bdb*)(((int)a) + 8));
+			IncrementWeakPtrSetIterator((bdb*)(((int)a) + 8));
 		}
 		if (previous != 0)
 		{
-			gyg((uint)previous);
+			ReleaseSharedCount((uint)previous);
 		}
 	}
 
@@ -1187,7 +1187,7 @@ internal partial class Module1
 		*(int*)(((int)a) + 4) = count;
 		if (previous != 0)
 		{
-			gyg((uint)previous);
+			ReleaseSharedCount((uint)previous);
 		}
 		*(int*)(((int)a) + 8) = *(int*)(((int)that) + 8);
 		*(int*)(((int)a) + 12) = *(int*)(((int)that) + 12);
@@ -1198,7 +1198,7 @@ internal partial class Module1
 	/// disposed of by code this project does not hold; the block goes when the weak count, which
 	/// the uses hold one of, reaches zero too.
 	/// </summary>
-	internal unsafe static void gyg(uint pi)
+	internal unsafe static void ReleaseSharedCount(uint pi)
 	{
 		if (--*(int*)(pi + 4) == 0 && --*(int*)(pi + 8) == 0)
 		{
@@ -1532,11 +1532,11 @@ internal partial class Module1
 	/// format state at 56 (48 bytes, 8-byte aligned for its 64-bit width; optional locale at 88),
 	/// truncation at 104, padding scheme at 112.
 	/// </summary>
-	internal unsafe static void gjz(boost.io.detail.qd* a)
+	internal unsafe static void DestroyFormatItem(boost.io.detail.qd* a)
 	{
 		DestroyFormatState((boost.io.detail.qc*)(((int)a) + 56));
-		goc((std.pd*)(((int)a) + 28), true, 0u);
-		goc((std.pd*)(((int)a) + 4), true, 0u);
+		TidyString((std.pd*)(((int)a) + 28), true, 0u);
+		TidyString((std.pd*)(((int)a) + 4), true, 0u);
 	}
 
 	/// <summary>
@@ -1545,16 +1545,16 @@ internal partial class Module1
 	/// prefix string at 44, exceptions byte at 68, stream buffer (72 bytes) at 72, optional locale at
 	/// 144.
 	/// </summary>
-	internal unsafe static void gms(boost.qa* a)
+	internal unsafe static void DestroyFormat(boost.qa* a)
 	{
 		DestroyOptionalLocale((rb*)(((int)a) + 144));
 		AltStringBufClearBuffer((boost.io.qx*)(((int)a) + 72));
-		goc((std.pd*)(((int)a) + 44), true, 0u);
+		TidyString((std.pd*)(((int)a) + 44), true, 0u);
 		gli((std.qp*)(((int)a) + 12));
 		TidyFormatItemVector((std.qj*)a);
 	}
 
-	internal static unsafe HHOOK__* ekc;
+	internal static unsafe HHOOK__* notifyHook;
 
-	internal static bool ejw;
+	internal static bool axWinInitDone;
 }

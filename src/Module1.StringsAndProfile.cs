@@ -130,7 +130,7 @@ internal partial class Module1
 	/// Swaps two 16-byte blocks one character at a time, using the fixed distance between them;
 	/// when both point to the same block nothing happens.
 	/// </summary>
-	internal unsafe static void gir(d.pr* _Left, d.pr* _Right)
+	internal unsafe static void SwapStringInlineBuffers(d.pr* _Left, d.pr* _Right)
 	{
 		if (_Left != _Right)
 		{
@@ -208,7 +208,7 @@ internal partial class Module1
 	{
 		*(int*)((IntPtr)((void*)self) + 16) = 0;
 		*(int*)((IntPtr)((void*)self) + 20) = 0;
-		goc(self, false, 0u);
+		TidyString(self, false, 0u);
 		StringAssign(self, _Right, 0u, uint.MaxValue);
 		return self;
 	}
@@ -286,7 +286,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyPrivateProfile(altatro.KPrivateProfile* self)
 	{
-		gmu((altatro.KString*)((void*)self));
+		DestroyKString((altatro.KString*)((void*)self));
 	}
 
 	internal unsafe static altatro.KFilePath* ConstructFilePath(altatro.KFilePath* self)
@@ -383,7 +383,7 @@ internal partial class Module1
 	{
 		*(int*)((IntPtr)((void*)self) + 16) = 0;
 		*(int*)((IntPtr)((void*)self) + 20) = 0;
-		goc(self, false, 0u);
+		TidyString(self, false, 0u);
 		return self;
 	}
 
@@ -507,7 +507,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FormatItemDeletingDestructor(boost.io.detail.qd* self, uint flags)
 	{
-		gjz(self);
+		DestroyFormatItem(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self, 120u);
@@ -517,17 +517,17 @@ internal partial class Module1
 
 	internal unsafe static void gkb(std.qe* self, boost.io.detail.qd* _Ptr)
 	{
-		gjz(_Ptr);
+		DestroyFormatItem(_Ptr);
 	}
 
 	internal unsafe static void gkc(std.qe* _Al, boost.io.detail.qd* _Ptr)
 	{
-		gjz(_Ptr);
+		DestroyFormatItem(_Ptr);
 	}
 
 	internal unsafe static void gkd(std.qg* self, boost.io.detail.qd* _Ptr)
 	{
-		gjz(_Ptr);
+		DestroyFormatItem(_Ptr);
 	}
 
 	internal unsafe static boost.io.detail.qd* gke(boost.io.detail.qd* _Val, std.di tag)
@@ -544,7 +544,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			gjz(_First);
+			DestroyFormatItem(_First);
 			_First = (boost.io.detail.qd*)((void*)((IntPtr)((void*)_First) + 120));
 		}
 	}
@@ -559,7 +559,7 @@ internal partial class Module1
 		boost.io.detail.qd* current = _First;
 		while (current != _Last)
 		{
-			gjz(current);
+			DestroyFormatItem(current);
 			current = (boost.io.detail.qd*)((void*)((IntPtr)((void*)current) + 120));
 		}
 	}
@@ -569,7 +569,7 @@ internal partial class Module1
 		boost.io.detail.qd* current = _First;
 		while (current != _Last)
 		{
-			gjz(current);
+			DestroyFormatItem(current);
 			current = (boost.io.detail.qd*)((void*)((IntPtr)((void*)current) + 120));
 		}
 	}
@@ -620,7 +620,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Runs gjz on each 120-byte element from first to last, frees the storage sized by the
+	/// Runs DestroyFormatItem on each 120-byte element from first to last, frees the storage sized by the
 	/// capacity end at offset 8, and then nulls all three pointers so a repeated call does nothing.
 	/// </summary>
 	internal unsafe static void TidyFormatItemVector(std.qj* self)
@@ -634,7 +634,7 @@ internal partial class Module1
 			{
 				do
 				{
-					gjz(current);
+					DestroyFormatItem(current);
 					current = (boost.io.detail.qd*)((void*)((IntPtr)((void*)current) + 120));
 				}
 				while (current != last);
@@ -759,7 +759,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyString(std.pd* self)
 	{
-		goc(self, true, 0u);
+		TidyString(self, true, 0u);
 	}
 
 	internal static uint glp()
@@ -993,7 +993,7 @@ internal partial class Module1
 
 	internal unsafe static void* FormatDeletingDestructor(boost.qa* self, uint flags)
 	{
-		gms(self);
+		DestroyFormat(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self, 156u);
@@ -1003,7 +1003,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyFilePath(altatro.KFilePath* self)
 	{
-		gmu((altatro.KString*)((void*)self));
+		DestroyKString((altatro.KString*)((void*)self));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

@@ -59,9 +59,9 @@ public unsafe class HookAndHandleTests
     [Fact]
     public void AxInitRunsAtlAxWinInitOnce()
     {
-        Module1.ejw = false;
+        Module1.axWinInitDone = false;
         Assert.True(Module1.khfcAxInit());
-        Assert.True(Module1.ejw);
+        Assert.True(Module1.axWinInitDone);
         Assert.True(Module1.khfcAxInit());
     }
 }
