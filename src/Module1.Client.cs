@@ -72,14 +72,8 @@ partial class Module1 {
     internal static unsafe void fqd(altatro.KMessageHook* self) {
     }
     internal static unsafe bool IsMessageHookInstalled(altatro.KMessageHook* self) {
-        int hooked;
         // The hook counts as installed when the int 20 bytes before self is non-zero.
-        if (*(int*)((nint)self - 20) == 0) {
-            hooked = 0;
-        } else {
-            hooked = 1;
-        }
-        return (byte)hooked != 0;
+        return *(int*)((nint)self - 20) != 0;
     }
     internal static unsafe void fqk(altatro.KMessageHook* self) {
     }
@@ -88,7 +82,7 @@ partial class Module1 {
     /// is sorted by raw handle number.
     /// </summary>
     internal static unsafe bool WindowMapKeyLess(std.mw* self, HWND__** _Left, HWND__** _Right) {
-        return (byte)((uint)(*(int*)_Left) < (uint)(*(int*)_Right) ? 1 : 0) != 0;
+        return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
     }
     internal static unsafe std.bs* WindowMapLowerBoundIterator(std.mw* self, std.bs* result, HWND__** _Keyval) {
         *(int*)result = (int)WindowMapLowerBound(self, _Keyval);
@@ -193,13 +187,13 @@ partial class Module1 {
     /// the byte count cannot overflow: 4294967295 / 24 = 178956970.
     /// </summary>
     internal static unsafe uint WindowMapAllocatorMaxSize(std.mo* self) {
-        return (uint)((uint)(~0u) / 24u);
+        return uint.MaxValue / 24u;
     }
     internal static unsafe uint WindowMapAllocatorTraitsMaxSize(std.mo* _Al) {
-        return (uint)((uint)(~0u) / 24u);
+        return uint.MaxValue / 24u;
     }
     internal static unsafe uint fsb(std.mq* self, std._Nil nil) {
-        return (uint)((uint)(~0u) / 24u);
+        return uint.MaxValue / 24u;
     }
     internal static unsafe std.mq* fsc(std.ms* self) {
         return (std.mq*)self;
@@ -208,7 +202,7 @@ partial class Module1 {
         return (std.mq*)self;
     }
     internal static unsafe uint WindowMapMaxSize(std.mw* self) {
-        return (uint)((uint)(~0u) / 24u);
+        return uint.MaxValue / 24u;
     }
     internal static unsafe std.mv* fsf(std.mw* self, std.mv* _Node, std.nx* __unnamed001) {
         return _Node;
@@ -266,7 +260,7 @@ partial class Module1 {
     /// lookups will miss entries.
     /// </summary>
     internal static unsafe bool WindowHandleLess(std.mn* self, HWND__** _Left, HWND__** _Right) {
-        return (byte)((uint)(*(int*)_Left) < (uint)(*(int*)_Right) ? 1 : 0) != 0;
+        return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
     }
     internal static unsafe std.mn* lpd(std.mt* self) {
         return (std.mn*)self;
@@ -327,10 +321,10 @@ partial class Module1 {
     /// Iterators are equal when they point to the same node; the owning tree is not compared.
     /// </summary>
     internal static unsafe bool WindowMapIteratorsEqual(std.bt* self, std.bt* _Right) {
-        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+        return *(int*)self == *(int*)_Right;
     }
     internal static unsafe bool WindowMapIteratorsNotEqual(std.bt* self, std.bt* _Right) {
-        return (byte)((byte)(*(int*)self == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
+        return *(int*)self != *(int*)_Right;
     }
     internal static unsafe std.mv* WindowMapIteratorNode(std.oa* self) {
         return (std.mv*)(*(int*)self);
@@ -622,10 +616,10 @@ partial class Module1 {
         }
     }
     internal static unsafe bool SlotSetIteratorsEqual(std.bh* self, std.bh* _Right) {
-        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+        return *(int*)self == *(int*)_Right;
     }
     internal static unsafe bool SlotSetIteratorsNotEqual(std.bh* self, std.bh* _Right) {
-        return (byte)((byte)(*(int*)self == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
+        return *(int*)self != *(int*)_Right;
     }
     internal static unsafe std.lv* SlotSetIteratorNode(std.lk* self) {
         return (std.lv*)(*(int*)self);

@@ -158,7 +158,7 @@ using std;
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool TrackingHasDependents(boost.xpressive.detail.azb* a)
         {
-            return (*(int*)((byte*)a + 12) != 0 ? 1 : 0) != 0;
+            return *(int*)((byte*)a + 12) != 0;
         }
         internal static unsafe boost.xpressive.bbo* jln(boost.optional_detail.bax* a, boost.xpressive.bbo* p, boost.mpl.cw tag)
         {
