@@ -644,7 +644,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Finds where node goes by its key, the unsigned word at keyAt (as WindowMapKeyLess and jot compare),
+	/// Finds where node goes by its key, the unsigned word at keyAt (as WindowMapKeyLess and SmartPtrOwnerLess compare),
 	/// keeping to the left among equals when leftish; links it there and gives it, or gives the
 	/// node already holding the key and leaves node unlinked.
 	/// </summary>
